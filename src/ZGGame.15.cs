@@ -1,0 +1,825 @@
+using System;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+using System.Collections;
+using System.Collections.Generic;
+using Array = UnityScript.Lang.Array;
+
+public partial class ZGGame : DTMonoBehaviour
+{
+	public override bool AreAllKillTypesSeen()
+	{
+		int num = 0;
+		string text;
+		while (num < AllKillTypes.length)
+		{
+			object obj = AllKillTypes[num];
+			// Entries that are not strings are coerced before lookup. An empty list returns true.
+			if (!(obj is string))
+			{
+				obj = RuntimeServices.Coerce(obj, typeof(string));
+			}
+			text = (string)obj;
+			if (!m_PlayerInfo.HasSeenKillType(text))
+			{
+				return false;
+			}
+			num++;
+		}
+		return true;
+	}
+
+	public override bool AreAllBreakJawTypesSeen()
+	{
+		int num = 0;
+		string text;
+		while (num < AllJawBreakTypes.length)
+		{
+			object obj = AllJawBreakTypes[num];
+			if (!(obj is string))
+			{
+				obj = RuntimeServices.Coerce(obj, typeof(string));
+			}
+			text = (string)obj;
+			// Jaw-break types are checked against the same seen-kill record. An empty list returns
+			// true.
+			if (!m_PlayerInfo.HasSeenKillType(text))
+			{
+				return false;
+			}
+			num++;
+		}
+		return true;
+	}
+
+	public override float GetCompletion()
+	{
+		// The denominator is every countable target plus ZGAchievement.Max - 1 achievements, and
+		// it must be nonzero. For example, 100 + 50 + 10 + 10 + (11 - 1) gives 180.
+		float num = m_iTotalActions + m_iTotalReactions + m_iTotalTapes + m_iTotalNotes + (ZGAchievement.Max - 1);
+		// Actions and seen reactions are capped at their totals so that overshooting one category
+		// cannot make up for another. Tapes, notes and achievements are not capped, so the final
+		// Min keeps the result at or below 1. For example, (100 + 20 + 5 + 5 + 3) / 180 is about
+		// 0.74.
+		float num2 = Mathf.Min(m_PlayerInfo.m_iTotalActions, m_iTotalActions) + Mathf.Min(m_PlayerInfo.m_SeenReactions.length, m_iTotalReactions) + m_PlayerInfo.m_iTotalTapes + m_PlayerInfo.m_iTotalNotes + m_PlayerInfo.GetNbCompletedAchievements();
+		return Mathf.Min(num2 / num, 1);
+	}
+
+	public override void TryDisplayMaxRPMessage(int iCost)
+	{
+		if (!m_MessageBox.active && m_PlayerInfo.m_iStoryLevel >= 5)
+		{
+			// The limit is MaxPoints scaled by the MaxRP technique and rounded. For example, 100 *
+			// 1.5 gives 150. The message only shows from story level 5 and only while no message
+			// box is open.
+			int num = Mathf.RoundToInt(MaxPoints * GetTechniqueModifier(Technique_MaxRP));
+			if (iCost > num)
+			{
+				ShowLabMessageBox("Maximum RP Exceeded", "You should research your Maximum RP technique.", string.Empty);
+				m_PlayerInfo.m_bSeenMaxRPMessage = true;
+				SavePlayerInfo();
+			}
+		}
+	}
+
+	public override void TryDisplayItemInfoMessage()
+	{
+		// A one-time hint. The flag is saved immediately so that it persists. It needs the
+		// item-research story level and more than 50 actions.
+		if (!m_MessageBox.active && !m_PlayerInfo.m_bSeenItemInfoMessage && m_PlayerInfo.m_iStoryLevel >= ItemResearchStoryLevel && m_PlayerInfo.m_iTotalActions > 50)
+		{
+			ShowLabMessageBox("Item Research", "Press and hold an item to access its information and research it.", string.Empty);
+			m_PlayerInfo.m_bSeenItemInfoMessage = true;
+			SavePlayerInfo();
+		}
+	}
+
+	public override void TryDisplayCheckObjectivesMessage()
+	{
+		// A one-time hint. It only waits for the message box to be free.
+		if (!m_MessageBox.active && !m_PlayerInfo.m_bSeenCheckObjectivesMessage)
+		{
+			ShowLabMessageBox("Know what to do", "Check your research objectives after each log.", string.Empty);
+			m_PlayerInfo.m_bSeenCheckObjectivesMessage = true;
+			SavePlayerInfo();
+		}
+	}
+
+	public override void InitRandomHatFromAudioClipArray(RandomHat randomHat, AudioClip[] audioClips)
+	{
+		// A null array adds nothing.
+		if (audioClips != null)
+		{
+			for (int i = 0; i < audioClips.Length; i++)
+			{
+				randomHat.AddValue(audioClips[i]);
+			}
+		}
+	}
+
+	public override void InitRandomHatFromPrefabArray(RandomHat randomHat, Transform[] prefabs)
+	{
+		if (prefabs != null)
+		{
+			for (int i = 0; i < prefabs.Length; i++)
+			{
+				randomHat.AddValue(prefabs[i]);
+			}
+		}
+	}
+
+	public override void InitSequentialArrayFromAudioClipArray(SequentialArray array, AudioClip[] audioClips)
+	{
+		if (audioClips != null)
+		{
+			for (int i = 0; i < audioClips.Length; i++)
+			{
+				array.AddValue(audioClips[i]);
+			}
+		}
+	}
+
+	public override void SetupItemIcon(GameObject listItem, string szName)
+	{
+		if (m_ItemIconsHash.ContainsKey(szName))
+		{
+			object obj = m_ItemIconsHash[szName];
+			if (!(obj is Transform))
+			{
+				obj = RuntimeServices.Coerce(obj, typeof(Transform));
+			}
+			Transform transform = (Transform)obj;
+			// The icon is placed 1 unit lower on z than the list item, and the panels are placed 1
+			// unit higher.
+			Transform transform2 = (Transform)UnityEngine.Object.Instantiate(transform, new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z - 1), Quaternion.identity);
+			transform2.parent = listItem.transform;
+		}
+	}
+
+	public override void SetupItemPanel(GameObject listItem, string szName, string szCost)
+	{
+		GameObject gameObject = ((Transform)UnityEngine.Object.Instantiate(m_AssetsDB.m_ItemPanelPrefab, new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z + 1), Quaternion.identity)).gameObject;
+		SpriteText spriteText = GetSpriteText(gameObject, "Name");
+		spriteText.Text = szName;
+		// A name that fits on one line is pushed down by one line with a leading newline.
+		if (spriteText.GetDisplayLineCount() == 1)
+		{
+			spriteText.Text = RuntimeServices.op_Addition("\n", szName);
+		}
+		GetSpriteText(gameObject, "Cost").Text = szCost;
+		gameObject.transform.parent = listItem.transform;
+	}
+
+	public override void SetupItemSimplePanel(GameObject listItem, string szName)
+	{
+		GameObject gameObject = ((Transform)UnityEngine.Object.Instantiate(m_AssetsDB.m_ItemSimplePanelPrefab, new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z + 1), Quaternion.identity)).gameObject;
+		SpriteText spriteText = GetSpriteText(gameObject, "Name");
+		spriteText.Text = szName;
+		if (spriteText.GetDisplayLineCount() == 1)
+		{
+			spriteText.Text = RuntimeServices.op_Addition("\n", szName);
+		}
+		gameObject.transform.parent = listItem.transform;
+	}
+
+	public override void SetupTechniqueLevelPanel(GameObject listItem, string szName)
+	{
+		GameObject gameObject = ((Transform)UnityEngine.Object.Instantiate(m_AssetsDB.m_TechniqueLevelPanelPrefab, new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z + 1), Quaternion.identity)).gameObject;
+		SpriteText spriteText = GetSpriteText(gameObject, "Name");
+		spriteText.Text = szName;
+		gameObject.transform.parent = listItem.transform;
+	}
+
+	public override void SetupAmmoPanel(GameObject listItem, string szName)
+	{
+		GameObject gameObject = ((Transform)UnityEngine.Object.Instantiate(m_AssetsDB.m_AmmoPanelPrefab, new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z + 1), Quaternion.identity)).gameObject;
+		SpriteText spriteText = GetSpriteText(gameObject, "Name");
+		spriteText.Text = szName;
+		gameObject.transform.parent = listItem.transform;
+	}
+
+	public override void SetupRefillPanel(GameObject listItem, string szName)
+	{
+		GameObject gameObject = ((Transform)UnityEngine.Object.Instantiate(m_AssetsDB.m_RefillPanelPrefab, new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z + 1), Quaternion.identity)).gameObject;
+		SpriteText spriteText = GetSpriteText(gameObject, "Name");
+		spriteText.Text = szName;
+		gameObject.transform.parent = listItem.transform;
+	}
+
+	public override UIListItemContainer GetListItemContainer(IUIObject @object)
+	{
+		Transform transform = @object.transform;
+		UIListItemContainer uIListItemContainer = (UIListItemContainer)transform.GetComponent(typeof(UIListItemContainer));
+		// Walks up the parents until a UIListItemContainer is found. Returns null if none exists
+		// up to the root.
+		for (; uIListItemContainer == null && transform != null; transform = transform.parent, uIListItemContainer = transform != null ? (UIListItemContainer)transform.GetComponent(typeof(UIListItemContainer)) : null)
+		{
+		}
+		return uIListItemContainer;
+	}
+
+	public override void UnloadItemAssets()
+	{
+		m_Zombie.RemoveParts(m_ItemAssets, true);
+		m_ItemAssets.Clear();
+		TryDestroyMaterialRecursively(m_ItemAssetsContainer.transform);
+		UnityEngine.Object.Destroy(m_ItemAssetsContainer.gameObject);
+		m_ItemAssetsContainer = null;
+		// Unload(true) also unloads every object loaded from the bundle. The parts are therefore
+		// detached from m_Zombie and the container is destroyed first. This requires
+		// EndLoadItemAssets to have run, otherwise m_ItemAssetsWWW is null.
+		m_ItemAssetsWWW.assetBundle.Unload(true);
+		m_ItemAssetsWWW = null;
+	}
+
+	public override AudioClip LoadSoundFromPrefab(Transform prefab)
+	{
+		// Only one instance is kept at a time. A clip returned by an earlier call loses its owning
+		// object here.
+		if (m_SoundFromPrefab)
+		{
+			UnityEngine.Object.Destroy(m_SoundFromPrefab.gameObject);
+			m_SoundFromPrefab = null;
+		}
+		m_SoundFromPrefab = (Transform)UnityEngine.Object.Instantiate(prefab);
+		return m_SoundFromPrefab.audio.clip;
+	}
+
+	public override void LoadItemAssets(string szName)
+	{
+		// This only starts the download. EndLoadItemAssets must be called once it finishes. For
+		// example, the name "X" requests m_szBundlePath + "ItemAssetsX.unity3d".
+		m_ItemAssetsWWW = new WWW(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(m_szBundlePath, "ItemAssets"), szName), ".unity3d"));
+	}
+
+	public override void EndLoadItemAssets()
+	{
+		GameObject gameObject = (GameObject)m_ItemAssetsWWW.assetBundle.mainAsset;
+		m_ItemAssetsContainer = ((GameObject)UnityEngine.Object.Instantiate(gameObject)).transform;
+		Transform transform = m_ItemAssetsContainer.Find("Parts");
+		Transform transform2;
+		for (IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(transform); enumerator.MoveNext(); UnityRuntimeServices.Update(enumerator, transform2))
+		{
+			object obj = enumerator.Current;
+			if (!(obj is Transform))
+			{
+				obj = RuntimeServices.Coerce(obj, typeof(Transform));
+			}
+			transform2 = (Transform)obj;
+			// Every child of "Parts" is recorded so that UnloadItemAssets can remove the same set
+			// from m_Zombie.
+			m_ItemAssets.Add(transform2);
+		}
+		m_Zombie.AddParts(transform);
+	}
+
+	public override void LoadAnimContainer(string szName)
+	{
+		// The same name does not reload. The name is stored before the download, so a repeat call
+		// while it is still loading does not restart it.
+		if (szName != m_szAnimContainerName)
+		{
+			m_szAnimContainerName = szName;
+			// The previous bundle is unloaded only when EndLoadAnimContainer has already set
+			// m_AnimContainer.
+			if (m_AnimContainer)
+			{
+				m_AnimContainer = null;
+				m_AnimContainerWWW.assetBundle.Unload(true);
+				m_AnimContainerWWW = null;
+			}
+			m_AnimContainerWWW = new WWW(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(m_szBundlePath, "Anims"), szName), ".unity3d"));
+		}
+	}
+
+	public override void EndLoadAnimContainer()
+	{
+		m_AnimContainer = m_AnimContainerWWW.assetBundle.mainAsset as TextAsset;
+		m_szAnimContainerData = m_AnimContainer.text;
+	}
+
+	public override void LoadSoundContainer(string szName)
+	{
+		m_SoundContainerWWW = new WWW(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(m_szBundlePath, "Sounds"), szName), ".unity3d"));
+	}
+
+	public override void EndLoadSoundContainer()
+	{
+		// On a download error, m_SoundContainer is left unset. UnloadSoundContainer then does
+		// nothing, so the failed WWW stays referenced.
+		if (m_SoundContainerWWW.error == null)
+		{
+			GameObject gameObject = (GameObject)m_SoundContainerWWW.assetBundle.mainAsset;
+			m_SoundContainer = ((GameObject)UnityEngine.Object.Instantiate(gameObject)).transform;
+		}
+	}
+
+	public override void UnloadSoundContainer()
+	{
+		if (m_SoundContainer)
+		{
+			UnityEngine.Object.Destroy(m_SoundContainer.gameObject);
+			m_SoundContainer = null;
+			m_SoundContainerWWW.assetBundle.Unload(true);
+			m_SoundContainerWWW = null;
+		}
+	}
+
+	public override AudioClip LoadVoiceFromPrefab(Transform prefab)
+	{
+		// The instance is cached per prefab. LoadVoiceFromPrefab and LoadVoiceArrayFromPrefab
+		// share the cache, so switching prefab destroys the instance that either method returned
+		// earlier.
+		if (prefab != m_VoicePrefab)
+		{
+			m_VoicePrefab = prefab;
+			if (m_LoadedVoicePrefab)
+			{
+				UnityEngine.Object.Destroy(m_LoadedVoicePrefab.gameObject);
+			}
+			m_LoadedVoicePrefab = UnityEngine.Object.Instantiate(prefab) as Transform;
+		}
+		return m_LoadedVoicePrefab.audio.clip;
+	}
+
+	public override AudioClip[] LoadVoiceArrayFromPrefab(Transform prefab)
+	{
+		if (prefab != m_VoicePrefab)
+		{
+			m_VoicePrefab = prefab;
+			if (m_LoadedVoicePrefab)
+			{
+				UnityEngine.Object.Destroy(m_LoadedVoicePrefab.gameObject);
+			}
+			m_LoadedVoicePrefab = UnityEngine.Object.Instantiate(prefab) as Transform;
+		}
+		// The voice prefab must carry a ZGSoundContainerGenericArray for this to return.
+		return (m_LoadedVoicePrefab.GetComponent(typeof(ZGSoundContainerGenericArray)) as ZGSoundContainerGenericArray).m_Sounds;
+	}
+
+	public override void SetRoomMode(bool bLab)
+	{
+		// Calling with the current mode does nothing. Otherwise the other room is destroyed and
+		// its references are nulled before the new room is built from its prefab.
+		if (bLab != m_bRoomIsLab)
+		{
+			m_bRoomIsLab = bLab;
+			if (m_bRoomIsLab)
+			{
+				if (m_SelectionRoom)
+				{
+					UnityEngine.Object.Destroy(m_SelectionRoom.gameObject);
+					m_SelectionRoom = null;
+					m_SelectionRoomBG = null;
+					m_SelectionRoomFG = null;
+					m_SelectionRoomZombies1 = null;
+					m_SelectionRoomZombies2 = null;
+				}
+				m_LabRoom = UnityEngine.Object.Instantiate(m_LabRoomPrefab) as Transform;
+				m_Room = m_LabRoom.Find("Room").gameObject;
+				m_MenuBase = m_LabRoom.Find("Room/Base").gameObject;
+				m_MenuUnderground1 = m_LabRoom.Find("Room/Underground1").gameObject;
+				m_MenuUnderground2 = m_LabRoom.Find("Room/Underground2").gameObject;
+				m_MenuUnderground2_2 = m_LabRoom.Find("Room/Underground2_2").gameObject;
+				m_MenuUnderground3 = m_LabRoom.Find("Room/Underground3").gameObject;
+				m_MenuUnderground4 = m_LabRoom.Find("Room/Underground4").gameObject;
+				m_fScenePosY = m_Room.transform.position.y;
+			}
+			else
+			{
+				if (m_LabRoom)
+				{
+					UnityEngine.Object.Destroy(m_LabRoom.gameObject);
+					m_LabRoom = null;
+					m_Room = null;
+					m_MenuBase = null;
+					m_MenuUnderground1 = null;
+					m_MenuUnderground2 = null;
+					m_MenuUnderground2_2 = null;
+					m_MenuUnderground3 = null;
+					m_MenuUnderground4 = null;
+				}
+				m_SelectionRoom = UnityEngine.Object.Instantiate(m_SelectionRoomPrefab) as Transform;
+				m_SelectionRoomBG = m_SelectionRoom.Find("SelectionRoomBG").gameObject;
+				m_SelectionRoomFG = m_SelectionRoom.Find("SelectionRoomFG").gameObject;
+				m_SelectionRoomZombies1 = m_SelectionRoom.Find("SelectionRoomZombies1").gameObject;
+				m_SelectionRoomZombies2 = m_SelectionRoom.Find("SelectionRoomZombies2").gameObject;
+				// Start X positions are recorded once per instantiation as reference values.
+				m_fSelectionRoomBGPosX = m_SelectionRoomBG.transform.position.x;
+				m_fSelectionRoomFGPosX = m_SelectionRoomFG.transform.position.x;
+				m_fSelectionRoomZombies1PosX = m_SelectionRoomZombies1.transform.position.x;
+				m_fSelectionRoomZombies2PosX = m_SelectionRoomZombies2.transform.position.x;
+			}
+		}
+	}
+
+	public override Array GetAnimFromData(string szAnim)
+	{
+		// m_AnimData is a single shared array that is cleared on every call, so a returned result
+		// is only valid until the next call.
+		m_AnimData.Clear();
+		// Looks up "[szAnim]", then the first "[End]" after it. Each bracketed token in between
+		// becomes one entry: the first is parsed as a float and the rest are kept as strings. For
+		// example, "[Walk][1.5][a][b][End]" gives 1.5f, "a", "b". If the name is absent, or no
+		// "[End]" follows it, the loop does not run and null is returned.
+		int num = m_szAnimContainerData.IndexOf(RuntimeServices.op_Addition(RuntimeServices.op_Addition("[", szAnim), "]"));
+		int num2 = m_szAnimContainerData.IndexOf("[End]", num + 1);
+		int num3 = 1;
+		while (num != -1 && num < num2)
+		{
+			num3++;
+			num = m_szAnimContainerData.IndexOf("[", num + 1);
+			int num4 = m_szAnimContainerData.IndexOf("]", num + 1);
+			if (num < num2)
+			{
+				string value = m_szAnimContainerData.Substring(num + 1, num4 - num - 1);
+				if (num3 == 2)
+				{
+					m_AnimData.Add(UnityBuiltins.parseFloat(value));
+				}
+				else
+				{
+					m_AnimData.Add(value);
+				}
+			}
+		}
+		if (m_AnimData.length > 0)
+		{
+			return m_AnimData;
+		}
+		return null;
+	}
+
+	public override void Main()
+	{
+	}
+
+	[Serializable]
+	internal sealed class ReactToItemGenerator : GenericGenerator<WaitForSeconds>
+	{
+		internal ZGItem m_Item;
+		internal int m_iTarget;
+		internal int m_iNextSection;
+		internal ZGGame m_Self;
+
+		public ReactToItemGenerator(ZGItem item, int iTarget, int iNextSection, ZGGame self_)
+		{
+			m_Item = item;
+			m_iTarget = iTarget;
+			m_iNextSection = iNextSection;
+			m_Self = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new ReactToItemEnumerator(m_Item, m_iTarget, m_iNextSection, m_Self);
+		}
+
+		[Serializable]
+		internal sealed class ReactToItemEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			internal AudioClip m_Voice;
+			internal ZGReaction m_Reaction;
+			internal ZGItem m_Item;
+			internal int m_iTarget;
+			internal int m_iNextSection;
+			internal ZGGame m_Self;
+
+			public ReactToItemEnumerator(ZGItem item, int iTarget, int iNextSection, ZGGame self_)
+			{
+				m_Item = item;
+				m_iTarget = iTarget;
+				m_iNextSection = iNextSection;
+				m_Self = self_;
+			}
+
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+				case 0:
+					m_Voice = null;
+					// Runs at most two states. The arm and jaw checks end the sequence before
+					// input is blocked. If they pass, input is blocked, the section changes, and
+					// ReactToItem runs 0.5 seconds later. A null reaction skips both checks.
+					m_Reaction = m_Self.FindReaction(m_Item, m_iTarget, m_iNextSection);
+					if (m_Reaction != null && !m_Item.HasEnoughArmsForReaction(m_Reaction))
+					{
+						m_Self.PlayErrorSound();
+						m_Voice = m_Self.LoadVoiceFromPrefab(m_Self.m_AssetsDB.m_MissingArmVoice);
+						m_Self.PlayVoice(m_Voice);
+						m_Self.AddUpdateMessage("Reaction prevented by missing arm.", ZGGame.ColorVeryBad, m_Self.m_AssetsDB.m_UpdateNegative);
+						return false;
+					}
+					if (m_Reaction != null && !m_Item.HasJawForReaction(m_Reaction))
+					{
+						m_Self.PlayErrorSound();
+						m_Voice = m_Self.LoadVoiceFromPrefab(m_Self.m_AssetsDB.m_MissingJawVoice);
+						m_Self.PlayVoice(m_Voice);
+						m_Self.AddUpdateMessage("Reaction prevented by missing jaw.", ZGGame.ColorVeryBad, m_Self.m_AssetsDB.m_UpdateNegative);
+						return false;
+					}
+					// Input stays blocked until PlayReactionEnumerator clears blockInput at the
+					// end of its sequence.
+					m_Self.m_UIManager.blockInput = true;
+					m_Self.DoFlash(0f, -5f);
+					m_Self.SetSection(ZGGame.Section_Reaction);
+					return Yield(2, new WaitForSeconds(0.5f));
+				case 2:
+					m_Self.ReactToItem(m_Item, m_iTarget, m_iNextSection, m_Reaction);
+					YieldDefault(1);
+					return false;
+				default:
+					return false;
+				}
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed class PlayReactionGenerator : GenericGenerator<WaitForSeconds>
+	{
+		internal ZGGame m_Self;
+
+		public PlayReactionGenerator(ZGGame self_)
+		{
+			m_Self = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new PlayReactionEnumerator(m_Self);
+		}
+
+		[Serializable]
+		internal sealed class PlayReactionEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			internal int m_iMood;
+			internal Array m_AnimData;
+			internal ZGGame m_Self;
+
+			public PlayReactionEnumerator(ZGGame self_)
+			{
+				m_Self = self_;
+			}
+
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+				case 0:
+					// Frees memory before the reaction's animation and sounds are used, then waits
+					// 0.5 seconds before showing anything.
+					GC.Collect();
+					m_Self.UnloadUnusedAssets();
+					return Yield(2, new WaitForSeconds(0.5f));
+				case 2:
+					// Mood music only changes when the reaction has not been seen before and the
+					// mood differs. Music is stopped whenever the item cannot play music for this
+					// reaction, whether or not the reaction is new.
+					if (!m_Self.m_bHasSeenReaction)
+					{
+						m_Self.m_bShowingNewReaction = true;
+						m_Self.DisplayNewReaction(m_Self.m_ValidReaction);
+						if (m_Self.m_ActiveItem.CanPlayMusicForReaction(m_Self.m_ValidReaction))
+						{
+							m_iMood = m_Self.GetReactionMood(m_Self.m_ValidReaction);
+							if (m_iMood != m_Self.m_iMusicMood)
+							{
+								m_Self.StopMoodMusic(0.25f);
+								m_Self.PlayMoodMusic(m_iMood);
+							}
+						}
+					}
+					if (!m_Self.m_ActiveItem.CanPlayMusicForReaction(m_Self.m_ValidReaction))
+					{
+						m_Self.StopMoodMusic(0.25f);
+					}
+					m_Self.StopZombieVoice(0.25f);
+					if (m_Self.m_ValidReaction != null)
+					{
+						m_Self.SetZoom(m_Self.m_ValidReaction.m_fZoomPosX, m_Self.m_ValidReaction.m_fZoomPosY, m_Self.m_ValidReaction.m_fZoomMagnitude);
+					}
+					else
+					{
+						// Default framing is used when there is no valid reaction.
+						m_Self.SetZoom(0f, 100f, 1.2f);
+					}
+					m_AnimData = m_Self.GetAnimFromData(m_Self.m_szDesiredAnim);
+					m_Self.m_Zombie.PlayAnimFromData(m_Self.m_szDesiredAnim, m_AnimData);
+					m_Self.m_UIManager.blockInput = false;
+					m_Self.DoFlash();
+					YieldDefault(1);
+					return false;
+				default:
+					return false;
+				}
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed class HideNotepadGenerator : GenericGenerator<WaitForSeconds>
+	{
+		internal float m_fDelay;
+		internal ZGGame m_Self;
+
+		public HideNotepadGenerator(float fDelay, ZGGame self_)
+		{
+			m_fDelay = fDelay;
+			m_Self = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new HideNotepadEnumerator(m_fDelay, m_Self);
+		}
+
+		[Serializable]
+		internal sealed class HideNotepadEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			internal float m_fPosY;
+			internal Vector3 m_Position;
+			internal float m_fDelay;
+			internal ZGGame m_Self;
+
+			public HideNotepadEnumerator(float fDelay, ZGGame self_)
+			{
+				m_fDelay = fDelay;
+				m_Self = self_;
+			}
+
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+				case 0:
+					return Yield(2, new WaitForSeconds(m_fDelay));
+				case 2:
+					// The notepad is deactivated and moved to the hidden Y before
+					// HandlePostNoteStory runs.
+					m_Self.m_Notepad.SetActiveRecursively(false);
+					m_fPosY = ZGGame.NotePadHiddenPosY;
+					m_Position = m_Self.m_Notepad.transform.position;
+					m_Position.y = m_fPosY;
+					m_Self.m_Notepad.transform.position = m_Position;
+					m_Self.HandlePostNoteStory();
+					YieldDefault(1);
+					return false;
+				default:
+					return false;
+				}
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed class HideRecorderGenerator : GenericGenerator<WaitForSeconds>
+	{
+		internal float m_fDelay;
+		internal ZGGame m_Self;
+
+		public HideRecorderGenerator(float fDelay, ZGGame self_)
+		{
+			m_fDelay = fDelay;
+			m_Self = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new HideRecorderEnumerator(m_fDelay, m_Self);
+		}
+
+		[Serializable]
+		internal sealed class HideRecorderEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			internal float m_fPosY;
+			internal Vector3 m_Position;
+			internal float m_fDelay;
+			internal ZGGame m_Self;
+
+			public HideRecorderEnumerator(float fDelay, ZGGame self_)
+			{
+				m_fDelay = fDelay;
+				m_Self = self_;
+			}
+
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+				case 0:
+					return Yield(2, new WaitForSeconds(m_fDelay));
+				case 2:
+					// In the RecorderToRecorder section the recorder is kept up and the section
+					// returns to Recorder. Otherwise it is moved to the hidden Y and deactivated.
+					if (m_Self.m_iSection == ZGGame.Section_RecorderToRecorder)
+					{
+						m_Self.SetSection(ZGGame.Section_Recorder);
+					}
+					else
+					{
+						m_fPosY = ZGGame.RecorderHiddenPosY;
+						m_Position = m_Self.m_Recorder.transform.position;
+						m_Position.y = m_fPosY;
+						m_Self.m_Recorder.transform.position = m_Position;
+						m_Self.m_Recorder.SetActiveRecursively(false);
+						m_Self.HandlePostRecorderStory();
+					}
+					YieldDefault(1);
+					return false;
+				default:
+					return false;
+				}
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed class ShowRecorderGenerator : GenericGenerator<WaitForSeconds>
+	{
+		internal float m_fDelay;
+		internal ZGGame m_Self;
+
+		public ShowRecorderGenerator(float fDelay, ZGGame self_)
+		{
+			m_fDelay = fDelay;
+			m_Self = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new ShowRecorderEnumerator(m_fDelay, m_Self);
+		}
+
+		[Serializable]
+		internal sealed class ShowRecorderEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			internal float m_fDelay;
+			internal ZGGame m_Self;
+
+			public ShowRecorderEnumerator(float fDelay, ZGGame self_)
+			{
+				m_fDelay = fDelay;
+				m_Self = self_;
+			}
+
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+				case 0:
+					return Yield(2, new WaitForSeconds(m_fDelay));
+				case 2:
+					// Does nothing if the recorder sound is already playing, so a repeated show
+					// does not restart the clip or the completion coroutine.
+					if (m_Self.m_VoicesSoundSource.clip != m_Self.m_RecorderSound || !m_Self.m_VoicesSoundSource.isPlaying)
+					{
+						m_Self.PlayVoice(m_Self.m_RecorderSound);
+						m_Self.SetSubtitles(m_Self.m_szRecorderSubtitles);
+						m_Self.StartCoroutine("OnRecorderSoundCompleted");
+						// Shows "Record" or "Play" for those modes and "---" for any other value.
+						// The lights follow the same test.
+						m_Self.m_RecorderTapeMode.Text = m_Self.m_iRecorderMode == ZGGame.RecorderMode_Record ? "Record" : (m_Self.m_iRecorderMode == ZGGame.RecorderMode_Play ? "Play" : "---");
+						m_Self.m_RecorderRecordLight.active = m_Self.m_iRecorderMode == ZGGame.RecorderMode_Record;
+						m_Self.m_RecorderPlayLight.active = m_Self.m_iRecorderMode == ZGGame.RecorderMode_Play;
+						m_Self.m_bRecorderIsUp = true;
+					}
+					YieldDefault(1);
+					return false;
+				default:
+					return false;
+				}
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed partial class DeferredGenerator : GenericGenerator<WaitForSeconds>
+	{
+		internal ZGGame m_Self;
+
+		public DeferredGenerator(ZGGame self_)
+		{
+			m_Self = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new DeferredEnumerator(m_Self);
+		}
+
+		[Serializable]
+		internal sealed partial class DeferredEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			internal ZGGame m_Self;
+
+			public DeferredEnumerator(ZGGame self_)
+			{
+				m_Self = self_;
+			}
+		}
+	}
+}

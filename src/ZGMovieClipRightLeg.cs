@@ -1,0 +1,18 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class ZGMovieClipRightLeg : ZGMovieClipZombieType
+{
+	public override void ApplyZombiePart()
+	{
+		// Leg and foot both read right-leg health, so they disappear together.
+		gameObject.active = ZGPlayerInfo.GetInstance().m_RightLegDamageInfo.m_iHealth > 0;
+		if ((bool)gameObject.active)
+			base.ApplyZombiePart();
+	}
+
+	public override void Main()
+	{
+	}
+}
