@@ -19,7 +19,7 @@ public class DTFlashAnimationContainer : DTMonoBehaviour
     /// <summary>
     /// Hashtable.Add throws if the name is already present.
     /// </summary>
-    public override void AddAnimation(string szAnimName, Array trackDatas)
+    public virtual void AddAnimation(string szAnimName, Array trackDatas)
     {
         m_Anims.Add(szAnimName, trackDatas);
     }
@@ -27,7 +27,7 @@ public class DTFlashAnimationContainer : DTMonoBehaviour
     /// <summary>
     /// Returns null and logs a warning when the name is missing, so callers must check for null.
     /// </summary>
-    public override Array GetAnimation(string szAnimName)
+    public virtual Array GetAnimation(string szAnimName)
     {
         Array animData = null;
         if (m_Anims.ContainsKey(szAnimName))

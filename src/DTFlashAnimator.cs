@@ -55,7 +55,7 @@ public class DTFlashAnimator : DTMonoBehaviour {
       /// Rebuilds the part tables from scratch, so a second call forgets parts added later by
       /// AddParts from other transforms.
       /// </summary>
-      public override void InitAnimatedParts()
+      public virtual void InitAnimatedParts()
       {
             // m_NamedParts Name/Obj;
             m_NamedParts = new Hashtable();
@@ -74,7 +74,7 @@ public class DTFlashAnimator : DTMonoBehaviour {
             m_AnimEndedEvent.Init(Event_AnimEnded);
       }
 
-      public override void AddParts(Transform parts)
+      public virtual void AddParts(Transform parts)
       {
             foreach (Transform ch in parts)
             {
@@ -112,7 +112,7 @@ public class DTFlashAnimator : DTMonoBehaviour {
             }
       }
 
-      public override void RemoveParts(Array parts, bool bDestroy)
+      public virtual void RemoveParts(Array parts, bool bDestroy)
       {
             for (int j = 0; j < parts.length; j++)
             {
@@ -157,25 +157,25 @@ public class DTFlashAnimator : DTMonoBehaviour {
             StartDefaultAnim();
       }
 
-      public override void StartDefaultAnim()
+      public virtual void StartDefaultAnim()
       {
             if (m_szDefaultAnim != string.Empty && m_Anims.ContainsKey(m_szDefaultAnim))
                   PlayAnim( m_szDefaultAnim );
       }
 
-      public override void AddAnimation( string szAnimName, Array trackDatas)
+      public virtual void AddAnimation( string szAnimName, Array trackDatas)
       {
             // Hashtable.Add throws on a duplicate name, so each animation can be registered only
             // once.
             m_Anims.Add(szAnimName, trackDatas);
       }
 
-      public override string GetCurrentAnim()
+      public virtual string GetCurrentAnim()
       {
             return m_szCurrentAnim;
       }
 
-      public override void PlayAnim( string szName )
+      public virtual void PlayAnim( string szName )
       {
             // If the gameobject is not active, then don't play the animations;
             // This is called for instance by auto played timelines;
@@ -189,7 +189,7 @@ public class DTFlashAnimator : DTMonoBehaviour {
             }
       }
 
-      public override void PlayAnimFromData( string szName, Array animData )
+      public virtual void PlayAnimFromData( string szName, Array animData )
       {
             // If the gameobject is not active, then don't play the animations;
             // This is called for instance by auto played timelines;
@@ -214,7 +214,7 @@ public class DTFlashAnimator : DTMonoBehaviour {
             m_bPlaying     = true;
       }
 
-      public override void StopAnim()
+      public virtual void StopAnim()
       {
             m_bPlaying = false;
 
@@ -222,7 +222,7 @@ public class DTFlashAnimator : DTMonoBehaviour {
             m_bAnimChanged = true;
       }
 
-      public override void ResetAnim()
+      public virtual void ResetAnim()
       {
             for (int i = 0; i < m_CurrentAnim.m_Tracks.length; i++)
             {
@@ -255,7 +255,7 @@ public class DTFlashAnimator : DTMonoBehaviour {
             }
       }
 
-      public override void TriggerInitialEvents()
+      public virtual void TriggerInitialEvents()
       {
             int nTracks = m_CurrentAnim.m_Tracks.length;
             for (int i = 0; i < nTracks; i++)
@@ -319,7 +319,7 @@ public class DTFlashAnimator : DTMonoBehaviour {
             }
       }
 
-      public override void UpdateAnimationForward()
+      public virtual void UpdateAnimationForward()
       {
             // declare outside of loop;
             int i = 0;
@@ -394,7 +394,7 @@ public class DTFlashAnimator : DTMonoBehaviour {
       /// Poses every part that a track shows, then hides every named part that no track used this
       /// frame.
       /// </summary>
-      public override void UpdateParts()
+      public virtual void UpdateParts()
       {
             // Clear the active parts list;
             m_ActiveParts.Clear();
@@ -500,7 +500,7 @@ public class DTFlashAnimator : DTMonoBehaviour {
             }
       }
 
-      public override Vector2 GetPosition( DTFlashAnimationTrack track )
+      public virtual Vector2 GetPosition( DTFlashAnimationTrack track )
       {
             Vector2 ret;
             
@@ -521,7 +521,7 @@ public class DTFlashAnimator : DTMonoBehaviour {
             return ret;
       }
 
-      public override float GetRotation( DTFlashAnimationTrack track )
+      public virtual float GetRotation( DTFlashAnimationTrack track )
       {
             float ret;
 
@@ -540,7 +540,7 @@ public class DTFlashAnimator : DTMonoBehaviour {
             return ret;
       }
 
-      public override Vector2 GetScale( DTFlashAnimationTrack track )
+      public virtual Vector2 GetScale( DTFlashAnimationTrack track )
       {
             Vector2 ret;
 
@@ -558,7 +558,7 @@ public class DTFlashAnimator : DTMonoBehaviour {
             return ret;
       }
 
-      public override float GetAlpha( DTFlashAnimationTrack track )
+      public virtual float GetAlpha( DTFlashAnimationTrack track )
       {
             float ret;
 
@@ -575,7 +575,7 @@ public class DTFlashAnimator : DTMonoBehaviour {
             return ret;
       }
 
-      public override void DispatchAnimEvent( string szEvent)
+      public virtual void DispatchAnimEvent( string szEvent)
       {
             m_AnimEvent.Init(Event_AnimEvent, szEvent);
             base.DispatchEvent( m_AnimEvent );
@@ -584,7 +584,7 @@ public class DTFlashAnimator : DTMonoBehaviour {
       /// <summary>
       /// Alpha comes in flash percent (0 to 100) and is stored as 0 to 1.
       /// </summary>
-      public override void SetAlphaRecursively( DTFlashAnimationPart partObject, float fAlpha )
+      public virtual void SetAlphaRecursively( DTFlashAnimationPart partObject, float fAlpha )
       {
             if (partObject.m_Renderer)
             {
