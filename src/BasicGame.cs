@@ -28,7 +28,7 @@ public class BasicGame : DTMonoBehaviour
     {
     }
 
-    public override void Init()
+    public virtual void Init()
     {
     }
 
@@ -36,7 +36,7 @@ public class BasicGame : DTMonoBehaviour
     {
     }
 
-    public override bool IsSoundOn()
+    public virtual bool IsSoundOn()
     {
         return true;
     }

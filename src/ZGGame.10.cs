@@ -7,7 +7,7 @@ public partial class ZGGame : DTMonoBehaviour
 	/// Death is checked before incapacitation, so a specimen matching both takes the terminated
 	/// path.
 	/// </summary>
-	public override void ContinuePostReaction()
+	public virtual void ContinuePostReaction()
 	{
 		AudioClip soundToPlay = null;
 		

@@ -4,7 +4,7 @@ using Object = UnityEngine.Object;
 
 public partial class ZGGame : DTMonoBehaviour
 {
-	public override void UpdateItemDetails() 
+	public virtual void UpdateItemDetails() 
 	{	
 		string szItemEventName = null;
 		ZGReaction reaction = null;
@@ -142,7 +142,7 @@ public partial class ZGGame : DTMonoBehaviour
 			m_NotepadItemDetailsResearchCost.Text = Mathf.RoundToInt(GetItemResearchCost(m_DetailedItem) * GetTechniqueModifier(Technique_ResearchCost)) + " RP";
 	}
 	
-	public override void UpdateAchievements() 
+	public virtual void UpdateAchievements() 
 	{
 		m_AchievementsNextButton.gameObject.SetActiveRecursively(m_iAchievementPage < m_iNbAchievementPages-1);
 		m_AchievementsPreviousButton.gameObject.SetActiveRecursively(m_iAchievementPage > 0);
@@ -176,7 +176,7 @@ public partial class ZGGame : DTMonoBehaviour
 		}
 	}
 	
-	public override void AddUpdateMessage(string szMessage, int iColor, AudioClip updateSound)
+	public virtual void AddUpdateMessage(string szMessage, int iColor, AudioClip updateSound)
 	{
 		// The message is created hidden and only queued here. UpdateUpdateMessages releases it
 		// once the delay has run out.
@@ -206,7 +206,7 @@ public partial class ZGGame : DTMonoBehaviour
 		m_UpdateMessageSounds.Add(updateSound);
 	}
 	
-	public override void ClearUpdateMessages() 
+	public virtual void ClearUpdateMessages() 
 	{		
 		foreach(Transform trans in m_UpdateMessageContainer.transform)
 		{
@@ -230,7 +230,7 @@ public partial class ZGGame : DTMonoBehaviour
 		m_fUpdateMessageDelay = UpdateMessageDelay; 
 	}
 	
-	public override void UpdateUpdateMessages(float fDeltaTime)
+	public virtual void UpdateUpdateMessages(float fDeltaTime)
 	{	
 		// Returning here freezes both the queue and the fading while a reaction is on screen.
 		if(m_iSection == Section_Reaction)
@@ -293,7 +293,7 @@ public partial class ZGGame : DTMonoBehaviour
 		}
 	}
 	
-	public override void SetSubtitles(string szSubtitles)
+	public virtual void SetSubtitles(string szSubtitles)
 	{
 		m_szSubtitles = szSubtitles;
 		
@@ -339,7 +339,7 @@ public partial class ZGGame : DTMonoBehaviour
 		UpdateSubtitles();
     }
 	
-	public override void UpdateSubtitles()
+	public virtual void UpdateSubtitles()
 	{
 		if(m_szSubtitles != string.Empty && m_VoicesSoundSource.isPlaying)
 		{
@@ -351,7 +351,7 @@ public partial class ZGGame : DTMonoBehaviour
 		}
 	}
 	
-	public override bool IsZombieDead() 
+	public virtual bool IsZombieDead() 
 	{
 		// The head counts as dead at 0 health or after any recorded hit of these kinds.
 		bool bDead = m_PlayerInfo.m_HeadDamageInfo.m_iHealth == 0;
@@ -370,7 +370,7 @@ public partial class ZGGame : DTMonoBehaviour
 		
 		return bDead;
 	}
-	public override bool IsZombieIncapacitated() 
+	public virtual bool IsZombieIncapacitated() 
 	{
 		// Only both legs at 0 health count as incapacitated.
 		bool bIncap = m_PlayerInfo.m_LeftLegDamageInfo.m_iHealth == 0;
@@ -380,7 +380,7 @@ public partial class ZGGame : DTMonoBehaviour
 		return bIncap;
 	}
 	
-	public override int GetSpecimenMood() 
+	public virtual int GetSpecimenMood() 
 	{
 		int iMood = Mood_Normal;
 		
@@ -398,7 +398,7 @@ public partial class ZGGame : DTMonoBehaviour
 		return iMood;
 	}
 	
-	public override int GetReactionMood(ZGReaction reaction)
+	public virtual int GetReactionMood(ZGReaction reaction)
 	{
 		int iMood = Mood_Normal;
 		
@@ -412,12 +412,12 @@ public partial class ZGGame : DTMonoBehaviour
 		return iMood;
 	}
 	
-	public override void UpdateShownReactions() 
+	public virtual void UpdateShownReactions() 
 	{
 		m_ShowingResults.Text = "Reactions Shown: " + m_PlayerInfo.m_iReactionsShown + "/" + NbReactionsToShow;
     }
     
-    public override void UpdateStoryDialogEvents()
+    public virtual void UpdateStoryDialogEvents()
     {
 		if(m_VoicesSoundSource.clip == m_StoryVoice && m_VoicesSoundSource.isPlaying )
 		{			
@@ -453,7 +453,7 @@ public partial class ZGGame : DTMonoBehaviour
 		}
     }
     
-    public override void DisplayNewReaction(ZGReaction reaction) 
+    public virtual void DisplayNewReaction(ZGReaction reaction) 
     {
 		m_NewReaction.SetActiveRecursively(true);
 
@@ -504,7 +504,7 @@ public partial class ZGGame : DTMonoBehaviour
 			PlaySFXSound(m_AssetsDB.m_NewReactionNormalSound);
     }
 
-    public override void NewReactionElasticDone() 
+    public virtual void NewReactionElasticDone() 
     {
 		m_TweenParams.Clear();
 		m_TweenParams["time"] = 2.0f;
@@ -525,17 +525,17 @@ public partial class ZGGame : DTMonoBehaviour
 		iTween.FadeTo(m_NewReactionLabel, m_TweenParams);
     }
     
-    public override void NewReactionFadeOut()
+    public virtual void NewReactionFadeOut()
     {
 		m_NewReaction.SetActiveRecursively(false);
 	}
     
-    public override void OnNoteBackButton()
+    public virtual void OnNoteBackButton()
     {
 		SetSection(m_iNoteNextSection);
 	}
 	
-	public override void OnMusicCB()
+	public virtual void OnMusicCB()
 	{
 		PlayWritingSound();
 		
@@ -544,7 +544,7 @@ public partial class ZGGame : DTMonoBehaviour
 		UpdateOptionsPanel();
 	}
 	
-	public override void OnSoundCB()
+	public virtual void OnSoundCB()
 	{
 		PlayWritingSound();
 		
@@ -553,7 +553,7 @@ public partial class ZGGame : DTMonoBehaviour
 		UpdateOptionsPanel();
 	}
 	
-	public override void OnSubtitlesCB()
+	public virtual void OnSubtitlesCB()
 	{
 		PlayWritingSound();
 		
@@ -562,7 +562,7 @@ public partial class ZGGame : DTMonoBehaviour
 		UpdateOptionsPanel();
 	}
 	
-	public override void OnVoiceCB()
+	public virtual void OnVoiceCB()
 	{
 		PlayWritingSound();
 		
@@ -573,26 +573,26 @@ public partial class ZGGame : DTMonoBehaviour
 	
 	
 	
-    public override void ToggleMusic()
+    public virtual void ToggleMusic()
     {
 		// Toggling goes through the setter so the flag is both saved and applied.
 		SetMusicOn(!m_PlayerInfo.m_bMusic);
 	}
-	public override void ToggleSound()
+	public virtual void ToggleSound()
 	{
 		SetSoundsOn(!m_PlayerInfo.m_bSound);
 	}
-	public override void ToggleSubtitles()
+	public virtual void ToggleSubtitles()
 	{
 		SetSubtitlesOn(!m_PlayerInfo.m_bSubtitles);
 	}
-    public override void ToggleVoice()
+    public virtual void ToggleVoice()
     {
 		SetVoicesOn(!m_PlayerInfo.m_bVoice);
 	}
 	
 	
-	public override void SetMusicOn(bool bOn)
+	public virtual void SetMusicOn(bool bOn)
 	{
 		m_PlayerInfo.m_bMusic = bOn;
 		// The setting is saved before ApplyOptions runs.
@@ -600,14 +600,14 @@ public partial class ZGGame : DTMonoBehaviour
 		ApplyOptions();
 	}
 	
-	public override void SetSoundsOn(bool bOn)
+	public virtual void SetSoundsOn(bool bOn)
 	{
 		m_PlayerInfo.m_bSound = bOn;
 		SavePlayerInfo();
 		ApplyOptions();
 	}
 
-	public override void SetSubtitlesOn(bool bOn)
+	public virtual void SetSubtitlesOn(bool bOn)
 	{
 		m_PlayerInfo.m_bSubtitles = bOn;
 		SavePlayerInfo();
@@ -615,7 +615,7 @@ public partial class ZGGame : DTMonoBehaviour
 		ApplyOptions();
 	}
 	
-	public override void SetVoicesOn(bool bOn)
+	public virtual void SetVoicesOn(bool bOn)
 	{
 		m_PlayerInfo.m_bVoice = bOn;
 		SavePlayerInfo();

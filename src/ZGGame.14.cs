@@ -234,9 +234,9 @@ public partial class ZGGame : DTMonoBehaviour
 		if (m_MessageBoxes.length <= 0 || m_MessageBox.active)
 			return;
 		ZGMessageBoxInfo info = m_MessageBoxes[0] as ZGMessageBoxInfo;
-		GetSpriteText(m_MessageBox, "Title").Text = info.m_szTitle;
-		GetSpriteText(m_MessageBox, "Message").Text = info.m_szMessage;
-		GetSpriteText(m_MessageBox, "Points").Text = info.m_szPoints;
+		GetSpriteText(m_MessageBox, "Title").Text = (string)info.m_szTitle;
+		GetSpriteText(m_MessageBox, "Message").Text = (string)info.m_szMessage;
+		GetSpriteText(m_MessageBox, "Points").Text = (string)info.m_szPoints;
 		m_MessageBox.SetActiveRecursively(true);
 		Color titleColor = GetSpriteText(m_MessageBox, "Title").renderer.material.color;
 		titleColor.a = 0f;

@@ -9,7 +9,7 @@ using Array = UnityScript.Lang.Array;
 
 public partial class ZGGame : DTMonoBehaviour
 {
-	public override bool AreAllKillTypesSeen()
+	public virtual bool AreAllKillTypesSeen()
 	{
 		int num = 0;
 		string text;
@@ -31,7 +31,7 @@ public partial class ZGGame : DTMonoBehaviour
 		return true;
 	}
 
-	public override bool AreAllBreakJawTypesSeen()
+	public virtual bool AreAllBreakJawTypesSeen()
 	{
 		int num = 0;
 		string text;
@@ -54,7 +54,7 @@ public partial class ZGGame : DTMonoBehaviour
 		return true;
 	}
 
-	public override float GetCompletion()
+	public virtual float GetCompletion()
 	{
 		// The denominator is every countable target plus ZGAchievement.Max - 1 achievements, and
 		// it must be nonzero. For example, 100 + 50 + 10 + 10 + (11 - 1) gives 180.
@@ -67,7 +67,7 @@ public partial class ZGGame : DTMonoBehaviour
 		return Mathf.Min(num2 / num, 1);
 	}
 
-	public override void TryDisplayMaxRPMessage(int iCost)
+	public virtual void TryDisplayMaxRPMessage(int iCost)
 	{
 		if (!m_MessageBox.active && m_PlayerInfo.m_iStoryLevel >= 5)
 		{
@@ -84,7 +84,7 @@ public partial class ZGGame : DTMonoBehaviour
 		}
 	}
 
-	public override void TryDisplayItemInfoMessage()
+	public virtual void TryDisplayItemInfoMessage()
 	{
 		// A one-time hint. The flag is saved immediately so that it persists. It needs the
 		// item-research story level and more than 50 actions.
@@ -96,7 +96,7 @@ public partial class ZGGame : DTMonoBehaviour
 		}
 	}
 
-	public override void TryDisplayCheckObjectivesMessage()
+	public virtual void TryDisplayCheckObjectivesMessage()
 	{
 		// A one-time hint. It only waits for the message box to be free.
 		if (!m_MessageBox.active && !m_PlayerInfo.m_bSeenCheckObjectivesMessage)
@@ -107,7 +107,7 @@ public partial class ZGGame : DTMonoBehaviour
 		}
 	}
 
-	public override void InitRandomHatFromAudioClipArray(RandomHat randomHat, AudioClip[] audioClips)
+	public virtual void InitRandomHatFromAudioClipArray(RandomHat randomHat, AudioClip[] audioClips)
 	{
 		// A null array adds nothing.
 		if (audioClips != null)
@@ -119,7 +119,7 @@ public partial class ZGGame : DTMonoBehaviour
 		}
 	}
 
-	public override void InitRandomHatFromPrefabArray(RandomHat randomHat, Transform[] prefabs)
+	public virtual void InitRandomHatFromPrefabArray(RandomHat randomHat, Transform[] prefabs)
 	{
 		if (prefabs != null)
 		{
@@ -130,7 +130,7 @@ public partial class ZGGame : DTMonoBehaviour
 		}
 	}
 
-	public override void InitSequentialArrayFromAudioClipArray(SequentialArray array, AudioClip[] audioClips)
+	public virtual void InitSequentialArrayFromAudioClipArray(SequentialArray array, AudioClip[] audioClips)
 	{
 		if (audioClips != null)
 		{
@@ -141,7 +141,7 @@ public partial class ZGGame : DTMonoBehaviour
 		}
 	}
 
-	public override void SetupItemIcon(GameObject listItem, string szName)
+	public virtual void SetupItemIcon(GameObject listItem, string szName)
 	{
 		if (m_ItemIconsHash.ContainsKey(szName))
 		{
@@ -158,7 +158,7 @@ public partial class ZGGame : DTMonoBehaviour
 		}
 	}
 
-	public override void SetupItemPanel(GameObject listItem, string szName, string szCost)
+	public virtual void SetupItemPanel(GameObject listItem, string szName, string szCost)
 	{
 		GameObject gameObject = ((Transform)UnityEngine.Object.Instantiate(m_AssetsDB.m_ItemPanelPrefab, new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z + 1), Quaternion.identity)).gameObject;
 		SpriteText spriteText = GetSpriteText(gameObject, "Name");
@@ -172,7 +172,7 @@ public partial class ZGGame : DTMonoBehaviour
 		gameObject.transform.parent = listItem.transform;
 	}
 
-	public override void SetupItemSimplePanel(GameObject listItem, string szName)
+	public virtual void SetupItemSimplePanel(GameObject listItem, string szName)
 	{
 		GameObject gameObject = ((Transform)UnityEngine.Object.Instantiate(m_AssetsDB.m_ItemSimplePanelPrefab, new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z + 1), Quaternion.identity)).gameObject;
 		SpriteText spriteText = GetSpriteText(gameObject, "Name");
@@ -184,7 +184,7 @@ public partial class ZGGame : DTMonoBehaviour
 		gameObject.transform.parent = listItem.transform;
 	}
 
-	public override void SetupTechniqueLevelPanel(GameObject listItem, string szName)
+	public virtual void SetupTechniqueLevelPanel(GameObject listItem, string szName)
 	{
 		GameObject gameObject = ((Transform)UnityEngine.Object.Instantiate(m_AssetsDB.m_TechniqueLevelPanelPrefab, new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z + 1), Quaternion.identity)).gameObject;
 		SpriteText spriteText = GetSpriteText(gameObject, "Name");
@@ -192,7 +192,7 @@ public partial class ZGGame : DTMonoBehaviour
 		gameObject.transform.parent = listItem.transform;
 	}
 
-	public override void SetupAmmoPanel(GameObject listItem, string szName)
+	public virtual void SetupAmmoPanel(GameObject listItem, string szName)
 	{
 		GameObject gameObject = ((Transform)UnityEngine.Object.Instantiate(m_AssetsDB.m_AmmoPanelPrefab, new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z + 1), Quaternion.identity)).gameObject;
 		SpriteText spriteText = GetSpriteText(gameObject, "Name");
@@ -200,7 +200,7 @@ public partial class ZGGame : DTMonoBehaviour
 		gameObject.transform.parent = listItem.transform;
 	}
 
-	public override void SetupRefillPanel(GameObject listItem, string szName)
+	public virtual void SetupRefillPanel(GameObject listItem, string szName)
 	{
 		GameObject gameObject = ((Transform)UnityEngine.Object.Instantiate(m_AssetsDB.m_RefillPanelPrefab, new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z + 1), Quaternion.identity)).gameObject;
 		SpriteText spriteText = GetSpriteText(gameObject, "Name");
@@ -208,7 +208,7 @@ public partial class ZGGame : DTMonoBehaviour
 		gameObject.transform.parent = listItem.transform;
 	}
 
-	public override UIListItemContainer GetListItemContainer(IUIObject @object)
+	public virtual UIListItemContainer GetListItemContainer(IUIObject @object)
 	{
 		Transform transform = @object.transform;
 		UIListItemContainer uIListItemContainer = (UIListItemContainer)transform.GetComponent(typeof(UIListItemContainer));
@@ -220,7 +220,7 @@ public partial class ZGGame : DTMonoBehaviour
 		return uIListItemContainer;
 	}
 
-	public override void UnloadItemAssets()
+	public virtual void UnloadItemAssets()
 	{
 		m_Zombie.RemoveParts(m_ItemAssets, true);
 		m_ItemAssets.Clear();
@@ -234,7 +234,7 @@ public partial class ZGGame : DTMonoBehaviour
 		m_ItemAssetsWWW = null;
 	}
 
-	public override AudioClip LoadSoundFromPrefab(Transform prefab)
+	public virtual AudioClip LoadSoundFromPrefab(Transform prefab)
 	{
 		// Only one instance is kept at a time. A clip returned by an earlier call loses its owning
 		// object here.
@@ -247,14 +247,14 @@ public partial class ZGGame : DTMonoBehaviour
 		return m_SoundFromPrefab.audio.clip;
 	}
 
-	public override void LoadItemAssets(string szName)
+	public virtual void LoadItemAssets(string szName)
 	{
 		// This only starts the download. EndLoadItemAssets must be called once it finishes. For
 		// example, the name "X" requests m_szBundlePath + "ItemAssetsX.unity3d".
 		m_ItemAssetsWWW = new WWW(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(m_szBundlePath, "ItemAssets"), szName), ".unity3d"));
 	}
 
-	public override void EndLoadItemAssets()
+	public virtual void EndLoadItemAssets()
 	{
 		GameObject gameObject = (GameObject)m_ItemAssetsWWW.assetBundle.mainAsset;
 		m_ItemAssetsContainer = ((GameObject)UnityEngine.Object.Instantiate(gameObject)).transform;
@@ -275,7 +275,7 @@ public partial class ZGGame : DTMonoBehaviour
 		m_Zombie.AddParts(transform);
 	}
 
-	public override void LoadAnimContainer(string szName)
+	public virtual void LoadAnimContainer(string szName)
 	{
 		// The same name does not reload. The name is stored before the download, so a repeat call
 		// while it is still loading does not restart it.
@@ -294,18 +294,18 @@ public partial class ZGGame : DTMonoBehaviour
 		}
 	}
 
-	public override void EndLoadAnimContainer()
+	public virtual void EndLoadAnimContainer()
 	{
 		m_AnimContainer = m_AnimContainerWWW.assetBundle.mainAsset as TextAsset;
 		m_szAnimContainerData = m_AnimContainer.text;
 	}
 
-	public override void LoadSoundContainer(string szName)
+	public virtual void LoadSoundContainer(string szName)
 	{
 		m_SoundContainerWWW = new WWW(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(m_szBundlePath, "Sounds"), szName), ".unity3d"));
 	}
 
-	public override void EndLoadSoundContainer()
+	public virtual void EndLoadSoundContainer()
 	{
 		// On a download error, m_SoundContainer is left unset. UnloadSoundContainer then does
 		// nothing, so the failed WWW stays referenced.
@@ -316,7 +316,7 @@ public partial class ZGGame : DTMonoBehaviour
 		}
 	}
 
-	public override void UnloadSoundContainer()
+	public virtual void UnloadSoundContainer()
 	{
 		if (m_SoundContainer)
 		{
@@ -327,7 +327,7 @@ public partial class ZGGame : DTMonoBehaviour
 		}
 	}
 
-	public override AudioClip LoadVoiceFromPrefab(Transform prefab)
+	public virtual AudioClip LoadVoiceFromPrefab(Transform prefab)
 	{
 		// The instance is cached per prefab. LoadVoiceFromPrefab and LoadVoiceArrayFromPrefab
 		// share the cache, so switching prefab destroys the instance that either method returned
@@ -344,7 +344,7 @@ public partial class ZGGame : DTMonoBehaviour
 		return m_LoadedVoicePrefab.audio.clip;
 	}
 
-	public override AudioClip[] LoadVoiceArrayFromPrefab(Transform prefab)
+	public virtual AudioClip[] LoadVoiceArrayFromPrefab(Transform prefab)
 	{
 		if (prefab != m_VoicePrefab)
 		{
@@ -359,7 +359,7 @@ public partial class ZGGame : DTMonoBehaviour
 		return (m_LoadedVoicePrefab.GetComponent(typeof(ZGSoundContainerGenericArray)) as ZGSoundContainerGenericArray).m_Sounds;
 	}
 
-	public override void SetRoomMode(bool bLab)
+	public virtual void SetRoomMode(bool bLab)
 	{
 		// Calling with the current mode does nothing. Otherwise the other room is destroyed and
 		// its references are nulled before the new room is built from its prefab.
@@ -415,7 +415,7 @@ public partial class ZGGame : DTMonoBehaviour
 		}
 	}
 
-	public override Array GetAnimFromData(string szAnim)
+	public virtual Array GetAnimFromData(string szAnim)
 	{
 		// m_AnimData is a single shared array that is cleared on every call, so a returned result
 		// is only valid until the next call.
@@ -454,372 +454,5 @@ public partial class ZGGame : DTMonoBehaviour
 
 	public override void Main()
 	{
-	}
-
-	[Serializable]
-	internal sealed class ReactToItemGenerator : GenericGenerator<WaitForSeconds>
-	{
-		internal ZGItem m_Item;
-		internal int m_iTarget;
-		internal int m_iNextSection;
-		internal ZGGame m_Self;
-
-		public ReactToItemGenerator(ZGItem item, int iTarget, int iNextSection, ZGGame self_)
-		{
-			m_Item = item;
-			m_iTarget = iTarget;
-			m_iNextSection = iNextSection;
-			m_Self = self_;
-		}
-
-		public override IEnumerator<WaitForSeconds> GetEnumerator()
-		{
-			return new ReactToItemEnumerator(m_Item, m_iTarget, m_iNextSection, m_Self);
-		}
-
-		[Serializable]
-		internal sealed class ReactToItemEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
-		{
-			internal AudioClip m_Voice;
-			internal ZGReaction m_Reaction;
-			internal ZGItem m_Item;
-			internal int m_iTarget;
-			internal int m_iNextSection;
-			internal ZGGame m_Self;
-
-			public ReactToItemEnumerator(ZGItem item, int iTarget, int iNextSection, ZGGame self_)
-			{
-				m_Item = item;
-				m_iTarget = iTarget;
-				m_iNextSection = iNextSection;
-				m_Self = self_;
-			}
-
-			public override bool MoveNext()
-			{
-				switch (_state)
-				{
-				case 0:
-					m_Voice = null;
-					// Runs at most two states. The arm and jaw checks end the sequence before
-					// input is blocked. If they pass, input is blocked, the section changes, and
-					// ReactToItem runs 0.5 seconds later. A null reaction skips both checks.
-					m_Reaction = m_Self.FindReaction(m_Item, m_iTarget, m_iNextSection);
-					if (m_Reaction != null && !m_Item.HasEnoughArmsForReaction(m_Reaction))
-					{
-						m_Self.PlayErrorSound();
-						m_Voice = m_Self.LoadVoiceFromPrefab(m_Self.m_AssetsDB.m_MissingArmVoice);
-						m_Self.PlayVoice(m_Voice);
-						m_Self.AddUpdateMessage("Reaction prevented by missing arm.", ZGGame.ColorVeryBad, m_Self.m_AssetsDB.m_UpdateNegative);
-						return false;
-					}
-					if (m_Reaction != null && !m_Item.HasJawForReaction(m_Reaction))
-					{
-						m_Self.PlayErrorSound();
-						m_Voice = m_Self.LoadVoiceFromPrefab(m_Self.m_AssetsDB.m_MissingJawVoice);
-						m_Self.PlayVoice(m_Voice);
-						m_Self.AddUpdateMessage("Reaction prevented by missing jaw.", ZGGame.ColorVeryBad, m_Self.m_AssetsDB.m_UpdateNegative);
-						return false;
-					}
-					// Input stays blocked until PlayReactionEnumerator clears blockInput at the
-					// end of its sequence.
-					m_Self.m_UIManager.blockInput = true;
-					m_Self.DoFlash(0f, -5f);
-					m_Self.SetSection(ZGGame.Section_Reaction);
-					return Yield(2, new WaitForSeconds(0.5f));
-				case 2:
-					m_Self.ReactToItem(m_Item, m_iTarget, m_iNextSection, m_Reaction);
-					YieldDefault(1);
-					return false;
-				default:
-					return false;
-				}
-			}
-		}
-	}
-
-	[Serializable]
-	internal sealed class PlayReactionGenerator : GenericGenerator<WaitForSeconds>
-	{
-		internal ZGGame m_Self;
-
-		public PlayReactionGenerator(ZGGame self_)
-		{
-			m_Self = self_;
-		}
-
-		public override IEnumerator<WaitForSeconds> GetEnumerator()
-		{
-			return new PlayReactionEnumerator(m_Self);
-		}
-
-		[Serializable]
-		internal sealed class PlayReactionEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
-		{
-			internal int m_iMood;
-			internal Array m_AnimData;
-			internal ZGGame m_Self;
-
-			public PlayReactionEnumerator(ZGGame self_)
-			{
-				m_Self = self_;
-			}
-
-			public override bool MoveNext()
-			{
-				switch (_state)
-				{
-				case 0:
-					// Frees memory before the reaction's animation and sounds are used, then waits
-					// 0.5 seconds before showing anything.
-					GC.Collect();
-					m_Self.UnloadUnusedAssets();
-					return Yield(2, new WaitForSeconds(0.5f));
-				case 2:
-					// Mood music only changes when the reaction has not been seen before and the
-					// mood differs. Music is stopped whenever the item cannot play music for this
-					// reaction, whether or not the reaction is new.
-					if (!m_Self.m_bHasSeenReaction)
-					{
-						m_Self.m_bShowingNewReaction = true;
-						m_Self.DisplayNewReaction(m_Self.m_ValidReaction);
-						if (m_Self.m_ActiveItem.CanPlayMusicForReaction(m_Self.m_ValidReaction))
-						{
-							m_iMood = m_Self.GetReactionMood(m_Self.m_ValidReaction);
-							if (m_iMood != m_Self.m_iMusicMood)
-							{
-								m_Self.StopMoodMusic(0.25f);
-								m_Self.PlayMoodMusic(m_iMood);
-							}
-						}
-					}
-					if (!m_Self.m_ActiveItem.CanPlayMusicForReaction(m_Self.m_ValidReaction))
-					{
-						m_Self.StopMoodMusic(0.25f);
-					}
-					m_Self.StopZombieVoice(0.25f);
-					if (m_Self.m_ValidReaction != null)
-					{
-						m_Self.SetZoom(m_Self.m_ValidReaction.m_fZoomPosX, m_Self.m_ValidReaction.m_fZoomPosY, m_Self.m_ValidReaction.m_fZoomMagnitude);
-					}
-					else
-					{
-						// Default framing is used when there is no valid reaction.
-						m_Self.SetZoom(0f, 100f, 1.2f);
-					}
-					m_AnimData = m_Self.GetAnimFromData(m_Self.m_szDesiredAnim);
-					m_Self.m_Zombie.PlayAnimFromData(m_Self.m_szDesiredAnim, m_AnimData);
-					m_Self.m_UIManager.blockInput = false;
-					m_Self.DoFlash();
-					YieldDefault(1);
-					return false;
-				default:
-					return false;
-				}
-			}
-		}
-	}
-
-	[Serializable]
-	internal sealed class HideNotepadGenerator : GenericGenerator<WaitForSeconds>
-	{
-		internal float m_fDelay;
-		internal ZGGame m_Self;
-
-		public HideNotepadGenerator(float fDelay, ZGGame self_)
-		{
-			m_fDelay = fDelay;
-			m_Self = self_;
-		}
-
-		public override IEnumerator<WaitForSeconds> GetEnumerator()
-		{
-			return new HideNotepadEnumerator(m_fDelay, m_Self);
-		}
-
-		[Serializable]
-		internal sealed class HideNotepadEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
-		{
-			internal float m_fPosY;
-			internal Vector3 m_Position;
-			internal float m_fDelay;
-			internal ZGGame m_Self;
-
-			public HideNotepadEnumerator(float fDelay, ZGGame self_)
-			{
-				m_fDelay = fDelay;
-				m_Self = self_;
-			}
-
-			public override bool MoveNext()
-			{
-				switch (_state)
-				{
-				case 0:
-					return Yield(2, new WaitForSeconds(m_fDelay));
-				case 2:
-					// The notepad is deactivated and moved to the hidden Y before
-					// HandlePostNoteStory runs.
-					m_Self.m_Notepad.SetActiveRecursively(false);
-					m_fPosY = ZGGame.NotePadHiddenPosY;
-					m_Position = m_Self.m_Notepad.transform.position;
-					m_Position.y = m_fPosY;
-					m_Self.m_Notepad.transform.position = m_Position;
-					m_Self.HandlePostNoteStory();
-					YieldDefault(1);
-					return false;
-				default:
-					return false;
-				}
-			}
-		}
-	}
-
-	[Serializable]
-	internal sealed class HideRecorderGenerator : GenericGenerator<WaitForSeconds>
-	{
-		internal float m_fDelay;
-		internal ZGGame m_Self;
-
-		public HideRecorderGenerator(float fDelay, ZGGame self_)
-		{
-			m_fDelay = fDelay;
-			m_Self = self_;
-		}
-
-		public override IEnumerator<WaitForSeconds> GetEnumerator()
-		{
-			return new HideRecorderEnumerator(m_fDelay, m_Self);
-		}
-
-		[Serializable]
-		internal sealed class HideRecorderEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
-		{
-			internal float m_fPosY;
-			internal Vector3 m_Position;
-			internal float m_fDelay;
-			internal ZGGame m_Self;
-
-			public HideRecorderEnumerator(float fDelay, ZGGame self_)
-			{
-				m_fDelay = fDelay;
-				m_Self = self_;
-			}
-
-			public override bool MoveNext()
-			{
-				switch (_state)
-				{
-				case 0:
-					return Yield(2, new WaitForSeconds(m_fDelay));
-				case 2:
-					// In the RecorderToRecorder section the recorder is kept up and the section
-					// returns to Recorder. Otherwise it is moved to the hidden Y and deactivated.
-					if (m_Self.m_iSection == ZGGame.Section_RecorderToRecorder)
-					{
-						m_Self.SetSection(ZGGame.Section_Recorder);
-					}
-					else
-					{
-						m_fPosY = ZGGame.RecorderHiddenPosY;
-						m_Position = m_Self.m_Recorder.transform.position;
-						m_Position.y = m_fPosY;
-						m_Self.m_Recorder.transform.position = m_Position;
-						m_Self.m_Recorder.SetActiveRecursively(false);
-						m_Self.HandlePostRecorderStory();
-					}
-					YieldDefault(1);
-					return false;
-				default:
-					return false;
-				}
-			}
-		}
-	}
-
-	[Serializable]
-	internal sealed class ShowRecorderGenerator : GenericGenerator<WaitForSeconds>
-	{
-		internal float m_fDelay;
-		internal ZGGame m_Self;
-
-		public ShowRecorderGenerator(float fDelay, ZGGame self_)
-		{
-			m_fDelay = fDelay;
-			m_Self = self_;
-		}
-
-		public override IEnumerator<WaitForSeconds> GetEnumerator()
-		{
-			return new ShowRecorderEnumerator(m_fDelay, m_Self);
-		}
-
-		[Serializable]
-		internal sealed class ShowRecorderEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
-		{
-			internal float m_fDelay;
-			internal ZGGame m_Self;
-
-			public ShowRecorderEnumerator(float fDelay, ZGGame self_)
-			{
-				m_fDelay = fDelay;
-				m_Self = self_;
-			}
-
-			public override bool MoveNext()
-			{
-				switch (_state)
-				{
-				case 0:
-					return Yield(2, new WaitForSeconds(m_fDelay));
-				case 2:
-					// Does nothing if the recorder sound is already playing, so a repeated show
-					// does not restart the clip or the completion coroutine.
-					if (m_Self.m_VoicesSoundSource.clip != m_Self.m_RecorderSound || !m_Self.m_VoicesSoundSource.isPlaying)
-					{
-						m_Self.PlayVoice(m_Self.m_RecorderSound);
-						m_Self.SetSubtitles(m_Self.m_szRecorderSubtitles);
-						m_Self.StartCoroutine("OnRecorderSoundCompleted");
-						// Shows "Record" or "Play" for those modes and "---" for any other value.
-						// The lights follow the same test.
-						m_Self.m_RecorderTapeMode.Text = m_Self.m_iRecorderMode == ZGGame.RecorderMode_Record ? "Record" : (m_Self.m_iRecorderMode == ZGGame.RecorderMode_Play ? "Play" : "---");
-						m_Self.m_RecorderRecordLight.active = m_Self.m_iRecorderMode == ZGGame.RecorderMode_Record;
-						m_Self.m_RecorderPlayLight.active = m_Self.m_iRecorderMode == ZGGame.RecorderMode_Play;
-						m_Self.m_bRecorderIsUp = true;
-					}
-					YieldDefault(1);
-					return false;
-				default:
-					return false;
-				}
-			}
-		}
-	}
-
-	[Serializable]
-	internal sealed partial class DeferredGenerator : GenericGenerator<WaitForSeconds>
-	{
-		internal ZGGame m_Self;
-
-		public DeferredGenerator(ZGGame self_)
-		{
-			m_Self = self_;
-		}
-
-		public override IEnumerator<WaitForSeconds> GetEnumerator()
-		{
-			return new DeferredEnumerator(m_Self);
-		}
-
-		[Serializable]
-		internal sealed partial class DeferredEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
-		{
-			internal ZGGame m_Self;
-
-			public DeferredEnumerator(ZGGame self_)
-			{
-				m_Self = self_;
-			}
-		}
 	}
 }

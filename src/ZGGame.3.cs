@@ -156,7 +156,7 @@ public partial class ZGGame : DTMonoBehaviour
 	/// <summary>
 	/// Builds the item catalogue and name lookups, then restores saved ammo onto the items.
 	/// </summary>
-	public override void InitItems()
+	public virtual void InitItems()
 	{
 		checked
 		{
@@ -265,7 +265,7 @@ public partial class ZGGame : DTMonoBehaviour
 	/// here. Instantiation happens in EndLoadZombie, which must not run until both WWW objects have
 	/// finished.
 	/// </summary>
-	public override void LoadZombie(int iZombie)
+	public virtual void LoadZombie(int iZombie)
 	{
 		checked
 		{
@@ -314,7 +314,7 @@ public partial class ZGGame : DTMonoBehaviour
 	/// Second half of LoadZombie. It expects both WWW requests to be done, because reading
 	/// assetBundle earlier has no complete bundle to give.
 	/// </summary>
-	public override void EndLoadZombie()
+	public virtual void EndLoadZombie()
 	{
 		checked
 		{
@@ -376,7 +376,7 @@ public partial class ZGGame : DTMonoBehaviour
 		}
 	}
 
-	public override void UnloadUnusedAssets()
+	public virtual void UnloadUnusedAssets()
 	{
 		Resources.UnloadUnusedAssets();
 	}

@@ -143,7 +143,7 @@ public partial class ZGGame : DTMonoBehaviour
 		LoadZombie(hasZombie ? m_PlayerInfo.m_iZombie : 0);
 	}
 
-	public override void EndLoadFirstZombie()
+	public virtual void EndLoadFirstZombie()
 	{
 		EndLoadZombie();
 		// The zombie is visible only if the player has one and it is neither dead nor
@@ -259,7 +259,7 @@ public partial class ZGGame : DTMonoBehaviour
 		UpdateLoadingMode();
 	}
 
-	public override void UnloadMenuList()
+	public virtual void UnloadMenuList()
 	{
 		// The scroll position is saved before clearing so that LoadMenuList can restore it.
 		m_fMenuScroll = m_ListMenu.ScrollPosition;
@@ -277,7 +277,7 @@ public partial class ZGGame : DTMonoBehaviour
 		m_MenuItemResearchLabel = null;
 	}
 
-	public override void LoadMenuList()
+	public virtual void LoadMenuList()
 	{
 		// New items are created at y = -100000, far below view, before the list places them.
 		m_MenuItemWeapons = ((Transform)UnityEngine.Object.Instantiate(m_AssetsDB.m_MenuItemWeaponsPrefab, new Vector3(0f, -100000f, 0f), Quaternion.identity)).gameObject;
@@ -311,43 +311,43 @@ public partial class ZGGame : DTMonoBehaviour
 		m_ListMenu.ScrollListTo(m_fMenuScroll);
 	}
 
-	public override void UnloadWeaponsList()
+	public virtual void UnloadWeaponsList()
 	{
 		m_fWeaponsScroll = m_ListWeapons.ScrollPosition;
 		m_ListWeapons.ClearList(true);
 	}
 
-	public override void LoadWeaponsList()
+	public virtual void LoadWeaponsList()
 	{
 		UpdateItemList(m_ListWeapons, "Weapon");
 		m_ListWeapons.ScrollListTo(m_fWeaponsScroll);
 	}
 
-	public override void UnloadFoodList()
+	public virtual void UnloadFoodList()
 	{
 		m_fFoodScroll = m_ListFood.ScrollPosition;
 		m_ListFood.ClearList(true);
 	}
 
-	public override void LoadFoodList()
+	public virtual void LoadFoodList()
 	{
 		UpdateItemList(m_ListFood, "Food");
 		m_ListFood.ScrollListTo(m_fFoodScroll);
 	}
 
-	public override void UnloadObjectsList()
+	public virtual void UnloadObjectsList()
 	{
 		m_fObjectsScroll = m_ListObjects.ScrollPosition;
 		m_ListObjects.ClearList(true);
 	}
 
-	public override void LoadObjectsList()
+	public virtual void LoadObjectsList()
 	{
 		UpdateItemList(m_ListObjects, "Object");
 		m_ListObjects.ScrollListTo(m_fObjectsScroll);
 	}
 
-	public override void UpdateItemList(UIScrollList scrollList, string szItemType)
+	public virtual void UpdateItemList(UIScrollList scrollList, string szItemType)
 	{
 		int i = 0;
 		int length = m_PlayerInfo.m_Items.length;
@@ -419,7 +419,7 @@ public partial class ZGGame : DTMonoBehaviour
 		}
 	}
 
-	public override void UnloadResearchList()
+	public virtual void UnloadResearchList()
 	{
 		m_fResearchScroll = m_ListResearch.ScrollPosition;
 		m_ListResearch.ClearList(true);
@@ -435,7 +435,7 @@ public partial class ZGGame : DTMonoBehaviour
 		m_MenuItemResearchNotesLabel = null;
 	}
 
-	public override void LoadResearchList()
+	public virtual void LoadResearchList()
 	{
 		// Display order is Items (level 7), Techniques (5), Specimen (4), then Tapes and Notes
 		// (6). This is not sorted by unlock level.
@@ -471,7 +471,7 @@ public partial class ZGGame : DTMonoBehaviour
 		m_ListResearch.ScrollListTo(m_fResearchScroll);
 	}
 
-	public override void UnloadDataList()
+	public virtual void UnloadDataList()
 	{
 		// As with the other lists, the scroll is saved before clearing so the next load can return
 		// to it.

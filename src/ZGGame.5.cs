@@ -8,7 +8,7 @@ public partial class ZGGame : DTMonoBehaviour
     /// 3, specimen from 4, tapes and notes from 6. Items are added in the order of the checks, so
     /// the specimen entry comes before logs even though it unlocks later.
     /// </summary>
-    public override void LoadDataList()
+    public virtual void LoadDataList()
     {
         if ((this.m_PlayerInfo.m_iStoryLevel >= 4))
         {
@@ -43,7 +43,7 @@ public partial class ZGGame : DTMonoBehaviour
         this.m_ListData.ScrollListTo(this.m_fDataScroll);
     }
     
-    public override void UnloadResearchItemsList()
+    public virtual void UnloadResearchItemsList()
     {
         // The scroll position must be read before ClearList, since clearing the list resets it.
         this.m_fResearchItemsScroll = this.m_ListResearchItems.ScrollPosition;
@@ -54,7 +54,7 @@ public partial class ZGGame : DTMonoBehaviour
     /// Lists only items the player has not unlocked yet (level 0), each with its cost scaled by the
     /// research-cost technique.
     /// </summary>
-    public override void LoadResearchItemsList()
+    public virtual void LoadResearchItemsList()
     {
         int i = 0;
         for (; (i < this.m_AllItems.length); i = (i + 1))
@@ -75,7 +75,7 @@ public partial class ZGGame : DTMonoBehaviour
         this.m_ListResearchItems.ScrollListTo(this.m_fResearchItemsScroll);
     }
     
-    public override void UnloadResearchTechniquesList()
+    public virtual void UnloadResearchTechniquesList()
     {
         this.m_fResearchTechniquesScroll = this.m_ListResearchTechniques.ScrollPosition;
         this.m_ListResearchTechniques.ClearList(true);
@@ -85,7 +85,7 @@ public partial class ZGGame : DTMonoBehaviour
     /// A technique is offered only while its level is at least 0 and below the maximum level. A
     /// negative level keeps it out of the list, and so does a level that has reached the maximum.
     /// </summary>
-    public override void LoadResearchTechniquesList()
+    public virtual void LoadResearchTechniquesList()
     {
         int i = 0;
         for (; (i < ZGGame.Technique_Max); i = (i + 1))
@@ -104,7 +104,7 @@ public partial class ZGGame : DTMonoBehaviour
     /// TechniqueInfos holds five entries per technique: index 0 is the display name, 1 is the
     /// per-level cost array and 3 is the icon name.
     /// </summary>
-    public override void AddResearchTechniqueItem(int iTechnique)
+    public virtual void AddResearchTechniqueItem(int iTechnique)
     {
         UIListItemContainer invoke_prefab = ((UIListItemContainer)(((Transform)(UnityEngine.GameObject.Instantiate(this.m_AssetsDB.m_ListItemNoDelegatePrefab, Vector3.zero, Quaternion.identity))).GetComponent(typeof(UIListItemContainer))));
         invoke_prefab.Data = iTechnique;
@@ -123,7 +123,7 @@ public partial class ZGGame : DTMonoBehaviour
         this.m_ListResearchTechniques.AddItem(invoke_prefab.gameObject);
     }
     
-    public override void UnloadDataLogsList()
+    public virtual void UnloadDataLogsList()
     {
         this.m_fDataLogsScroll = this.m_ListDataLogs.ScrollPosition;
         this.m_ListDataLogs.ClearList(true);
@@ -133,7 +133,7 @@ public partial class ZGGame : DTMonoBehaviour
     /// One entry for each log reached by the story so far; ResearchLogInfos holds two entries per
     /// log, the title and then the subtitles.
     /// </summary>
-    public override void LoadDataLogsList()
+    public virtual void LoadDataLogsList()
     {
         int i = 0;
         for (; (i < this.m_PlayerInfo.m_iStoryLevel); i = (i + 1))
@@ -154,7 +154,7 @@ public partial class ZGGame : DTMonoBehaviour
         this.m_ListDataLogs.ScrollListTo(this.m_fDataLogsScroll);
     }
     
-    public override void UnloadDataTapesList()
+    public virtual void UnloadDataTapesList()
     {
         this.m_fDataTapesScroll = this.m_ListDataTapes.ScrollPosition;
         this.m_ListDataTapes.ClearList(true);
@@ -164,7 +164,7 @@ public partial class ZGGame : DTMonoBehaviour
     /// Tapes are listed in unlock order, not index order: entry i shows the tape
     /// AlphaTapeUnlockOrder[i]. AlphaTapesInfos holds three entries per tape, with the title first.
     /// </summary>
-    public override void LoadDataTapesList()
+    public virtual void LoadDataTapesList()
     {
         int i = 0;
         for (; (i < this.m_PlayerInfo.m_iTotalTapes); i = (i + 1))
@@ -179,7 +179,7 @@ public partial class ZGGame : DTMonoBehaviour
         this.m_ListDataTapes.ScrollListTo(this.m_fDataTapesScroll);
     }
     
-    public override void UnloadDataNotesList()
+    public virtual void UnloadDataNotesList()
     {
         this.m_fDataNotesScroll = this.m_ListDataNotes.ScrollPosition;
         this.m_ListDataNotes.ClearList(true);
@@ -189,7 +189,7 @@ public partial class ZGGame : DTMonoBehaviour
     /// AlphaNotesInfos holds five entries per note: index 0 is the title and 4 is the note type,
     /// which picks the icon.
     /// </summary>
-    public override void LoadDataNotesList()
+    public virtual void LoadDataNotesList()
     {
         int i = 0;
         for (; (i < this.m_PlayerInfo.m_iTotalNotes); i = (i + 1))
@@ -229,7 +229,7 @@ public partial class ZGGame : DTMonoBehaviour
     /// Refreshes the counters and prices on the research menu. It does nothing outside the research
     /// section, and each label is updated only when it exists.
     /// </summary>
-    public override void UpdateResearchLabels()
+    public virtual void UpdateResearchLabels()
     {
         if ((this.m_iSection == ZGGame.Section_Research))
         {
@@ -335,7 +335,7 @@ public partial class ZGGame : DTMonoBehaviour
     /// Resets the player, grants the starting items and saves before play starts, so a quit during
     /// the intro still keeps the fresh profile.
     /// </summary>
-    public override void StartNewGame()
+    public virtual void StartNewGame()
     {
         this.m_PlayerInfo.Reset();
         this.TryUnlockItem("Pistol", 1);
@@ -352,7 +352,7 @@ public partial class ZGGame : DTMonoBehaviour
         this.StartGame();
     }
     
-    public override void StartGame()
+    public virtual void StartGame()
     {
         // A zombie index of -1 marks a session with no zombie yet, which this code treats as a new
         // game. It starts the story log on the recorder and uses a longer, delayed camera slide.
@@ -446,17 +446,17 @@ public partial class ZGGame : DTMonoBehaviour
         this.UpdatePointsDisplay();
     }
     
-    public override void OnMenuResumeButtonFadeOut()
+    public virtual void OnMenuResumeButtonFadeOut()
     {
         this.m_MenuResumeButton.gameObject.SetActiveRecursively(false);
     }
     
-    public override void OnMenuNewGameButtonFadeOut()
+    public virtual void OnMenuNewGameButtonFadeOut()
     {
         this.m_MenuNewGameButton.gameObject.SetActiveRecursively(false);
     }
     
-    public override void OnMenuTitleFadeOut()
+    public virtual void OnMenuTitleFadeOut()
     {
         this.m_MenuTitle.SetActiveRecursively(false);
     }
@@ -465,7 +465,7 @@ public partial class ZGGame : DTMonoBehaviour
     /// Fades out the wind and any menu zombie sound as the camera leaves the menu; this is slower
     /// for a new game.
     /// </summary>
-    public override void OnMenuSlideStart()
+    public virtual void OnMenuSlideStart()
     {
         bool isNewGame = (this.m_PlayerInfo.m_iZombie == -1);
         if (this.m_PlayerInfo.m_bSound)
@@ -485,7 +485,7 @@ public partial class ZGGame : DTMonoBehaviour
     /// <summary>
     /// The wind is stopped outright here, since the fade only brought its volume to 0.
     /// </summary>
-    public override void OnMenuSlideDone()
+    public virtual void OnMenuSlideDone()
     {
         this.m_AssetsDB.m_WindSoundSource.Stop();
         if ((this.m_PlayerInfo.m_iZombie != -1))
@@ -520,7 +520,7 @@ public partial class ZGGame : DTMonoBehaviour
     /// <summary>
     /// Reverses the start slide over a fixed 3 s.
     /// </summary>
-    public override void GoToMenu()
+    public virtual void GoToMenu()
     {
         this.ClearUpdateMessages();
         this.m_TweenParams.Clear();
@@ -541,7 +541,7 @@ public partial class ZGGame : DTMonoBehaviour
         this.SetSection(ZGGame.Section_GoToMenu);
     }
     
-    public override void OnGoToMenuSlideStart()
+    public virtual void OnGoToMenuSlideStart()
     {
         // The menu scenery is turned back on as the slide starts, so it is visible while the
         // camera moves up.
@@ -563,7 +563,7 @@ public partial class ZGGame : DTMonoBehaviour
         }
     }
     
-    public override void OnGoToMenuSlideDone()
+    public virtual void OnGoToMenuSlideDone()
     {
         // The menu objects must be active again before they fade in. Button handlers are restored
         // last, so taps have no effect until the fade has started.
@@ -578,13 +578,13 @@ public partial class ZGGame : DTMonoBehaviour
         this.SetMode(ZGGame.Mode_Menu);
     }
     
-    public override void OnMenuResume()
+    public virtual void OnMenuResume()
     {
         this.PlaySFXSound(this.m_AssetsDB.m_ButtonSound);
         this.StartGame();
     }
     
-    public override void OnMenuNewGame()
+    public virtual void OnMenuNewGame()
     {
         this.PlaySFXSound(this.m_AssetsDB.m_ButtonSound);
         // Without a zombie there is no session to lose, so no confirmation is asked for.

@@ -6,7 +6,7 @@ using System.Collections;
 
 public partial class ZGGame : DTMonoBehaviour
 {
-    public override void OnMenuItemSelected()
+    public virtual void OnMenuItemSelected()
     {
         if (m_ListMenu.SelectedItem.gameObject == m_MenuItemObjectives) {
             PlaySFXSound(m_AssetsDB.m_ButtonSound);
@@ -59,7 +59,7 @@ public partial class ZGGame : DTMonoBehaviour
         }
     }
 
-    public override void OnResearchSelected()
+    public virtual void OnResearchSelected()
     {
         int iResearchCost;
         AudioClip clip = null;
@@ -191,7 +191,7 @@ public partial class ZGGame : DTMonoBehaviour
         }
     }
 
-    public override void OnResearchItemSelected()
+    public virtual void OnResearchItemSelected()
     {
         UIListItemContainer itemListItem = GetListItemContainer(m_ListResearchItems.LastClickedControl);
         // Nothing happens when the last clicked control has no list item container.
@@ -216,7 +216,7 @@ public partial class ZGGame : DTMonoBehaviour
         }
     }
 
-    public override void OnResearchTechniqueSelected()
+    public virtual void OnResearchTechniqueSelected()
     {
         UIListItemContainer techniqueListItem = GetListItemContainer(m_ListResearchTechniques.LastClickedControl);
         if (!techniqueListItem) return;
@@ -243,7 +243,7 @@ public partial class ZGGame : DTMonoBehaviour
         }
     }
 
-    public override void OnDataSelected()
+    public virtual void OnDataSelected()
     {
         AudioClip clip = null;
 
@@ -283,7 +283,7 @@ public partial class ZGGame : DTMonoBehaviour
         }
     }
 
-    public override void OnDataLogSelected()
+    public virtual void OnDataLogSelected()
     {
         UIListItemContainer logListItem = GetListItemContainer(m_ListDataLogs.LastClickedControl);
         if (!logListItem) return;
@@ -304,7 +304,7 @@ public partial class ZGGame : DTMonoBehaviour
                       false);
     }
 
-    public override void OnDataTapeSelected()
+    public virtual void OnDataTapeSelected()
     {
         UIListItemContainer tapeListItem = GetListItemContainer(m_ListDataTapes.LastClickedControl);
         if (!tapeListItem) return;
@@ -324,7 +324,7 @@ public partial class ZGGame : DTMonoBehaviour
                       false);
     }
 
-    public override void OnDataNoteSelected()
+    public virtual void OnDataNoteSelected()
     {
         UIListItemContainer noteListItem = GetListItemContainer(m_ListDataNotes.LastClickedControl);
         if (!noteListItem) return;
@@ -335,7 +335,7 @@ public partial class ZGGame : DTMonoBehaviour
         DisplayAlphaNote(iNoteIndex, Section_DataNotes);
     }
 
-    public override void OnItemSelected(ZGItem item)
+    public virtual void OnItemSelected(ZGItem item)
     {
         // Types must match these exact strings; any other type is ignored.
         if (item.m_szType == "Weapon") OnWeaponSelected(item);
@@ -343,14 +343,14 @@ public partial class ZGGame : DTMonoBehaviour
         else if (item.m_szType == "Object") OnObjectSelected(item);
     }
 
-    public override void OnItemHeld(ZGItem item)
+    public virtual void OnItemHeld(ZGItem item)
     {
         if (item.m_szType == "Weapon") OnWeaponHeld(item);
         else if (item.m_szType == "Food") OnFoodHeld(item);
         else if (item.m_szType == "Object") OnObjectHeld(item);
     }
 
-    public override void OnWeaponSelected(ZGItem item)
+    public virtual void OnWeaponSelected(ZGItem item)
     {
         PlaySFXSound(m_AssetsDB.m_ButtonSound);
         // An empty item is refilled first, and its cost also uses the research cost modifier; a 40
@@ -395,7 +395,7 @@ public partial class ZGGame : DTMonoBehaviour
         }
     }
 
-    public override void OnFoodSelected(ZGItem item)
+    public virtual void OnFoodSelected(ZGItem item)
     {
         PlaySFXSound(m_AssetsDB.m_ButtonSound);
         if (item.m_iAmmo == 0) {
@@ -415,7 +415,7 @@ public partial class ZGGame : DTMonoBehaviour
             StartCoroutine_Auto(TryReactToItem(item, Target_Item, Section_Food));
     }
 
-    public override void OnObjectSelected(ZGItem item)
+    public virtual void OnObjectSelected(ZGItem item)
     {
         PlaySFXSound(m_AssetsDB.m_ButtonSound);
         if (item.m_iAmmo == 0) {
@@ -435,7 +435,7 @@ public partial class ZGGame : DTMonoBehaviour
             StartCoroutine_Auto(TryReactToItem(item, Target_Item, Section_Objects));
     }
 
-    public override void OnWeaponHeld(ZGItem item)
+    public virtual void OnWeaponHeld(ZGItem item)
     {
         // Item details open only from ItemResearchStoryLevel onward; before that, holding an item
         // does nothing and plays no sound.
@@ -445,7 +445,7 @@ public partial class ZGGame : DTMonoBehaviour
         }
     }
 
-    public override void OnFoodHeld(ZGItem item)
+    public virtual void OnFoodHeld(ZGItem item)
     {
         if (m_PlayerInfo.m_iStoryLevel >= ItemResearchStoryLevel) {
             PlaySFXSound(m_AssetsDB.m_ButtonSound);
@@ -453,7 +453,7 @@ public partial class ZGGame : DTMonoBehaviour
         }
     }
 
-    public override void OnObjectHeld(ZGItem item)
+    public virtual void OnObjectHeld(ZGItem item)
     {
         if (m_PlayerInfo.m_iStoryLevel >= ItemResearchStoryLevel) {
             PlaySFXSound(m_AssetsDB.m_ButtonSound);
@@ -461,7 +461,7 @@ public partial class ZGGame : DTMonoBehaviour
         }
     }
 
-    public override ZGReaction FindReaction(ZGItem item, int iTarget, int iNextSection)
+    public virtual ZGReaction FindReaction(ZGItem item, int iTarget, int iNextSection)
     {
         int i;
         ZGReaction validReaction = null;
@@ -496,7 +496,7 @@ public partial class ZGGame : DTMonoBehaviour
         return validReaction;
     }
 
-    public override IEnumerator TryReactToItem(ZGItem item, int iTarget, int iNextSection)
+    public virtual IEnumerator TryReactToItem(ZGItem item, int iTarget, int iNextSection)
     {
         AudioClip voice = null;
 

@@ -4,7 +4,7 @@ using UnityScript.Lang;
 
 public partial class ZGGame : DTMonoBehaviour
 {
-    public override void ReactToItem (ZGItem item, int iTarget, int iNextSection, ZGReaction validReaction)
+    public virtual void ReactToItem (ZGItem item, int iTarget, int iNextSection, ZGReaction validReaction)
     {
         m_bShowingNewReaction = false;
         m_bBreakingJaw = false;
@@ -197,7 +197,7 @@ public partial class ZGGame : DTMonoBehaviour
         LoadAnimContainer(item.m_szName);
     }
 
-    public override IEnumerator ContinueReaction ()
+    public virtual IEnumerator ContinueReaction ()
     {            
         // Collection and unloading run before playback to free memory from the previously loaded
         // item assets.
@@ -234,7 +234,7 @@ public partial class ZGGame : DTMonoBehaviour
         yield break;
     }
     
-    public override bool TestReaction(ZGReaction reaction, int iTarget)
+    public virtual bool TestReaction(ZGReaction reaction, int iTarget)
     {
         if (reaction.m_iTarget != iTarget)
             return false;
@@ -269,7 +269,7 @@ public partial class ZGGame : DTMonoBehaviour
         return bValid;
     }
     
-    public override void SetMode (int iMode)
+    public virtual void SetMode (int iMode)
     {
         m_iMode = iMode;
         SetRoomMode(iMode != Mode_SelectZombie);
@@ -352,7 +352,7 @@ public partial class ZGGame : DTMonoBehaviour
         }
     }
 
-    public override void EndLoadSelectionZombie()
+    public virtual void EndLoadSelectionZombie()
     {
         EndLoadZombie();
         PlayIdleAnimation();

@@ -10,7 +10,7 @@ public partial class ZGGame : DTMonoBehaviour
 	/// pages, recorder, targets and overlays are set again on every call, even when the section is
 	/// unchanged.
 	/// </summary>
-	public override void  SetSection (int iSection){
+	public virtual void  SetSection (int iSection){
 		int i;
 		// The checks below run only when not showing results and only when arriving at one of
 		// these browsing sections.

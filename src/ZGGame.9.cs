@@ -4,7 +4,7 @@ using UnityEngine;
 
 public partial class ZGGame : DTMonoBehaviour
 {
-    public override IEnumerator OnTargetsOut()
+    public virtual IEnumerator OnTargetsOut()
     {
         yield return new WaitForSeconds(0.5f);
 
@@ -18,14 +18,14 @@ public partial class ZGGame : DTMonoBehaviour
         m_GroundTarget.gameObject.SetActiveRecursively(false);
     }
 
-    public override void ActivateTarget(UIActionBtn button, bool bActivate)
+    public virtual void ActivateTarget(UIActionBtn button, bool bActivate)
     {
         // A hidden button has its invoke target cleared, so it cannot call back into the game.
         button.scriptWithMethodToInvoke = bActivate ? this : null;
         button.gameObject.SetActiveRecursively(bActivate);
     }
 
-    public override bool DoesWeaponSupportTarget(int iTarget)
+    public virtual bool DoesWeaponSupportTarget(int iTarget)
     {
         // A limb with zero health can no longer be targeted. The combined Legs target needs both
         // legs intact, so losing either leg disables it.
@@ -58,12 +58,12 @@ public partial class ZGGame : DTMonoBehaviour
     // Dynamic interface
     // #####################################################################################
 
-    public override IEnumerator OnNotepadUp(float fDelay)
+    public virtual IEnumerator OnNotepadUp(float fDelay)
     {
         yield return new WaitForSeconds(fDelay);
     }
     
-    public override IEnumerator OnNotepadDown(float fDelay)
+    public virtual IEnumerator OnNotepadDown(float fDelay)
     {
         yield return new WaitForSeconds(fDelay);
         m_Notepad.SetActiveRecursively(false);
@@ -72,12 +72,12 @@ public partial class ZGGame : DTMonoBehaviour
         HandlePostNoteStory();
     }
 
-    public override void OnNotepadMove()
+    public virtual void OnNotepadMove()
     {
         PlayPaperSound();
     }
 
-    public override IEnumerator OnRecorderDown(float fDelay)
+    public virtual IEnumerator OnRecorderDown(float fDelay)
     {
         yield return new WaitForSeconds(fDelay);
 
@@ -94,7 +94,7 @@ public partial class ZGGame : DTMonoBehaviour
         }
     }
 
-    public override IEnumerator OnRecorderUp(float fDelay)
+    public virtual IEnumerator OnRecorderUp(float fDelay)
     {
         yield return new WaitForSeconds(fDelay);
         // This guard prevents restarting the recorder clip while it is already playing.
@@ -113,26 +113,26 @@ public partial class ZGGame : DTMonoBehaviour
         }
     }
 
-    public override IEnumerator OnRecorderSoundCompleted()
+    public virtual IEnumerator OnRecorderSoundCompleted()
     {
         yield return new WaitForSeconds(m_RecorderSound.length);
         SetSubtitles(string.Empty);
         OnRecorderBack();
     }
 
-    public override void OnPreviousZombie()
+    public virtual void OnPreviousZombie()
     {
         PlaySFXSound(m_AssetsDB.m_ButtonSound);
         SlideZombieSelection(-1);
     }
 
-    public override void OnNextZombie()
+    public virtual void OnNextZombie()
     {
         PlaySFXSound(m_AssetsDB.m_ButtonSound);
         SlideZombieSelection(1);
     }
 
-    public override void OnAcceptZombie()
+    public virtual void OnAcceptZombie()
     {
         // A background is picked at random for each accepted specimen and saved before play
         // starts.
@@ -146,7 +146,7 @@ public partial class ZGGame : DTMonoBehaviour
         PlaySFXSound(m_AssetsDB.m_ChainLockSound);
     }
 
-    public override void OnGoToStorageRoom()
+    public virtual void OnGoToStorageRoom()
     {
         PlaySFXSound(m_AssetsDB.m_ButtonSound);
         StopVoice();
@@ -154,7 +154,7 @@ public partial class ZGGame : DTMonoBehaviour
         DoFlash();
     }
 
-    public override void DisplayItemDetails(ZGItem item, int iNextSection, int iDetailsSection)
+    public virtual void DisplayItemDetails(ZGItem item, int iNextSection, int iDetailsSection)
     {
         m_DetailedItem = item;
         m_iItemDetailsSection = iDetailsSection;
@@ -162,7 +162,7 @@ public partial class ZGGame : DTMonoBehaviour
         SetSection(Section_ItemDetails);
     }
 
-    public override void DisplayUnlockNote(string szTitle, string szMessage, int iNextSection)
+    public virtual void DisplayUnlockNote(string szTitle, string szMessage, int iNextSection)
     {
         m_szNoteTitle = szTitle;
         m_szNoteMessage = szMessage;
@@ -171,7 +171,7 @@ public partial class ZGGame : DTMonoBehaviour
         SetSection(Section_Note);
     }
 
-    public override void DisplayStoryNote(int iNote, int iNextSection, bool bNewNote)
+    public virtual void DisplayStoryNote(int iNote, int iNextSection, bool bNewNote)
     {
         m_bShowingStoryNote = true;
         // NoteInfos holds three entries per note (title, message, note type), so note 2 reads
@@ -185,7 +185,7 @@ public partial class ZGGame : DTMonoBehaviour
         SetSection(Section_Note);
     }
     
-    public override void DisplayAlphaNote(int iNote, int iNextSection)
+    public virtual void DisplayAlphaNote(int iNote, int iNextSection)
     {
         // AlphaNotesInfos holds five entries per note, and only the last three (title, message,
         // type) are used here. Note 1 reads indices 7, 8 and 9.
@@ -196,7 +196,7 @@ public partial class ZGGame : DTMonoBehaviour
         SetSection(Section_Note);
     }
     
-    public override void DisplayResearchNote(int iTechnique, int iLevel, int iNextSection)
+    public virtual void DisplayResearchNote(int iTechnique, int iLevel, int iNextSection)
     {
         // TechniqueInfos holds five entries per technique: entry 0 is the name, entry 2 an array
         // of per-level modifiers, and entry 4 the unlock text used by GoToNextStoryLevel. Line
@@ -257,7 +257,7 @@ public partial class ZGGame : DTMonoBehaviour
         SetSection(Section_Note);
     }
     
-    public override void UpdatePointsDisplay()
+    public virtual void UpdatePointsDisplay()
     {
         m_Points.Text = m_PlayerInfo.m_iPoints + " RP";
         int max = Mathf.RoundToInt(MaxPoints * GetTechniqueModifier(Technique_MaxRP));
@@ -266,7 +266,7 @@ public partial class ZGGame : DTMonoBehaviour
         if (m_PlayerInfo.m_iPoints >= max) m_Points.Text = "[#FF8888]" + m_Points.Text;
     }
 
-    public override void UpdateResearch(float fDeltaTime)
+    public virtual void UpdateResearch(float fDeltaTime)
     {
         if (m_PlayerInfo.m_szResearchName != EmptyString && m_PlayerInfo.m_fResearchPercentage < 1)
         {
@@ -301,7 +301,7 @@ public partial class ZGGame : DTMonoBehaviour
         if (m_MenuItemResearchLabel) SetText(m_MenuItemResearchLabel, m_PlayerInfo.m_szResearchName != EmptyString ? Mathf.FloorToInt(m_PlayerInfo.m_fResearchPercentage * 100) + PercentageLabel : EmptyString);
     }
 
-    public override void ReviewResearch()
+    public virtual void ReviewResearch()
     {
         AudioClip voice = null;
         AudioClip[] voices = null;
@@ -418,7 +418,7 @@ public partial class ZGGame : DTMonoBehaviour
         SavePlayerInfo();
     }
 
-    public override bool HandleStoryTrigger()
+    public virtual bool HandleStoryTrigger()
     {
         bool bGotoNextLevel = false;
 
@@ -468,7 +468,7 @@ public partial class ZGGame : DTMonoBehaviour
         return bGotoNextLevel;
     }
     
-    public override void HandlePostRecorderStory()
+    public virtual void HandlePostRecorderStory()
     {
         if (m_bIsRecorderSoundStory)
         {
@@ -537,7 +537,7 @@ public partial class ZGGame : DTMonoBehaviour
         }
     }
 
-    public override void HandlePostNoteStory()
+    public virtual void HandlePostNoteStory()
     {
         if (m_bShowingStoryNote)
         {
@@ -548,7 +548,7 @@ public partial class ZGGame : DTMonoBehaviour
         }
     }
 
-    public override string TryUnlockItem(string szItem, int iLevel)
+    public virtual string TryUnlockItem(string szItem, int iLevel)
     {
         ZGItem item = m_AllItemsHash[szItem] as ZGItem;
         string szItemActualName = string.Empty;
@@ -565,7 +565,7 @@ public partial class ZGGame : DTMonoBehaviour
         return szItemActualName;
     }
 
-    public override void GoToNextStoryLevel()
+    public virtual void GoToNextStoryLevel()
     {
         bool bShowUnlockNote = false;
         // Unlocks are keyed by the level being left, so they must run before m_iStoryLevel is
@@ -623,7 +623,7 @@ public partial class ZGGame : DTMonoBehaviour
         if (m_iMode == Mode_Play && m_iSection != Section_ReadyToSelectZombie && !bShowUnlockNote) SetSection(Section_Menu);
     }
 
-    public override void UpdateOptionsPanel()
+    public virtual void UpdateOptionsPanel()
     {
         // Toggle state 0 means enabled and 1 means disabled.
         m_NotepadOptionsMusicCB.SetToggleState(m_PlayerInfo.m_bMusic ? 0 : 1);
@@ -632,12 +632,12 @@ public partial class ZGGame : DTMonoBehaviour
         m_NotepadOptionsSubtitlesCB.SetToggleState(m_PlayerInfo.m_bSubtitles ? 0 : 1);
     }
 
-    public override void OnHardBreathingFaded()
+    public virtual void OnHardBreathingFaded()
     {
         m_AssetsDB.m_HardBreathingSoundSource.Stop();
     }
 
-    public override IEnumerator StartPostReaction()
+    public virtual IEnumerator StartPostReaction()
     {
         // After a short delay, the reaction assets are unloaded before the idle animation is
         // loaded.

@@ -9,7 +9,7 @@ using Array = UnityScript.Lang.Array;
 /// runtime-only state marked NonSerialized, and static values shared by all instances.
 /// </summary>
 [Serializable]
-public class ZGGame : DTMonoBehaviour
+public partial class ZGGame : DTMonoBehaviour
 {
 	/// <summary>
 	/// Unity never serializes static fields, so none of these can be set from the inspector. None

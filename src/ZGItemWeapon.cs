@@ -15,7 +15,7 @@ public class ZGItemWeapon : ZGItem
 	/// Empty by default, so weapons that do not override it, like the taser and squirt gun, play no
 	/// sound and record nothing on impact.
 	/// </summary>
-	public override void DoWeaponImpact(int iTarget)
+	public virtual void DoWeaponImpact(int iTarget)
 	{
 	}
 

@@ -508,9 +508,8 @@ public class ZGPlayerInfo : ScriptableObject
 	{
 		for (int count = (int)0; count < theArray.length; count++)
 		{
-			// Both branches of the inner test give 0, so only bIsAMinusOneArray matters. The array
-			// gets -1 when it is true and 0 otherwise.
-			theArray[count] = !bIsAMinusOneArray ? (!bIsACountArray ? 0 : 0) : -1;
+			// A minus-one array gets -1, a count array 0 and any other array false.
+			theArray[count] = !bIsAMinusOneArray ? (!bIsACountArray ? (object)false : 0) : -1;
 		}
 	}
 
