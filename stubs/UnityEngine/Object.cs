@@ -11,10 +11,12 @@ namespace UnityEngine
     {
         internal bool m_Destroyed;
         private string m_Name = "";
+        /// <summary>Objects made before the player was last reset are gone, as at the end of a run.</summary>
+        private readonly int m_Run = Player.s_Run;
 
         public virtual string name { get { return m_Name; } set { m_Name = value; } }
 
-        static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.m_Destroyed; }
+        static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.m_Destroyed || o.m_Run != Player.s_Run; }
 
         public static implicit operator bool(Object exists) { return !IsNull(exists); }
 

@@ -13,6 +13,7 @@ namespace UnityEngine
     {
         internal static readonly List<GameObject> s_Objects = new List<GameObject>();
         internal static readonly List<Object> s_ToDestroy = new List<Object>();
+        internal static int s_Run;
         static List<Component> s_Batch;
         static readonly List<Routine> s_Routines = new List<Routine>();
         static readonly List<KeyValuePair<string, AsyncOperation>> s_Loads = new List<KeyValuePair<string, AsyncOperation>>();
@@ -39,7 +40,7 @@ namespace UnityEngine
         /// <summary>Forgets every object, scene, routine and error: a fresh player.</summary>
         public static void Reset()
         {
-            foreach (GameObject go in s_Objects.ToArray()) DestroyNow(go);
+            s_Run++;
             s_Objects.Clear(); s_ToDestroy.Clear(); s_Routines.Clear(); s_Loads.Clear();
             Scenes.Clear(); Errors.Clear(); s_Batch = null;
             BundleArt = name => null;
@@ -63,6 +64,17 @@ namespace UnityEngine
                 if (s_Routines.Contains(r) && r.frame < Time.frameCount && Time.time >= r.until) Resume(r);
             try { LateUpdate?.Invoke(); } catch (Exception e) { Report(e); }
             EndFrame();
+        }
+
+        /// <summary>The components of that type in the scene, in the order their objects were made.</summary>
+        public static List<T> FindAll<T>() where T : Component
+        {
+            List<T> all = new List<T>();
+            foreach (GameObject go in s_Objects)
+                if (!go.m_Destroyed && !go.m_Asset)
+                    foreach (Component c in go.m_Components)
+                        if (c is T t && !c.m_Destroyed) all.Add(t);
+            return all;
         }
 
         /// <summary>Lets that much game time pass, a frame at a time.</summary>
