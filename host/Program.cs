@@ -4,7 +4,8 @@
 //   pick LIST N     tap item N (from 0) of the list in field m_LIST
 //   hold LIST N     press and hold item N of a list of items
 //   wait SECONDS    let that much game time pass, 30 frames a second
-//   show            print the screen: each active text by its path, then the clips the music and voices play
+//   show            print the screen: each active text in the camera's view by its path, then the clips
+//                   that the music and voices play
 // --save FILE sets the file that keeps the saved progress.
 using System;
 using System.Collections.Generic;
@@ -56,16 +57,13 @@ public static class Program
                 case "show" when words.Length == 1:
                     return Show();
                 case "tap" when words.Length == 2:
-                    UIActionBtn button = Control(words[1]) as UIActionBtn;
-                    if (button == null) throw new ArgumentException(words[1] + " is not a button");
-                    button.Tap();
+                    Control<UIActionBtn>(words[1]).Tap();
                     Player.Step();
                     return "";
                 case "pick" when words.Length == 3:
                 case "hold" when words.Length == 3:
-                    UIScrollList list = Control(words[1]) as UIScrollList;
+                    UIScrollList list = Control<UIScrollList>(words[1]);
                     int index = int.Parse(words[2], CultureInfo.InvariantCulture);
-                    if (list == null) throw new ArgumentException(words[1] + " is not a list");
                     if (index < 0 || index >= list.Count) throw new ArgumentException(words[1] + " has " + list.Count + " items");
                     if (words[0] == "pick") list.Tap(index);
                     else Hold((UIListItemContainer)list.GetItem(index));
@@ -87,31 +85,30 @@ public static class Program
         item.Input(POINTER_INFO.INPUT_EVENT.RELEASE);
     }
 
-    /// <summary>ZGGame's field m_NAME, or a child of its object by a "/" path.</summary>
-    static Component Control(string path)
+    /// <summary>The control on ZGGame's field m_NAME, or on a child of its object by a "/" path.</summary>
+    static T Control<T>(string path) where T : Component
     {
         ZGGame game = ZGGame.GetInstance();
-        string[] parts = path.Split(new[] { '/' }, 2);
-        FieldInfo field = game ? typeof(ZGGame).GetField("m_" + parts[0]) : null;
+        string[] names = path.Split('/');
+        FieldInfo field = game ? typeof(ZGGame).GetField("m_" + names[0]) : null;
         Object value = field?.GetValue(game) as Object;
-        if (!value) throw new ArgumentException("no " + parts[0] + " on the screen");
-        Transform t = value is GameObject go ? go.transform : ((Component)value).transform;
-        if (parts.Length > 1) t = t.Find(parts[1]);
-        if (!t) throw new ArgumentException("no " + path + " on the screen");
-        return (Component)t.GetComponent(typeof(UIActionBtn)) ?? t.GetComponent(typeof(UIScrollList));
+        Transform t = value is GameObject go ? go.transform : (value as Component)?.transform;
+        foreach (string name in names.Skip(1))
+            t = t ? t.Cast<Transform>().FirstOrDefault(child => child.name == name) : null;
+        T control = t ? Player.FindAll<T>().FirstOrDefault(c => c.transform == t) : null;
+        if (!control) throw new ArgumentException("no " + typeof(T).Name + " " + path);
+        return control;
     }
 
     static string Show()
     {
         List<string> lines = new List<string>();
-        foreach (SpriteText text in Player.FindAll<SpriteText>())
-        {
-            if (text.Text == "" || !Shown(text.transform)) continue;
-            string path = text.name;
-            for (Transform t = text.transform.parent; t; t = t.parent) path = t.name + "/" + path;
-            lines.Add(path + ": " + text.Text.Replace("\n", " | "));
-        }
         ZGGame game = ZGGame.GetInstance();
+        Camera camera = game ? game.m_Camera : null;
+        ILookup<Transform, SpriteText> texts = Player.FindAll<SpriteText>()
+            .Where(text => !camera || Mathf.Abs(text.transform.position.y - camera.transform.position.y) <= camera.orthographicSize)
+            .ToLookup(text => text.transform);
+        foreach (Transform root in Player.FindAll<Transform>().Where(t => !t.parent)) Show(root, root.name, texts, lines);
         if (game)
         {
             if (game.m_MusicSoundSource.isPlaying) lines.Add("music: " + game.m_MusicSoundSource.clip.name);
@@ -120,10 +117,12 @@ public static class Program
         return string.Concat(lines.Select(l => l + "\n"));
     }
 
-    static bool Shown(Transform t)
+    /// <summary>The texts in view in an active object and its children, in the order of the hierarchy.</summary>
+    static void Show(Transform t, string path, ILookup<Transform, SpriteText> texts, List<string> lines)
     {
-        for (; t; t = t.parent)
-            if (!t.gameObject.active) return false;
-        return true;
+        if (!t.gameObject.active) return;
+        foreach (SpriteText text in texts[t])
+            if (text.Text != "") lines.Add(path + ": " + text.Text.Replace("\n", " | "));
+        foreach (Transform child in t) Show(child, path + "/" + child.name, texts, lines);
     }
 }

@@ -14,6 +14,7 @@ using Array = UnityScript.Lang.Array;
 public static class Scenes
 {
     public const float IntroSeconds = 3;
+    public const float RecordingSeconds = 30;
 
     /// <summary>The blank intro movie: it ends the intro once it has run.</summary>
     class BlankIntro : MonoBehaviour
@@ -48,6 +49,18 @@ public static class Scenes
         return Enumerable.Range(0, count).Select(i => Player.Blank(name + i, parent)).ToArray();
     }
 
+    /// <summary>
+    /// The logs, tapes and story voices, silent placeholders too, but as long as a recording: the
+    /// story's timing rests on them (a log outlasts the room's slide, the kill sequence comes 20 s
+    /// into its voice).
+    /// </summary>
+    static Transform[] Recordings(int count, string name, Transform parent)
+    {
+        Transform[] recordings = Blanks(count, name, parent);
+        foreach (Transform r in recordings) r.gameObject.AddComponent<AudioSource>().clip = new AudioClip(r.name) { length = RecordingSeconds };
+        return recordings;
+    }
+
     /// <summary>A prefab with a static label under "Text".</summary>
     static Transform Labelled(string name, string label, Transform parent)
     {
@@ -73,8 +86,10 @@ public static class Scenes
             "Pie Pistol Plane Radio RatAlive RatDead Rifle RubberDuck Shotgun SquirtGun Stick Tamberine Taser TaserObject TeddyBear ToothBrush " +
             "WaterBalloon Tape AlphaNote Document Scribble MaxRP ImprovedRPReward ResearchSpeed ResearchCost MoodControl HumanityControl " +
             "HungerControl").Split(' ').Select(name => Player.Blank(name, t)).ToArray();
-        db.m_ResearchLogs = Blanks(ZGGame.NbStoryLevels, "ResearchLog", t);
-        db.m_AlphaTapes = Blanks(27, "AlphaTape", t);
+        db.m_ResearchLogs = Recordings(ZGGame.NbStoryLevels, "ResearchLog", t);
+        db.m_AlphaTapes = Recordings(27, "AlphaTape", t);
+        db.m_PostShowingResultsVoice = Recordings(1, "PostShowingResultsVoice", t)[0];
+        db.m_PostKillSequenceVoice = Recordings(1, "PostKillSequenceVoice", t)[0];
         db.m_MenuItemObjectivesPrefab = Prefab(Labelled("Objectives", "Objectives", t));
         db.m_MenuItemWeaponsPrefab = Prefab(Labelled("Weapons", "Weapons", t));
         db.m_MenuItemFoodPrefab = Prefab(Labelled("Food", "Food", t));
@@ -166,6 +181,7 @@ public static class Scenes
         Blank<SpriteText>("Text", game.m_SelectNewZombie.transform).Text = "Storage Room";
         game.m_AchievementSlots = Blanks(ZGGame.NbAchievementsPerPage, "AchievementSlot", game.m_NotepadAchievements.transform)
             .Select(s => s.gameObject).ToArray();
+        game.m_Camera.orthographicSize = 100;
         Blank<ZGDotAnimator>("Dots", game.m_LoadingLabel.transform);
         Blank<ZGSpinner>("Spinner", game.m_LoadingLabel.transform);
     }

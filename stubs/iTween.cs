@@ -3,7 +3,7 @@
 // "z" or "position"), an alpha (on the target's renderers' materials), a volume (on its AudioSource) or a
 // scale, with the ease type; it sends "onstart" when it begins and "oncomplete" when done, by name, to
 // "onstarttarget"/"oncompletetarget" or to the target. A new tween of a kind stops the older one of that
-// kind on the same object, and a tween waits while its object is inactive.
+// kind on the same object.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -60,7 +60,7 @@ public class iTween
         foreach (Tween t in s_Tweens.ToArray())
         {
             if (!t.target) { s_Tweens.Remove(t); continue; }
-            if (!t.target.active || Time.time < t.start || !s_Tweens.Contains(t)) continue;
+            if (Time.time < t.start || !s_Tweens.Contains(t)) continue;
             if (!t.started) Begin(t);
             float p = t.time > 0 ? Mathf.Clamp((Time.time - t.start) / t.time, 0, 1) : 1;
             Apply(t, Ease((EaseType)(t.args["easetype"] ?? EaseType.easeOutExpo), p));

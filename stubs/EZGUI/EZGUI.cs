@@ -166,6 +166,7 @@ public class UIScrollList : MonoBehaviour
     {
         IUIListObject item = (IUIListObject)itemGO.GetComponent(typeof(UIListItemContainer));
         itemGO.transform.parent = transform;
+        itemGO.transform.localPosition = Vector3.zero;
         m_Items.Add(item);
         return item;
     }
