@@ -4,7 +4,7 @@
 //   pick LIST N     tap item N (from 0) of the list in field m_LIST
 //   hold LIST N     press and hold item N of a list of items
 //   wait SECONDS    let that much game time pass, 30 frames a second
-//   show            print the screen: each active text in the camera's view by its path, then the clips
+//   show            print the screen: each active text in view by its path, then the clips
 //                   that the music and voices play
 // --save FILE sets the file that keeps the saved progress.
 using System;
@@ -104,9 +104,8 @@ public static class Program
     {
         List<string> lines = new List<string>();
         ZGGame game = ZGGame.GetInstance();
-        Camera camera = game ? game.m_Camera : null;
         ILookup<Transform, SpriteText> texts = Player.FindAll<SpriteText>()
-            .Where(text => !camera || Mathf.Abs(text.transform.position.y - camera.transform.position.y) <= camera.orthographicSize)
+            .Where(text => Mathf.Abs(text.transform.position.y) <= InterfaceView || game && Under(text.transform, game.m_Camera.transform))
             .ToLookup(text => text.transform);
         foreach (Transform root in Player.FindAll<Transform>().Where(t => !t.parent)) Show(root, root.name, texts, lines);
         if (game)
@@ -117,12 +116,22 @@ public static class Program
         return string.Concat(lines.Select(l => l + "\n"));
     }
 
+    /// <summary>The interface's camera sees y from -100 to 100; what is hidden is moved out of it.</summary>
+    const float InterfaceView = 100;
+
+    static bool Under(Transform t, Transform parent)
+    {
+        for (; t; t = t.parent)
+            if (t == parent) return true;
+        return false;
+    }
+
     /// <summary>The texts in view in an active object and its children, in the order of the hierarchy.</summary>
     static void Show(Transform t, string path, ILookup<Transform, SpriteText> texts, List<string> lines)
     {
         if (!t.gameObject.active) return;
         foreach (SpriteText text in texts[t])
-            if (text.Text != "") lines.Add(path + ": " + text.Text.Replace("\n", " | "));
+            if (text.Text != "") lines.Add(path + ": " + text.PlainText.Replace("\n", " | "));
         foreach (Transform child in t) Show(child, path + "/" + child.name, texts, lines);
     }
 }

@@ -69,6 +69,13 @@ public static class Scenes
         return prefab;
     }
 
+    static UIActionBtn Button(string name, string label, Transform parent)
+    {
+        UIActionBtn button = Blank<UIActionBtn>(name, parent);
+        Blank<SpriteText>("Text", button.transform).Text = label;
+        return button;
+    }
+
     static Transform Prefab(Transform prefab)
     {
         Player.Asset(prefab.gameObject);
@@ -110,29 +117,32 @@ public static class Scenes
         db.m_ListItemPrefab.gameObject.AddComponent<ZGItemButton>();
     }
 
-    /// <summary>ZGGame's buttons and lists: the method each calls, and whether the scene set the script too.</summary>
-    static readonly (string field, string method, bool wired)[] Wiring =
+    /// <summary>
+    /// ZGGame's buttons and lists: the method each calls, whether the scene set the script too, and
+    /// the button's label.
+    /// </summary>
+    static readonly (string field, string method, bool wired, string label)[] Wiring =
     {
-        ("m_MenuResumeButton", "OnMenuResume", true), ("m_MenuNewGameButton", "OnMenuNewGame", true),
-        ("m_PreviousZombieButton", "OnPreviousZombie", true), ("m_NextZombieButton", "OnNextZombie", true),
-        ("m_AcceptZombieButton", "OnAcceptZombie", true), ("m_SelectNewZombie", "OnGoToStorageRoom", false),
-        ("m_BackToMenuButton", "OnBackToMenu", false), ("m_BackToWeaponsButton", "OnBackToWeapons", false),
-        ("m_BackToResearchButton", "OnBackToResearch", false), ("m_BackToDataButton", "OnBackToData", false),
-        ("m_HeadTarget", "OnHeadTarget", false), ("m_TorsoTarget", "OnTorsoTarget", false),
-        ("m_LeftArmTarget", "OnLeftArmTarget", false), ("m_RightArmTarget", "OnRightArmTarget", false),
-        ("m_LeftLegTarget", "OnLeftLegTarget", false), ("m_RightLegTarget", "OnRightLegTarget", false),
-        ("m_LegsTarget", "OnLegsTarget", false), ("m_GroundTarget", "OnGroundTarget", false),
-        ("m_CancelResearchButton", "OnCancelResearch", false), ("m_ReviewResearchButton", "OnReviewResearch", false),
-        ("m_RecorderBackButton", "OnRecorderBack", true),
-        ("m_NotepadItemDetailsInfoButton", "OnItemDetailsInfo", false), ("m_NotepadItemDetailsBasicButton", "OnItemDetailsBasic", false),
-        ("m_NotepadItemDetailsAdvancedButton", "OnItemDetailsAdvanced", false), ("m_NotepadItemDetailsResearch", "OnItemDetailsResearch", true),
-        ("m_AchievementsNextButton", "OnAchievementsNext", true), ("m_AchievementsPreviousButton", "OnAchievementsPrevious", true),
-        ("m_NotepadOptionsMusicCB", "OnMusicCB", true), ("m_NotepadOptionsSoundsCB", "OnSoundCB", true),
-        ("m_NotepadOptionsVoicesCB", "OnVoiceCB", true), ("m_NotepadOptionsSubtitlesCB", "OnSubtitlesCB", true),
-        ("m_ListMenu", "OnMenuItemSelected", false), ("m_ListResearch", "OnResearchSelected", false),
-        ("m_ListData", "OnDataSelected", false), ("m_ListResearchItems", "OnResearchItemSelected", false),
-        ("m_ListResearchTechniques", "OnResearchTechniqueSelected", false), ("m_ListDataLogs", "OnDataLogSelected", false),
-        ("m_ListDataTapes", "OnDataTapeSelected", false), ("m_ListDataNotes", "OnDataNoteSelected", false),
+        ("m_MenuResumeButton", "OnMenuResume", true, "Resume"), ("m_MenuNewGameButton", "OnMenuNewGame", true, "New Game"),
+        ("m_PreviousZombieButton", "OnPreviousZombie", true, null), ("m_NextZombieButton", "OnNextZombie", true, null),
+        ("m_AcceptZombieButton", "OnAcceptZombie", true, null), ("m_SelectNewZombie", "OnGoToStorageRoom", false, "Storage Room"),
+        ("m_BackToMenuButton", "OnBackToMenu", false, "Back"), ("m_BackToWeaponsButton", "OnBackToWeapons", false, "Back"),
+        ("m_BackToResearchButton", "OnBackToResearch", false, "Back"), ("m_BackToDataButton", "OnBackToData", false, "Back"),
+        ("m_HeadTarget", "OnHeadTarget", false, "Head"), ("m_TorsoTarget", "OnTorsoTarget", false, "Torso"),
+        ("m_LeftArmTarget", "OnLeftArmTarget", false, "Left Arm"), ("m_RightArmTarget", "OnRightArmTarget", false, "Right Arm"),
+        ("m_LeftLegTarget", "OnLeftLegTarget", false, "Left Leg"), ("m_RightLegTarget", "OnRightLegTarget", false, "Right Leg"),
+        ("m_LegsTarget", "OnLegsTarget", false, "Legs"), ("m_GroundTarget", "OnGroundTarget", false, "Ground"),
+        ("m_CancelResearchButton", "OnCancelResearch", false, "Cancel"), ("m_ReviewResearchButton", "OnReviewResearch", false, "Review"),
+        ("m_RecorderBackButton", "OnRecorderBack", true, "Back"),
+        ("m_NotepadItemDetailsInfoButton", "OnItemDetailsInfo", false, "Info"), ("m_NotepadItemDetailsBasicButton", "OnItemDetailsBasic", false, "Basic"),
+        ("m_NotepadItemDetailsAdvancedButton", "OnItemDetailsAdvanced", false, "Advanced"), ("m_NotepadItemDetailsResearch", "OnItemDetailsResearch", true, "Research"),
+        ("m_AchievementsNextButton", "OnAchievementsNext", true, "Next"), ("m_AchievementsPreviousButton", "OnAchievementsPrevious", true, "Previous"),
+        ("m_NotepadOptionsMusicCB", "OnMusicCB", true, "Music"), ("m_NotepadOptionsSoundsCB", "OnSoundCB", true, "Sounds"),
+        ("m_NotepadOptionsVoicesCB", "OnVoiceCB", true, "Voices"), ("m_NotepadOptionsSubtitlesCB", "OnSubtitlesCB", true, "Subtitles"),
+        ("m_ListMenu", "OnMenuItemSelected", false, null), ("m_ListResearch", "OnResearchSelected", false, null),
+        ("m_ListData", "OnDataSelected", false, null), ("m_ListResearchItems", "OnResearchItemSelected", false, null),
+        ("m_ListResearchTechniques", "OnResearchTechniqueSelected", false, null), ("m_ListDataLogs", "OnDataLogSelected", false, null),
+        ("m_ListDataTapes", "OnDataTapeSelected", false, null), ("m_ListDataNotes", "OnDataNoteSelected", false, null),
     };
 
     /// <summary>The notepad pages' own back buttons, which the scene held with no field.</summary>
@@ -158,30 +168,35 @@ public static class Scenes
         // extends (m_NotepadOptionsMusicCB under m_NotepadOptions, that under m_Notepad), so that
         // hiding a page hides what is on it.
         foreach (FieldInfo f in fields.Values.OrderBy(f => f.Name.Length)) Place(game, f, fields);
-        foreach (var (field, method, wired) in Wiring)
+        foreach (var (field, method, wired, label) in Wiring)
         {
             Component control = (Component)fields[field].GetValue(game);
             control.GetType().GetField("methodToInvoke").SetValue(control, method);
             if (wired) control.GetType().GetField("scriptWithMethodToInvoke").SetValue(control, game);
+            if (label != null) Blank<SpriteText>("Text", control.transform).Text = label;
         }
         foreach (var (page, method) in BackButtons)
         {
-            UIActionBtn back = Blank<UIActionBtn>("BackButton", ((GameObject)fields[page].GetValue(game)).transform);
+            UIActionBtn back = Button("BackButton", "Back", ((GameObject)fields[page].GetValue(game)).transform);
             back.methodToInvoke = method;
             back.scriptWithMethodToInvoke = game;
         }
         Transform dialog = ((GameObject)fields["m_ConfirmationDialog"].GetValue(game)).transform;
-        Blank<UIActionBtn>("YesButton", dialog).methodToInvoke = "OnConfirmationYes";
-        Blank<UIActionBtn>("NoButton", dialog).methodToInvoke = "OnConfirmationNo";
-        Blank<SpriteText>("Text", game.m_MenuResumeButton.transform).Text = "Resume";
-        Blank<SpriteText>("Text", game.m_MenuNewGameButton.transform).Text = "New Game";
+        Button("YesButton", "Yes", dialog).methodToInvoke = "OnConfirmationYes";
+        Button("NoButton", "No", dialog).methodToInvoke = "OnConfirmationNo";
         game.m_PreviousZombieButtonText.Text = "Previous";
         game.m_NextZombieButtonText.Text = "Next";
         game.m_AcceptZombieButtonText.Text = "Accept";
-        Blank<SpriteText>("Text", game.m_SelectNewZombie.transform).Text = "Storage Room";
         game.m_AchievementSlots = Blanks(ZGGame.NbAchievementsPerPage, "AchievementSlot", game.m_NotepadAchievements.transform)
             .Select(s => s.gameObject).ToArray();
         game.m_Camera.orthographicSize = 100;
+        // What sits on a panel its name doesn't tell: the achievement pages' buttons are on their
+        // page, the research buttons on the research panel, and the new-reaction banner is in the
+        // zoomed scene, in front of its camera (DisplayNewReaction undoes the zoom on its size); the
+        // rest of the interface is seen through a fixed camera.
+        game.m_AchievementsNextButton.transform.parent = game.m_AchievementsPreviousButton.transform.parent = game.m_NotepadAchievements.transform;
+        game.m_CancelResearchButton.transform.parent = game.m_ReviewResearchButton.transform.parent = game.m_ResearchPanel.transform;
+        game.m_NewReaction.transform.parent = game.m_Camera.transform;
         Blank<ZGDotAnimator>("Dots", game.m_LoadingLabel.transform);
         Blank<ZGSpinner>("Spinner", game.m_LoadingLabel.transform);
     }

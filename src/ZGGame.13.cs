@@ -302,9 +302,9 @@ public partial class ZGGame : DTMonoBehaviour
 		//Parse subtitles into lines
 		
 		m_SubtitlesList.ClearList(true);
-		// Empty subtitles hide both the list and its bar.
-		m_SubtitlesList.gameObject.SetActiveRecursively(szSubtitles != string.Empty);
-		m_SubtitlesBar.SetActiveRecursively(szSubtitles != string.Empty);
+		// Empty subtitles, or the Subtitles option off, hide both the list and its bar.
+		m_SubtitlesList.gameObject.SetActiveRecursively(szSubtitles != string.Empty && m_PlayerInfo.m_bSubtitles);
+		m_SubtitlesBar.SetActiveRecursively(szSubtitles != string.Empty && m_PlayerInfo.m_bSubtitles);
 		
 		m_SubtitleLines.Clear();
 		

@@ -1024,7 +1024,7 @@ public partial class ZGGame : DTMonoBehaviour
 		6,
 		8,
 		9,
-		10,
+		5,
 		12,
 		1,
 		11,

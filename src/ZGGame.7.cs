@@ -54,8 +54,9 @@ public partial class ZGGame : DTMonoBehaviour
             }            
             if (validReaction == item.m_AdvancedReaction)
                 bIsAdvancedReaction = true;
-            // The use count is read before UseReaction records this use, so the penalty starts on
-            // the twelfth use of the same item and reaction pair.
+            // The use count is read before UseReaction records this use. Each use adds 5 to it and
+            // takes 1 off every other reaction's, so the penalty starts on the fourth use of the
+            // same item and reaction pair in a row.
             if (m_PlayerInfo.GetReactionUses(szReactionID) > 10)
                 bIsOveruse = true;
             m_PlayerInfo.UseReaction(szReactionID);

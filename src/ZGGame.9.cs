@@ -206,7 +206,7 @@ public partial class ZGGame : DTMonoBehaviour
         UnityScript.Lang.Array technique = TechniqueInfos[iTechnique * 5 + 2] as UnityScript.Lang.Array;
         // iLevel indexes the modifier array directly, so it must be a level that exists for this
         // technique. ReviewResearch passes the newly unlocked level.
-        float tech = (float)technique[iLevel];
+        float tech = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(technique[iLevel]);
 
         if (iTechnique == Technique_MaxRP)
         {
@@ -345,6 +345,7 @@ public partial class ZGGame : DTMonoBehaviour
             {
                 voice = LoadVoiceFromPrefab(m_AssetsDB.m_NewSpecimenResearch2Voice);
                 PlayVoice(voice);
+                m_PlayerInfo.m_iFullResearchSpecimens++;
             }
             GotoSpecimenData(Section_Menu);
             

@@ -17,9 +17,10 @@ public class ZGItemChainsaw : ZGItemWeapon {
 			"  That's a pretty brutal weapon to use on the specimens.";
 		
 		SetAmmo (10);
-		m_iRefillCost = 25 * m_iLevel;
-		// Unlock and research costs below are worked out from this level: 250, 500 and 1250.
+		// Refill, unlock and research costs below are worked out from this level: 125, 250, 500
+		// and 1250.
 		m_iLevel = 5;
+		m_iRefillCost = 25 * m_iLevel;
 		
 		m_iUnlockCost = 50 * m_iLevel;
 		m_iResearchCost1 = 100 * m_iLevel;

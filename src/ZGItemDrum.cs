@@ -23,7 +23,7 @@ public class ZGItemDrum : ZGItemObject
 		AddReaction("Agressive", 19, 26, 50, "drum_angry", 1,1,0);
 		AddReaction("Passive", 81, 26, 50, "drum_good", 2,1,0);
 		AddReaction("Neutral", 50, 0, 50, "drum_middle",1,2,0);
-		CreateAdvancedReaction("Advanced","The specimen must have passively handled the wooden stick to know how a similar stick can be used on the drum.",88, 62, 50, null, "drum_adv", 3,2,0);
+		CreateAdvancedReaction("Advanced","The specimen must have passively handled the wooden stick to know how a similar stick can be used on the drum.",88, 62, 50, new UnityScript.Lang.Array("StickObject_Passive"), "drum_adv", 3,2,0);
 	}
 	
 	/// <summary>

@@ -106,4 +106,11 @@ public class ZGItemGrenade : ZGItemWeapon
 			ZGPlayerInfo.GetInstance().SeeKillType("GrenadeKill");
 		}
 	}
+
+	public override void OnDoReaction(ZGReaction reaction)
+	{
+		// Every throw forces the aggressive idle and spends one of the 3 grenades.
+		ZGGame.GetInstance().m_bForceAgressiveIdle = true;
+		ConsumeAmmo();
+	}
 }

@@ -23,7 +23,7 @@ public class ZGItemKittenDead : ZGItemFood
 
 		CreateAdvancedReaction( "Advanced", "The specimen must fully understand death by having passively seen all the other dead animals.",
 			 100.0f, 90.0f, 30,
-			 new UnityScript.Lang.Array("RatDead_Passive", "BunnyDead_Passive", "DogDead_Passive"), "dead_cat_adv",  -1, 2, 1 );
+			 new UnityScript.Lang.Array("RatDead_Passive", "BunnyDead_Passive", "PuppyDead_Passive"), "dead_cat_adv",  -1, 2, 1 );
 	}
 
 	/// <summary>

@@ -687,6 +687,7 @@ public class ZGPlayerInfo : ScriptableObject
 
 	public virtual void UseReaction(string szReaction)
 	{
+		bool bFound = false;
 		// m_UsedReactions is a flat list of pairs, name then use count as a string, so it is
 		// walked two slots at a time. An odd length would make the count+1 read go past the end.
 		for (int count = (int)0; count < m_UsedReactions.length; count += 2)
@@ -703,6 +704,7 @@ public class ZGPlayerInfo : ScriptableObject
 				// every other entry, floored at 0. Example: "A"=3 and "B"=1, using "A" gives "A"=8
 				// and "B"=0.
 				m_UsedReactions[((int)((count + 1)))] = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, (object)((iUses + 5)));
+				bFound = true;
 			}
 			else
 			{
@@ -710,10 +712,12 @@ public class ZGPlayerInfo : ScriptableObject
 			}
 		}
 
-		// A new pair is always appended, even when the reaction already had an entry, so one
-		// reaction can own several pairs. GetReactionUses reads only the first of them.
-		m_UsedReactions.Add(szReaction);
-		m_UsedReactions.Add("1");
+		// A reaction used for the first time gets its own pair, starting at one use.
+		if (!bFound)
+		{
+			m_UsedReactions.Add(szReaction);
+			m_UsedReactions.Add("1");
+		}
 	}
 
 	public virtual int GetReactionUses(string szReaction)
