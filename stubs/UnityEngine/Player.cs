@@ -175,12 +175,16 @@ namespace UnityEngine
 
         // ----- placeholders ---------------------------------------------------------------------------
 
-        /// <summary>Makes a blank placeholder object under parent (or a root when parent is null).</summary>
+        /// <summary>Makes a blank placeholder object at the origin of parent (or a root when parent is null).</summary>
         public static Transform Blank(string name, Transform parent)
         {
             GameObject go = new GameObject(name);
             go.m_Placeholder = true;
-            if (parent != null) go.transform.parent = parent;
+            if (parent != null)
+            {
+                go.transform.parent = parent;
+                go.transform.localPosition = Vector3.zero;
+            }
             return go.transform;
         }
 
