@@ -7,7 +7,20 @@ using Xunit;
 /// <summary>A run of the start with a fresh save file, driven by typed commands.</summary>
 public class Session
 {
-    public readonly string SaveFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+    public readonly string SaveFile;
+
+    public Session(string saveFile = null)
+    {
+        SaveFile = saveFile ?? Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+    }
+
+    /// <summary>Every goal of any story level met.</summary>
+    public static void Goals(ZGPlayerInfo info)
+    {
+        info.m_iActions = 100;
+        for (int i = 0; i < 200; i++) info.SeeReaction("Seen" + i);
+        info.m_iTapes = info.m_iNotes = 5;
+    }
 
     public ZGGame Game { get { return ZGGame.GetInstance(); } }
 
