@@ -39,11 +39,7 @@ namespace UnityEngine
         /// <summary>True from Play until the clip's length has passed in game time, or for ever while looping.</summary>
         public bool isPlaying { get { return m_Playing && clip && (loop || Time.time - m_Start < clip.length); } }
 
-        public float time
-        {
-            get { return isPlaying ? (Time.time - m_Start) % clip.length : 0; }
-            set { m_Start = Time.time - value; }
-        }
+        public float time { get { return isPlaying ? (Time.time - m_Start) % clip.length : 0; } }
 
         public void GetSpectrumData(float[] samples, int channel, FFTWindow window) { System.Array.Clear(samples, 0, samples.Length); }
     }
@@ -148,7 +144,11 @@ namespace UnityEngine
     {
         public Object mainAsset { get; internal set; }
 
-        public void Unload(bool unloadAllLoadedObjects) { mainAsset = null; }
+        public void Unload(bool unloadAllLoadedObjects)
+        {
+            if (unloadAllLoadedObjects && mainAsset) Destroy(mainAsset);
+            mainAsset = null;
+        }
     }
 
     /// <summary>Keys and values kept in one file (Path), written on every change and read at the first use.</summary>
