@@ -192,9 +192,9 @@ namespace UnityEngine
             set
             {
                 Vector3 world = position;
-                if (m_Parent != null) m_Parent.m_Children.Remove(this);
+                if ((object)m_Parent != null) m_Parent.m_Children.Remove(this);
                 m_Parent = value;
-                if (value != null)
+                if ((object)value != null)
                 {
                     value.m_Children.Add(this);
                     if (value.gameObject.m_Asset) gameObject.m_Asset = true;
@@ -206,8 +206,8 @@ namespace UnityEngine
         /// <summary>World position: the parents' positions added up (rotation and scale are not applied).</summary>
         public Vector3 position
         {
-            get { return m_Parent != null ? m_Parent.position + m_LocalPosition : m_LocalPosition; }
-            set { m_LocalPosition = m_Parent != null ? value - m_Parent.position : value; }
+            get { return (object)m_Parent != null ? m_Parent.position + m_LocalPosition : m_LocalPosition; }
+            set { m_LocalPosition = (object)m_Parent != null ? value - m_Parent.position : value; }
         }
 
         public Vector3 localPosition { get { return m_LocalPosition; } set { m_LocalPosition = value; } }
@@ -216,7 +216,7 @@ namespace UnityEngine
 
         public Quaternion localRotation { get { return m_LocalRotation; } set { m_LocalRotation = value; } }
 
-        public Transform root { get { return m_Parent != null ? m_Parent.root : this; } }
+        public Transform root { get { return (object)m_Parent != null ? m_Parent.root : this; } }
 
         public int childCount { get { return m_Children.Count; } }
 

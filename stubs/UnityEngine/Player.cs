@@ -110,7 +110,7 @@ namespace UnityEngine
             {
                 foreach (Transform child in go.transform.m_Children.ToArray()) DestroyNow(child.gameObject);
                 foreach (Component c in go.m_Components) DestroyNow(c);
-                if (go.transform.m_Parent != null) go.transform.m_Parent.m_Children.Remove(go.transform);
+                if ((object)go.transform.m_Parent != null) go.transform.m_Parent.m_Children.Remove(go.transform);
                 s_Objects.Remove(go);
             }
             else if (o is Component c)
@@ -129,7 +129,7 @@ namespace UnityEngine
         {
             if (op == null || !op.m_Additive)
                 foreach (GameObject go in s_Objects.ToArray())
-                    if (go.transform.m_Parent == null && !go.m_Kept && !go.m_Asset) DestroyNow(go);
+                    if ((object)go.transform.m_Parent == null && !go.m_Kept && !go.m_Asset) DestroyNow(go);
             Build(Scenes[name], true);
             if (op != null) op.isDone = true;
         }
