@@ -7,7 +7,9 @@ public class ResearchTests
     /// <summary>A game at story level 7, where every research is open, with points to spend.</summary>
     static Session Lab(System.Action<ZGPlayerInfo> edit = null)
     {
-        return new Session().Saved(7, info => { info.m_iPoints = 250; edit?.Invoke(info); }).Resume().Type2("wait 5");
+        Session s = new Session().Saved(7, info => { info.m_iPoints = 250; edit?.Invoke(info); }).Resume();
+        s.Type("wait 5"); // the objectives hint's box goes
+        return s;
     }
 
     [Fact]

@@ -65,13 +65,6 @@ public class Session
         return this;
     }
 
-    /// <summary>Runs the commands and gives the session back.</summary>
-    public Session Type2(params string[] lines)
-    {
-        Type(lines);
-        return this;
-    }
-
     public int Section { get { return (int)typeof(ZGGame).GetField("m_iSection", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Game); } }
 
     /// <summary>Runs the commands and gives what they printed; the scripts must not have thrown.</summary>
