@@ -61,18 +61,24 @@ public static class Scenes
         return recordings;
     }
 
-    /// <summary>A prefab with a static label under "Text".</summary>
-    static Transform Labelled(string name, string label, Transform parent)
+    /// <summary>A static label under "Text".</summary>
+    static void Label(Transform t, string label)
     {
-        Transform prefab = Player.Blank(name, parent);
-        Blank<SpriteText>("Text", prefab).Text = label;
+        Blank<SpriteText>("Text", t).Text = label;
+    }
+
+    /// <summary>A menu item's prefab, named after its label.</summary>
+    static Transform MenuItem(string label, Transform parent)
+    {
+        Transform prefab = Prefab(Player.Blank(label, parent));
+        Label(prefab, label);
         return prefab;
     }
 
     static UIActionBtn Button(string name, string label, Transform parent)
     {
         UIActionBtn button = Blank<UIActionBtn>(name, parent);
-        Blank<SpriteText>("Text", button.transform).Text = label;
+        Label(button.transform, label);
         return button;
     }
 
@@ -97,21 +103,21 @@ public static class Scenes
         db.m_AlphaTapes = Recordings(27, "AlphaTape", t);
         db.m_PostShowingResultsVoice = Recordings(1, "PostShowingResultsVoice", t)[0];
         db.m_PostKillSequenceVoice = Recordings(1, "PostKillSequenceVoice", t)[0];
-        db.m_MenuItemObjectivesPrefab = Prefab(Labelled("Objectives", "Objectives", t));
-        db.m_MenuItemWeaponsPrefab = Prefab(Labelled("Weapons", "Weapons", t));
-        db.m_MenuItemFoodPrefab = Prefab(Labelled("Food", "Food", t));
-        db.m_MenuItemObjectsPrefab = Prefab(Labelled("Objects", "Objects", t));
-        db.m_MenuItemResearchPrefab = Prefab(Labelled("Research", "Research", t));
-        db.m_MenuItemDataPrefab = Prefab(Labelled("Data", "Data", t));
-        db.m_MenuItemOptionsPrefab = Prefab(Labelled("Options", "Options", t));
-        db.m_MenuItemMenuPrefab = Prefab(Labelled("Menu", "Menu", t));
-        db.m_MenuItemDataSpecimenPrefab = Prefab(Labelled("Specimen", "Specimen", t));
-        db.m_MenuItemDataLogsPrefab = Prefab(Labelled("Logs", "Logs", t));
-        db.m_MenuItemDataTapesPrefab = Prefab(Labelled("Tapes", "Tapes", t));
-        db.m_MenuItemDataNotesPrefab = Prefab(Labelled("Notes", "Notes", t));
-        db.m_MenuItemDataAchievementsPrefab = Prefab(Labelled("Achievements", "Achievements", t));
-        db.m_MenuItemDataStatsPrefab = Prefab(Labelled("Stats", "Stats", t));
-        db.m_MenuItemDataCreditsPrefab = Prefab(Labelled("Credits", "Credits", t));
+        db.m_MenuItemObjectivesPrefab = MenuItem("Objectives", t);
+        db.m_MenuItemWeaponsPrefab = MenuItem("Weapons", t);
+        db.m_MenuItemFoodPrefab = MenuItem("Food", t);
+        db.m_MenuItemObjectsPrefab = MenuItem("Objects", t);
+        db.m_MenuItemResearchPrefab = MenuItem("Research", t);
+        db.m_MenuItemDataPrefab = MenuItem("Data", t);
+        db.m_MenuItemOptionsPrefab = MenuItem("Options", t);
+        db.m_MenuItemMenuPrefab = MenuItem("Menu", t);
+        db.m_MenuItemDataSpecimenPrefab = MenuItem("Specimen", t);
+        db.m_MenuItemDataLogsPrefab = MenuItem("Logs", t);
+        db.m_MenuItemDataTapesPrefab = MenuItem("Tapes", t);
+        db.m_MenuItemDataNotesPrefab = MenuItem("Notes", t);
+        db.m_MenuItemDataAchievementsPrefab = MenuItem("Achievements", t);
+        db.m_MenuItemDataStatsPrefab = MenuItem("Stats", t);
+        db.m_MenuItemDataCreditsPrefab = MenuItem("Credits", t);
         db.m_ListItemPrefab = Prefab(Player.Blank("ListItem", t));
         db.m_ListItemPrefab.gameObject.AddComponent<UIListItemContainer>();
         db.m_ListItemPrefab.gameObject.AddComponent<ZGItemButton>();
@@ -173,7 +179,7 @@ public static class Scenes
             Component control = (Component)fields[field].GetValue(game);
             control.GetType().GetField("methodToInvoke").SetValue(control, method);
             if (wired) control.GetType().GetField("scriptWithMethodToInvoke").SetValue(control, game);
-            if (label != null) Blank<SpriteText>("Text", control.transform).Text = label;
+            if (label != null) Label(control.transform, label);
         }
         foreach (var (page, method) in BackButtons)
         {

@@ -88,8 +88,8 @@ public class iTween
                 t.to = (Vector3)a["scale"];
                 break;
             case "fade":
-                Renderer r = Renderers(t.target).Find(x => true);
-                t.from.x = r ? r.material.color.a : 1;
+                List<Renderer> renderers = Renderers(t.target);
+                t.from.x = renderers.Count > 0 ? renderers[0].material.color.a : 1;
                 t.to.x = Number(a, "alpha", 0);
                 break;
             case "audio":
