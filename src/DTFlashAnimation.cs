@@ -59,9 +59,9 @@ public class DTFlashAnimation : ScriptableObject
                 // A frame with only a time field keeps default transform values and null events.
                 if (x < length)
                 {
-                    // Six or more fields mean name, position, rotation, scale and alpha follow the
+                    // Eight or more fields mean name, position, rotation, scale and alpha follow the
                     // time; anything beyond them is an event name.
-                    if (length > 5)
+                    if (length > 7)
                     {
                         frame.m_szObjectName = frameElements[x++];
                         // "zzz_" is replaced before "z_", because the reverse order would turn
@@ -75,7 +75,7 @@ public class DTFlashAnimation : ScriptableObject
                         frame.m_fScaleY = UnityBuiltins.parseFloat(frameElements[x++]);
                         frame.m_fAlpha = UnityBuiltins.parseFloat(frameElements[x++]);
                     }
-                    // With five or fewer fields, every field after the time becomes an event, e.g.
+                    // With seven or fewer fields, every field after the time becomes an event, e.g.
                     // "0.5,hit,end" gives the events "hit" and "end".
                     if (x < length)
                     {

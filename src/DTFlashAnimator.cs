@@ -91,8 +91,8 @@ public class DTFlashAnimator : DTMonoBehaviour {
                        chName = originalName + "_" + i;
                   }
 
-                  // The stored value is null when the child has no DTFlashAnimationPart, and the
-                  // later hide loop would then fail on it.
+                  // The stored value is null when the child has no DTFlashAnimationPart; UpdateParts
+                  // then neither poses nor hides it.
                   m_NamedParts[ chName ] = ch.gameObject.GetComponent( typeof(DTFlashAnimationPart) ) as DTFlashAnimationPart;
 
                  // Add the name to the list;
@@ -310,6 +310,9 @@ public class DTFlashAnimator : DTMonoBehaviour {
                               TriggerInitialEvents();
                               UpdateAnimationForward();
                         }
+                        // A non-looping anim stops on its last frame, so its end is sent once.
+                        else if (!m_bAnimChanged)
+                              m_bPlaying = false;
                   }
 
                   // When a handler has switched anims, its PlayAnimFromData has already posed the
@@ -494,7 +497,7 @@ public class DTFlashAnimator : DTMonoBehaviour {
                   if( m_ActiveParts.ContainsKey( chName ) == false )
                   {
                         DTFlashAnimationPart part = m_NamedParts[ chName ] as DTFlashAnimationPart;
-                        if (part.gameObject.active == true)
+                        if (part != null && part.gameObject.active == true)
                               part.gameObject.SetActiveRecursively(false);
                   }
             }

@@ -113,8 +113,8 @@ public partial class ZGGame : DTMonoBehaviour
 		if (!m_MusicSoundSource.isPlaying && m_PlayerInfo.m_bMusic)
 		{
 			m_fNoMusicTime += fDeltaTime;
-			// Music restarts only on these screens while nothing is playing.
-			if (m_iMode == Mode_Menu || m_iMode == Mode_SelectZombie || m_iSection == Section_GoToMenu || ((m_iSection == Section_Recorder && m_bPlayingNewTape) || ((m_iSection == Section_Note && m_bShowingNewNote) || (m_KillSequence.gameObject.active || m_PlayerInfo.m_bShowingResults))))
+			// Music restarts only on these screens, once nothing has played for the random delay.
+			if (m_fNoMusicTime >= m_fNoMusicDelay && (m_iMode == Mode_Menu || m_iMode == Mode_SelectZombie || m_iSection == Section_GoToMenu || ((m_iSection == Section_Recorder && m_bPlayingNewTape) || ((m_iSection == Section_Note && m_bShowingNewNote) || (m_KillSequence.gameObject.active || m_PlayerInfo.m_bShowingResults)))))
 			{
 				int specimenMood = GetSpecimenMood();
 				m_fNoMusicTime = 0;

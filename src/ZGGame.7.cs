@@ -7,6 +7,8 @@ public partial class ZGGame : DTMonoBehaviour
     public virtual void ReactToItem (ZGItem item, int iTarget, int iNextSection, ZGReaction validReaction)
     {
         m_bShowingNewReaction = false;
+        // Only a valid reaction can be new; without one nothing new is shown.
+        m_bHasSeenReaction = true;
         m_bBreakingJaw = false;
         m_ActiveItem = item;
         bool bIsAppropriateItem = false;
@@ -17,11 +19,11 @@ public partial class ZGGame : DTMonoBehaviour
         float fRewardModifier = 1f;
         float fMsgModifier = 1f;                
         string szAnim = string.Empty;        
-        float iLastMood = 0f;
-        float iLastHumanity = 0f;
-        float iLastHunger = 0f;
-        // With no valid reaction the stats stay unchanged, the last values stay 0 and the reward
-        // is the bare item reward; the variation messages then compare current values against 0.
+        float iLastMood = m_PlayerInfo.m_fMood;
+        float iLastHumanity = m_PlayerInfo.m_fHumanity;
+        float iLastHunger = m_PlayerInfo.m_fHunger;
+        // With no valid reaction the stats stay unchanged, so no variation message is shown, and
+        // the reward is the bare item reward.
         if (validReaction != null)
         {
             szAnim = item.GetReactionAnim(validReaction);

@@ -13,12 +13,8 @@ public class ZGSpinner : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// Adds m_fSpeed per second to the raw z component of the quaternion, not to an angle in
-		// degrees.
-		float localRotationZ = transform.localRotation.z + m_fSpeed * Time.deltaTime;
-		Quaternion locRot = transform.localRotation;
-		locRot.z = localRotationZ;
-		transform.localRotation = locRot;
+		// Turns m_fSpeed degrees per second about z.
+		transform.localRotation = Quaternion.Euler(0f, 0f, m_fSpeed * Time.deltaTime) * transform.localRotation;
 	}
 
 	public virtual void Main()

@@ -35,6 +35,7 @@ public class AnimationTests
             part.AddComponent<DTFlashAnimationPart>();
             parts[part.name] = part.transform;
         }
+        new GameObject("Shadow").transform.parent = partsRoot; // not a part: the animator leaves it alone
         return go.AddComponent<ZGFlashAnimatorBloodSplats>();
     }
 
@@ -45,6 +46,7 @@ public class AnimationTests
         Listener listener = new GameObject("Listener").AddComponent<Listener>();
         splat.AddEventListener(DTFlashAnimator.Event_AnimEnded, listener);
         splat.m_szDefaultAnim = "bloodsplat1";
+        splat.m_bLoopAnim = false;
 
         Player.Step(); // Start plays the default anim at frame 0, then Update moves to frame 1
         Transform blood4 = parts["blood4"];
@@ -63,6 +65,8 @@ public class AnimationTests
 
         Player.Run(3 / 30f); // the end, at frame 19 (or 18, as game time adds up in floats)
         Assert.Equal(new[] { DTFlashAnimator.Event_AnimEnded }, listener.Heard);
+        Player.Run(3 / 30f); // it does not loop, and ends once
+        Assert.Single(listener.Heard);
         Assert.Empty(Player.Errors);
     }
 
@@ -72,17 +76,31 @@ public class AnimationTests
         ZGFlashAnimatorBloodSplats splat = Splat(out var parts);
         Listener listener = new GameObject("Listener").AddComponent<Listener>();
         splat.AddEventListener(DTFlashAnimator.Event_AnimEvent, listener);
-        splat.PlayAnimFromData("hit", new Array(6f, "0,blood1,0,0,0,1,1,100|6,blood1,60,0,0,1,1,100", "0,Start|3,Impact,Shake"));
+        splat.PlayAnimFromData("hit", new Array(6f, "0,blood1,0,0,0,1,1,100|6,blood1,60,0,0,1,1,100", "0,Start|3,Impact,Shake,Dust,Crack,Fall"));
         Assert.Equal(new[] { "Start" }, listener.Heard);
         Player.Run(2 / 30f);
         Assert.Single(listener.Heard);
         Player.Step();
-        Assert.Equal(new[] { "Start", "Impact", "Shake" }, listener.Heard);
+        Assert.Equal(new[] { "Start", "Impact", "Shake", "Dust", "Crack", "Fall" }, listener.Heard);
         Near(0.03f, parts["blood1"].localPosition.x);
 
         splat.RemoveEventListener(DTFlashAnimator.Event_AnimEvent, listener);
         Player.Run(4 / 30f); // loops back to frame 0: "Start" fires again, but no one listens
-        Assert.Equal(3, listener.Heard.Count);
+        Assert.Equal(6, listener.Heard.Count);
+    }
+
+    [Fact]
+    public void TheLoadingSpinnerTurnsSteadily()
+    {
+        Player.Reset();
+        ZGSpinner spinner = new GameObject("Spinner").AddComponent<ZGSpinner>();
+        spinner.m_fSpeed = 90;
+        Player.Run(1); // a quarter turn
+        Near(0.7071f, spinner.transform.localRotation.z);
+        Near(0.7071f, spinner.transform.localRotation.w);
+        Player.Run(2); // three quarters: past the half turn, and on
+        Near(0.7071f, spinner.transform.localRotation.z);
+        Near(-0.7071f, spinner.transform.localRotation.w);
     }
 
     [Fact]
