@@ -51,11 +51,11 @@ public class ZGItem : UnityEngine.ScriptableObject
 	/// </summary>
 	virtual public void AddReaction( string szName, float fMoodRequirement, float fHumanityRequirement, float fHungerRequirement, string szAnim, float fMoodModifier, float fHumanityModifier, float fHungerModifier )
 	{
-		AddReaction( szName, fMoodRequirement, fHumanityRequirement, fHungerRequirement, szAnim, fMoodModifier, fHumanityModifier, fHungerModifier, ZGGame.Target_Item, (float)0, (float)100, (float)1.2f );
+		AddReaction( szName, fMoodRequirement, fHumanityRequirement, fHungerRequirement, szAnim, fMoodModifier, fHumanityModifier, fHungerModifier, ZGGame.Target_Item, 0, 100, 1.2f );
 	}
 	virtual public void AddReaction( string szName, float fMoodRequirement, float fHumanityRequirement, float fHungerRequirement, string szAnim, float fMoodModifier, float fHumanityModifier, float fHungerModifier, int iTarget )
 	{
-		AddReaction( szName, fMoodRequirement, fHumanityRequirement, fHungerRequirement, szAnim, fMoodModifier, fHumanityModifier, fHungerModifier, iTarget, (float)0, (float)100, (float)1.2f );
+		AddReaction( szName, fMoodRequirement, fHumanityRequirement, fHungerRequirement, szAnim, fMoodModifier, fHumanityModifier, fHungerModifier, iTarget, 0, 100, 1.2f );
 	}
 	/// <summary>
 	/// Ordinary reactions accumulate in m_Reactions in call order and have no prerequisite
@@ -81,11 +81,11 @@ public class ZGItem : UnityEngine.ScriptableObject
 	}
 	virtual public void CreateAdvancedReaction( string szName, string szAdvancedHint, float fMoodRequirement, float fHumanityRequirement, float fHungerRequirement, UnityScript.Lang.Array reactionRequirements, string szAnim, float fMoodModifier, float fHumanityModifier, float fHungerModifier )
 	{
-		CreateAdvancedReaction( szName, szAdvancedHint, fMoodRequirement, fHumanityRequirement, fHungerRequirement, reactionRequirements, szAnim, fMoodModifier, fHumanityModifier, fHungerModifier, ZGGame.Target_Item, (float)0, (float)100, (float)1.2f );
+		CreateAdvancedReaction( szName, szAdvancedHint, fMoodRequirement, fHumanityRequirement, fHungerRequirement, reactionRequirements, szAnim, fMoodModifier, fHumanityModifier, fHungerModifier, ZGGame.Target_Item, 0, 100, 1.2f );
 	}
 	virtual public void CreateAdvancedReaction( string szName, string szAdvancedHint, float fMoodRequirement, float fHumanityRequirement, float fHungerRequirement, UnityScript.Lang.Array reactionRequirements, string szAnim, float fMoodModifier, float fHumanityModifier, float fHungerModifier, int iTarget )
 	{
-		CreateAdvancedReaction( szName, szAdvancedHint, fMoodRequirement, fHumanityRequirement, fHungerRequirement, reactionRequirements, szAnim, fMoodModifier, fHumanityModifier, fHungerModifier, iTarget, (float)0, (float)100, (float)1.2f );
+		CreateAdvancedReaction( szName, szAdvancedHint, fMoodRequirement, fHumanityRequirement, fHungerRequirement, reactionRequirements, szAnim, fMoodModifier, fHumanityModifier, fHungerModifier, iTarget, 0, 100, 1.2f );
 	}
 	/// <summary>
 	/// Each item has only one advanced reaction, so calling this again replaces the previous one
@@ -136,7 +136,7 @@ public class ZGItem : UnityEngine.ScriptableObject
 		{
 			// Clamped at 0 so a depleted item never reaches -1, which would read as unlimited. The
 			// new count is saved to the player info under m_szName.
-			m_iAmmo = UnityEngine.Mathf.Max( checked( m_iAmmo - 1 ), 0 );
+			m_iAmmo = UnityEngine.Mathf.Max( m_iAmmo - 1, 0 );
 			ZGPlayerInfo.GetInstance().SetItemAmmo( m_szName, m_iAmmo );
 		}
 	}

@@ -7,14 +7,14 @@ public class ZGItemAxe : ZGItemWeapon
 		m_szActualName = "Axe";
 		m_szDescription = "A sturdy axe that I found near an empty tool storage room.  It had a bit of blood on it but I washed and sterilized it.  This can easily chop limbs off the specimen.";
 		m_iLevel = 2;
-		m_iUnlockCost = checked( 50 * m_iLevel );
-		m_iResearchCost1 = checked( 100 * m_iLevel );
-		m_iResearchCost2 = checked( 250 * m_iLevel );
+		m_iUnlockCost = 50 * m_iLevel;
+		m_iResearchCost1 = 100 * m_iLevel;
+		m_iResearchCost2 = 250 * m_iLevel;
 		SetIcon( "Axe" );
-		AddReaction( "Head", (float)50, (float)0, (float)50, "axe_head", (float)0, (float)0, (float)0, ZGGame.Target_Head, (float)0, (float)250, (float)1.2 );
-		AddReaction( "Left Arm", (float)50, (float)0, (float)50, "axe_leftarm", (float)-2, (float)-1, (float)0, ZGGame.Target_LeftArm, (float)-100, (float)100, (float)1.2 );
-		AddReaction( "Right Arm", (float)50, (float)0, (float)50, "axe_rightarm", (float)-2, (float)-1, (float)0, ZGGame.Target_RightArm, (float)100, (float)100, (float)1.2 );
-		AddReaction( "Legs", (float)50, (float)0, (float)50, "axe_leftleg", (float)0, (float)0, (float)0, ZGGame.Target_Legs, (float)-50, (float)0, (float)1.2 );
+		AddReaction( "Head", 50, 0, 50, "axe_head", 0, 0, 0, ZGGame.Target_Head, 0, 250, 1.2f );
+		AddReaction( "Left Arm", 50, 0, 50, "axe_leftarm", -2, -1, 0, ZGGame.Target_LeftArm, -100, 100, 1.2f );
+		AddReaction( "Right Arm", 50, 0, 50, "axe_rightarm", -2, -1, 0, ZGGame.Target_RightArm, 100, 100, 1.2f );
+		AddReaction( "Legs", 50, 0, 50, "axe_leftleg", 0, 0, 0, ZGGame.Target_Legs, -50, 0, 1.2f );
 	}
 	override public void DoWeaponImpact( int iTarget )
 	{
@@ -63,21 +63,21 @@ public class ZGItemAxe : ZGItemWeapon
 		if ( iTarget == ZGGame.Target_Head )
 		{
 			ZGPlayerInfo.GetInstance().SeeKillType( "AxeKill" );
-			ZGPlayerInfo.GetInstance().m_iCutLimbs = checked( ZGPlayerInfo.GetInstance().m_iCutLimbs + 1 );
+			ZGPlayerInfo.GetInstance().m_iCutLimbs++;
 		}
 		else
 		{
 			if ( iTarget == ZGGame.Target_LeftArm )
 			{
 				ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iHealth = 0;
-				ZGPlayerInfo.GetInstance().m_iCutLimbs = checked( ZGPlayerInfo.GetInstance().m_iCutLimbs + 1 );
+				ZGPlayerInfo.GetInstance().m_iCutLimbs++;
 			}
 			else
 			{
 				if ( iTarget == ZGGame.Target_RightArm )
 				{
 					ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iHealth = 0;
-					ZGPlayerInfo.GetInstance().m_iCutLimbs = checked( ZGPlayerInfo.GetInstance().m_iCutLimbs + 1 );
+					ZGPlayerInfo.GetInstance().m_iCutLimbs++;
 				}
 				else
 				{
@@ -86,8 +86,8 @@ public class ZGItemAxe : ZGItemWeapon
 						ZGPlayerInfo.GetInstance().m_LeftLegDamageInfo.m_iHealth = 0;
 						ZGPlayerInfo.GetInstance().m_RightLegDamageInfo.m_iHealth = 0;
 						// A legs hit counts as two cut limbs, because both legs' health goes to 0.
-						ZGPlayerInfo.GetInstance().m_iCutLimbs = checked( ZGPlayerInfo.GetInstance().m_iCutLimbs + 1 );
-						ZGPlayerInfo.GetInstance().m_iCutLimbs = checked( ZGPlayerInfo.GetInstance().m_iCutLimbs + 1 );
+						ZGPlayerInfo.GetInstance().m_iCutLimbs++;
+						ZGPlayerInfo.GetInstance().m_iCutLimbs++;
 						ZGPlayerInfo.GetInstance().SeeKillType( "AxeIncapacitate" );
 					}
 				}

@@ -9,33 +9,33 @@ public class ZGItemBanana : ZGItemFood
 		// Level 2 doubles the costs: refill 50, unlock 100, research 200 and 500.
 		m_iLevel = 2;
 		SetAmmo( 6 );
-		m_iRefillCost = checked( 25 * m_iLevel );
-		m_iUnlockCost = checked( 50 * m_iLevel );
-		m_iResearchCost1 = checked( 100 * m_iLevel );
-		m_iResearchCost2 = checked( 250 * m_iLevel );
+		m_iRefillCost = 25 * m_iLevel;
+		m_iUnlockCost = 50 * m_iLevel;
+		m_iResearchCost1 = 100 * m_iLevel;
+		m_iResearchCost2 = 250 * m_iLevel;
 		SetIcon( "Banana" );
-		AddReaction( "Agressive", (float)37, (float)4, (float)50, "banana_angry", (float)0, (float)1, (float)1 );
-		AddReaction( "Passive", (float)64, (float)0, (float)54, "banana_good", (float)1, (float)1, (float)0 );
-		AddReaction( "Neutral", (float)50, (float)0, (float)50, "banana_middle", (float)0, (float)1, (float)0 );
+		AddReaction( "Agressive", 37, 4, 50, "banana_angry", 0, 1, 1 );
+		AddReaction( "Passive", 64, 0, 54, "banana_good", 1, 1, 0 );
+		AddReaction( "Neutral", 50, 0, 50, "banana_middle", 0, 1, 0 );
 		// The advanced reaction needs "Apple_Agressive" to have happened before, which is what the
 		// hint text tells the player.
-		CreateAdvancedReaction( "Advanced", "The specimen must have squished an apple to understand that a fruit has \"meat\" inside.", (float)75, (float)30, (float)60, new UnityScript.Lang.Array( new string [] { "Apple_Agressive" } ), "banana_adv", (float)0, (float)2, (float)-2 );
+		CreateAdvancedReaction( "Advanced", "The specimen must have squished an apple to understand that a fruit has \"meat\" inside.", 75, 30, 60, new UnityScript.Lang.Array( new string [] { "Apple_Agressive" } ), "banana_adv", 0, 2, -2 );
 	}
 	override public void OnDoReaction( ZGReaction reaction )
 	{
-		if ( reaction.m_fMoodRequirement < (int)50 || Boo.Lang.Runtime.RuntimeServices.EqualityOperator( reaction, m_AdvancedReaction ) )
+		if ( reaction.m_fMoodRequirement < 50 || reaction == m_AdvancedReaction )
 		{
 			ConsumeAmmo();
 		}
-		if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator( reaction, m_AdvancedReaction ) )
+		if ( reaction == m_AdvancedReaction )
 		{
-			ZGPlayerInfo.GetInstance().m_fPoundsOfFoodFed = ZGPlayerInfo.GetInstance().m_fPoundsOfFoodFed + (float)0.1;
+			ZGPlayerInfo.GetInstance().m_fPoundsOfFoodFed = ZGPlayerInfo.GetInstance().m_fPoundsOfFoodFed + 0.1f;
 		}
 	}
 	override public bool HasEnoughArmsForReaction( ZGReaction reaction )
 	{
 		// Every banana reaction needs the left arm. The advanced one also needs the right arm.
-		return ( ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iHealth != 0 && !( Boo.Lang.Runtime.RuntimeServices.EqualityOperator( reaction, m_AdvancedReaction ) && ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iHealth == 0 ) );
+		return ( ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iHealth != 0 && !( reaction == m_AdvancedReaction && ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iHealth == 0 ) );
 	}
 	override public void Main()
 	{

@@ -9,16 +9,16 @@ public class ZGItemBaseballBat : ZGItemWeapon
 		// Level 3 gives unlock 150 and research 300 and 750. No ammo is set, so the bat stays
 		// unlimited (-1).
 		m_iLevel = 3;
-		m_iUnlockCost = checked( 50 * m_iLevel );
-		m_iResearchCost1 = checked( 100 * m_iLevel );
-		m_iResearchCost2 = checked( 250 * m_iLevel );
+		m_iUnlockCost = 50 * m_iLevel;
+		m_iResearchCost1 = 100 * m_iLevel;
+		m_iResearchCost2 = 250 * m_iLevel;
 		SetIcon( "BaseballBat" );
-		AddReaction( "Head", (float)50, (float)0, (float)50, "baseballbat_head", (float)-2, (float)-1, (float)0, ZGGame.Target_Head, (float)0, (float)250, (float)1.2 );
-		AddReaction( "Chest", (float)50, (float)0, (float)50, "baseballbat_torso", (float)-2, (float)0, (float)0, ZGGame.Target_Torso );
-		AddReaction( "Left Arm", (float)50, (float)0, (float)50, "baseballbat_leftarm", (float)-2, (float)0, (float)0, ZGGame.Target_LeftArm, (float)-25, (float)150, (float)1.2 );
-		AddReaction( "Right Arm", (float)50, (float)0, (float)50, "baseballbat_rightarm", (float)-2, (float)0, (float)0, ZGGame.Target_RightArm, (float)25, (float)150, (float)1.2 );
-		AddReaction( "Left Leg", (float)50, (float)0, (float)50, "baseballbat_leftleg", (float)-2, (float)0, (float)0, ZGGame.Target_LeftLeg, (float)-25, (float)-30, (float)1.2 );
-		AddReaction( "Right Leg", (float)50, (float)0, (float)50, "baseballbat_rightleg", (float)-2, (float)0, (float)0, ZGGame.Target_RightLeg, (float)25, (float)-30, (float)1.2 );
+		AddReaction( "Head", 50, 0, 50, "baseballbat_head", -2, -1, 0, ZGGame.Target_Head, 0, 250, 1.2f );
+		AddReaction( "Chest", 50, 0, 50, "baseballbat_torso", -2, 0, 0, ZGGame.Target_Torso );
+		AddReaction( "Left Arm", 50, 0, 50, "baseballbat_leftarm", -2, 0, 0, ZGGame.Target_LeftArm, -25, 150, 1.2f );
+		AddReaction( "Right Arm", 50, 0, 50, "baseballbat_rightarm", -2, 0, 0, ZGGame.Target_RightArm, 25, 150, 1.2f );
+		AddReaction( "Left Leg", 50, 0, 50, "baseballbat_leftleg", -2, 0, 0, ZGGame.Target_LeftLeg, -25, -30, 1.2f );
+		AddReaction( "Right Leg", 50, 0, 50, "baseballbat_rightleg", -2, 0, 0, ZGGame.Target_RightLeg, 25, -30, 1.2f );
 	}
 	override public void OnDoReaction( ZGReaction reaction )
 	{

@@ -7,19 +7,19 @@ public class ZGItemBeachBall : ZGItemWeapon
 		m_szActualName = "Beach\nBall";
 		m_szDescription = "A simple beach ball.  I found it in one of the offices...yeah...I guess that desk clerk was longing for a vacation.";
 		// m_iLevel keeps its default of 1, so these are the base costs 50, 100 and 250.
-		m_iUnlockCost = checked( 50 * m_iLevel );
-		m_iResearchCost1 = checked( 100 * m_iLevel );
-		m_iResearchCost2 = checked( 250 * m_iLevel );
+		m_iUnlockCost = 50 * m_iLevel;
+		m_iResearchCost1 = 100 * m_iLevel;
+		m_iResearchCost2 = 250 * m_iLevel;
 		SetIcon( "BeachBall" );
-		AddReaction( "Agressive", (float)45, (float)0, (float)50, "beachball_angry", (float)-1, (float)0, (float)1, ZGGame.Target_Head );
-		AddReaction( "Passive", (float)55, (float)0, (float)50, "beachball_good", (float)-1, (float)0, (float)1, ZGGame.Target_Head );
-		AddReaction( "Neutral", (float)50, (float)0, (float)50, "beachball_middle", (float)-1, (float)0, (float)1, ZGGame.Target_Head );
+		AddReaction( "Agressive", 45, 0, 50, "beachball_angry", -1, 0, 1, ZGGame.Target_Head );
+		AddReaction( "Passive", 55, 0, 50, "beachball_good", -1, 0, 1, ZGGame.Target_Head );
+		AddReaction( "Neutral", 50, 0, 50, "beachball_middle", -1, 0, 1, ZGGame.Target_Head );
 	}
 	override public void OnDoReaction( ZGReaction reaction )
 	{
 		// Only the aggressive and neutral reactions (mood requirement 50 or less) force the
 		// aggressive idle.
-		if ( !( reaction.m_fMoodRequirement > (int)50 ) )
+		if ( !( reaction.m_fMoodRequirement > 50 ) )
 		{
 			ZGGame.GetInstance().m_bForceAgressiveIdle = true;
 		}
@@ -34,7 +34,7 @@ public class ZGItemBeachBall : ZGItemWeapon
 	{
 		// Reactions with mood requirement 50 or more work without arms. Only the aggressive one
 		// (45) needs the left arm.
-		return ( reaction.m_fMoodRequirement >= (int)50 || ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iHealth != 0 );
+		return ( reaction.m_fMoodRequirement >= 50 || ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iHealth != 0 );
 	}
 	override public void Main()
 	{

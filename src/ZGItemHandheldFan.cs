@@ -32,7 +32,7 @@ public class ZGItemHandheldFan : ZGItemObject
 		// Only the reaction whose mood requirement is exactly 50 (the Neutral entry) uses up a fan
 		// and records the jaw-break kill type; Aggressive, Passive and Advanced leave the ammo
 		// alone.
-		if( !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(reaction, m_AdvancedReaction) && reaction.m_fMoodRequirement == 50 )
+		if( reaction != m_AdvancedReaction && reaction.m_fMoodRequirement == 50 )
 		{
 			ConsumeAmmo();
 
@@ -46,7 +46,7 @@ public class ZGItemHandheldFan : ZGItemObject
 	public override bool HasEnoughArmsForReaction( ZGReaction reaction )
 	{
 		return ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iHealth != 0 &&
-			(!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(reaction, m_AdvancedReaction) || ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iHealth != 0);
+			(reaction != m_AdvancedReaction || ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iHealth != 0);
 	}
 
 	public override void Main() {}

@@ -28,7 +28,7 @@ public class ZGItemHumanLimb : ZGItemFood
 	public override void OnDoReaction( ZGReaction reaction )
 	{
 		// Every reaction except Advanced uses one piece of meat and adds 4 pounds of food fed.
-		if( !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(reaction, m_AdvancedReaction) )
+		if( reaction != m_AdvancedReaction )
 		{
 			ConsumeAmmo();
 			ZGPlayerInfo.GetInstance().m_fPoundsOfFoodFed += 4.0f;
@@ -42,7 +42,7 @@ public class ZGItemHumanLimb : ZGItemFood
 	public override bool HasEnoughArmsForReaction( ZGReaction reaction )
 	{
 		return ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iHealth != 0 &&
-			(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(reaction, m_AdvancedReaction) || ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iHealth != 0);
+			(reaction == m_AdvancedReaction || ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iHealth != 0);
 	}
 
 	public override void Main() {}

@@ -37,7 +37,7 @@ public class ZGItemIPod : ZGItemObject
 	/// </summary>
 	public override bool HasEnoughArmsForReaction( ZGReaction reaction )
 	{
-		return Boo.Lang.Runtime.RuntimeServices.EqualityOperator(reaction, m_AdvancedReaction) || reaction.m_fMoodRequirement != 50 ||
+		return reaction == m_AdvancedReaction || reaction.m_fMoodRequirement != 50 ||
 				ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iHealth != 0;
 	}
 	

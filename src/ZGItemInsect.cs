@@ -29,7 +29,7 @@ public class ZGItemInsect : ZGItemFood
 	/// </summary>
 	public override void OnDoReaction( ZGReaction reaction )
 	{
-		if( !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(reaction, m_AdvancedReaction) &&
+		if( reaction != m_AdvancedReaction &&
 			reaction.m_fMoodRequirement != 50 )
 			ZGPlayerInfo.GetInstance().m_fPoundsOfFoodFed += 0.1f;	
 		ConsumeAmmo();
@@ -41,9 +41,9 @@ public class ZGItemInsect : ZGItemFood
 	/// </summary>
 	public override bool HasEnoughArmsForReaction( ZGReaction reaction )
 	{
-		return ((!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(reaction, m_AdvancedReaction) && reaction.m_fMoodRequirement == 50) ||
+		return ((reaction != m_AdvancedReaction && reaction.m_fMoodRequirement == 50) ||
 					ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iHealth != 0)
-			&& (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(reaction, m_AdvancedReaction) || ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iHealth != 0);
+			&& (reaction != m_AdvancedReaction || ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iHealth != 0);
 	}
 
 	public override void Main() {}

@@ -32,7 +32,7 @@ public class ZGItemKittenAlive : ZGItemFood
 	/// </summary>
 	public override void OnDoReaction( ZGReaction reaction )
 	{
-		if( !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(reaction, m_AdvancedReaction) &&
+		if( reaction != m_AdvancedReaction &&
 			!(reaction.m_fMoodRequirement >= 50) )
 		{
 			ConsumeAmmo();
@@ -49,7 +49,7 @@ public class ZGItemKittenAlive : ZGItemFood
 		// Neutral reaction:		left arm not needed
 
 		return ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iHealth != 0 &&
-			((!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(reaction, m_AdvancedReaction) && reaction.m_fMoodRequirement == 50) ||   // neutral
+			((reaction != m_AdvancedReaction && reaction.m_fMoodRequirement == 50) ||   // neutral
 					ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iHealth != 0);		// advanced, agressive and passive
 	}
 

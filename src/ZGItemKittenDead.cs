@@ -35,7 +35,7 @@ public class ZGItemKittenDead : ZGItemFood
 		// Neutral reaction:		left arm not needed
 
 		return ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iHealth != 0 &&
-			((!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(reaction, m_AdvancedReaction) && reaction.m_fMoodRequirement == 50) ||   // neutral
+			((reaction != m_AdvancedReaction && reaction.m_fMoodRequirement == 50) ||   // neutral
 					ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iHealth != 0);		// advanced, agressive and passive
 	}
 

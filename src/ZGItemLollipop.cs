@@ -23,7 +23,7 @@ public class ZGItemLollipop : ZGItemFood
 	public override bool HasEnoughArmsForReaction( ZGReaction reaction )
 	{
 		return ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iHealth != 0 &&
-			(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(reaction, m_AdvancedReaction) || reaction.m_fMoodRequirement <= 50 ||
+			(reaction == m_AdvancedReaction || reaction.m_fMoodRequirement <= 50 ||
 				ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iHealth != 0);
 	}
 
