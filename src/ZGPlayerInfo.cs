@@ -197,17 +197,17 @@ public class ZGPlayerInfo : ScriptableObject
 
 	public virtual void Reset()
 	{
-		m_iPoints = (int)(0);
-		m_iZombie = (int)(-1);
-		m_iZombieBackground = (int)(0);
+		m_iPoints = 0;
+		m_iZombie = -1;
+		m_iZombieBackground = 0;
 
 		m_fMood = 50;
-		m_fHumanity = (float)0;
-		m_fHunger = (int)50;
-		m_bMusic = (bool)true;
-		m_bSound = (bool)true;
-		m_bVoice = (bool)true;
-		m_bSubtitles = (bool)true;
+		m_fHumanity = 0;
+		m_fHunger = 50;
+		m_bMusic = true;
+		m_bSound = true;
+		m_bVoice = true;
+		m_bSubtitles = true;
 
 		m_Items = new Array();
 		m_ItemsLevel = new Array();
@@ -217,7 +217,7 @@ public class ZGPlayerInfo : ScriptableObject
 
 		// The array is sized to Technique_Max and set to -1 everywhere, which is the locked state.
 		m_Techniques = new Array(ZGGame.Technique_Max);
-		InitArray(m_Techniques, (bool)true, (bool)true);
+		InitArray(m_Techniques, true, true);
 
 		m_SeenReactions = new Array();
 		m_SeenReactionsHash = new Hashtable();
@@ -227,34 +227,34 @@ public class ZGPlayerInfo : ScriptableObject
 		m_SeenKillTypes = new Array();
 		m_SeenKillTypesHash = new Hashtable();
 
-		m_iStoryLevel = (int)0;
-		m_iActions = (int)0;
-		m_iReactions = (int)0;
-		m_iTapes = (int)0;
-		m_iTotalTapes = (int)0;
-		m_iNotes = (int)0;
-		m_iTotalNotes = (int)0;
+		m_iStoryLevel = 0;
+		m_iActions = 0;
+		m_iReactions = 0;
+		m_iTapes = 0;
+		m_iTotalTapes = 0;
+		m_iNotes = 0;
+		m_iTotalNotes = 0;
 
-		m_iSpecimenResearchLevel = (int)0;
+		m_iSpecimenResearchLevel = 0;
 
-		m_iTotalActions = (int)0;
-		m_iTotalNormalReactions = (int)0;
-		m_iTotalAgressiveReactions = (int)0;
-		m_iTotalPassiveReactions = (int)0;
-		m_iTotalAdvancedReactions = (int)0;
-		m_iTotalRPEarned = (int)0;
-		m_fPoundsOfFoodFed = (float)0;
-		m_iBulletsShot = (int)0;
-		m_iAnimalsKilled = (int)0;
-		m_iSpecimensTerminated = (int)0;
-		m_iNormalReactions = (int)0;
-		m_iAgressiveReactions = (int)0;
-		m_iPassiveReactions = (int)0;
-		m_iAdvancedReactions = (int)0;
-		m_iAppropriateItems = (int)0;
-		m_iPreferredItems = (int)0;
-		m_iFullResearchSpecimens = (int)0;
-		m_iCutLimbs = (int)0;
+		m_iTotalActions = 0;
+		m_iTotalNormalReactions = 0;
+		m_iTotalAgressiveReactions = 0;
+		m_iTotalPassiveReactions = 0;
+		m_iTotalAdvancedReactions = 0;
+		m_iTotalRPEarned = 0;
+		m_fPoundsOfFoodFed = 0;
+		m_iBulletsShot = 0;
+		m_iAnimalsKilled = 0;
+		m_iSpecimensTerminated = 0;
+		m_iNormalReactions = 0;
+		m_iAgressiveReactions = 0;
+		m_iPassiveReactions = 0;
+		m_iAdvancedReactions = 0;
+		m_iAppropriateItems = 0;
+		m_iPreferredItems = 0;
+		m_iFullResearchSpecimens = 0;
+		m_iCutLimbs = 0;
 
 		m_HeadDamageInfo = new ZGDamageInfo();
 		m_JawDamageInfo = new ZGDamageInfo();
@@ -264,37 +264,37 @@ public class ZGPlayerInfo : ScriptableObject
 		m_LeftLegDamageInfo = new ZGDamageInfo();
 		m_RightLegDamageInfo = new ZGDamageInfo();
 
-		m_iResearchType = (int)0;
+		m_iResearchType = 0;
 		m_szResearchName = string.Empty;
 		m_fResearchPercentage = 0;
 		m_szResearchedItem = string.Empty;
-		m_iResearchedTechnique = (int)0;
-		m_iResearchCost = (int)0;
-		m_bHeardResearchCompletedVoice = (bool)false;
-		m_bShowingResults = (bool)false;
-		m_iReactionsShown = (int)0;
-		m_bSeenMaxRPMessage = (bool)false;
-		m_bSeenCheckObjectivesMessage = (bool)false;
-		m_bSeenItemInfoMessage = (bool)false;
-		m_bHeardHalfStarvationVoice = (bool)false;
-		m_bHeardFullStarvationVoice = (bool)false;
-		m_bHeardHalfOverFeedingVoice = (bool)false;
-		m_bHeardFullOverFeedingVoice = (bool)false;
-		m_bHeardHalfHumanityVoice = (bool)false;
-		m_bHeardFullHumanityVoice = (bool)false;
-		m_bHeardHalfAgressiveVoice = (bool)false;
-		m_bHeardFullAgressiveVoice = (bool)false;
-		m_bHeardHalfPassiveVoice = (bool)false;
-		m_bHeardFullPassiveVoice = (bool)false;
+		m_iResearchedTechnique = 0;
+		m_iResearchCost = 0;
+		m_bHeardResearchCompletedVoice = false;
+		m_bShowingResults = false;
+		m_iReactionsShown = 0;
+		m_bSeenMaxRPMessage = false;
+		m_bSeenCheckObjectivesMessage = false;
+		m_bSeenItemInfoMessage = false;
+		m_bHeardHalfStarvationVoice = false;
+		m_bHeardFullStarvationVoice = false;
+		m_bHeardHalfOverFeedingVoice = false;
+		m_bHeardFullOverFeedingVoice = false;
+		m_bHeardHalfHumanityVoice = false;
+		m_bHeardFullHumanityVoice = false;
+		m_bHeardHalfAgressiveVoice = false;
+		m_bHeardFullAgressiveVoice = false;
+		m_bHeardHalfPassiveVoice = false;
+		m_bHeardFullPassiveVoice = false;
 
 		// Every achievement starts as not completed. The array length is the total reported by
 		// GetNbCompletedAchievementsTotal.
 		m_completedAchievements = new Array(ZGAchievement.Max);
-		this.InitArray(m_completedAchievements, (bool)false, (bool)false);
+		this.InitArray(m_completedAchievements, false, false);
 
 		// The MaxRP technique always starts unlocked at level 1. This call must follow the array
 		// setup just above.
-		UnlockTechnique(ZGGame.Technique_MaxRP, (int)1);
+		UnlockTechnique(ZGGame.Technique_MaxRP, 1);
 	}
 
 	/// <summary>
@@ -303,7 +303,7 @@ public class ZGPlayerInfo : ScriptableObject
 	/// </summary>
 	public virtual bool SavePlayerInfo()
 	{
-		PlayerPrefsX.SetBoolean(SaveDataName, (bool)true);
+		PlayerPrefsX.SetBoolean(SaveDataName, true);
 
 		// Points are written with SetFloat and read back with GetFloat and a cast to int. The two
 		// calls must stay matched, or the saved value would be read as the wrong type.
@@ -413,35 +413,35 @@ public class ZGPlayerInfo : ScriptableObject
 		m_bVoice = PlayerPrefsX.GetBoolean("m_bVoice");
 		m_bSubtitles = PlayerPrefsX.GetBoolean("m_bSubtitles");
 
-		m_iStoryLevel = (int)PlayerPrefsX.GetInt("m_iStoryLevel");
-		m_iActions = (int)PlayerPrefsX.GetInt("m_iActions");
-		m_iReactions = (int)PlayerPrefsX.GetInt("m_iReactions");
-		m_iTapes = (int)PlayerPrefsX.GetInt("m_iTapes");
-		m_iTotalTapes = (int)PlayerPrefsX.GetInt("m_iTotalTapes");
-		m_iNotes = (int)PlayerPrefsX.GetInt("m_iNotes");
-		m_iTotalNotes = (int)PlayerPrefsX.GetInt("m_iTotalNotes");
+		m_iStoryLevel = PlayerPrefsX.GetInt("m_iStoryLevel");
+		m_iActions = PlayerPrefsX.GetInt("m_iActions");
+		m_iReactions = PlayerPrefsX.GetInt("m_iReactions");
+		m_iTapes = PlayerPrefsX.GetInt("m_iTapes");
+		m_iTotalTapes = PlayerPrefsX.GetInt("m_iTotalTapes");
+		m_iNotes = PlayerPrefsX.GetInt("m_iNotes");
+		m_iTotalNotes = PlayerPrefsX.GetInt("m_iTotalNotes");
 
-		m_iSpecimenResearchLevel = (int)PlayerPrefsX.GetInt("m_iSpecimenResearchLevel");
+		m_iSpecimenResearchLevel = PlayerPrefsX.GetInt("m_iSpecimenResearchLevel");
 
-		m_iTotalActions = (int)PlayerPrefsX.GetInt("m_iTotalActions");
-		m_iTotalNormalReactions = (int)PlayerPrefsX.GetInt("m_iTotalNormalReactions");
-		m_iTotalAgressiveReactions = (int)PlayerPrefsX.GetInt("m_iTotalAgressiveReactions");
-		m_iTotalPassiveReactions = (int)PlayerPrefsX.GetInt("m_iTotalPassiveReactions");
-		m_iTotalAdvancedReactions = (int)PlayerPrefsX.GetInt("m_iTotalAdvancedReactions");
-		m_iTotalRPEarned = (int)PlayerPrefsX.GetInt("m_iTotalRPEarned");
-		m_fPoundsOfFoodFed = (float)PlayerPrefsX.GetFloat("m_fPoundsOfFoodFed");
-		m_iBulletsShot = (int)PlayerPrefsX.GetInt("m_iBulletsShot");
-		m_iAnimalsKilled = (int)PlayerPrefsX.GetInt("m_iAnimalsKilled");
-		m_iSpecimensTerminated = (int)PlayerPrefsX.GetInt("m_iSpecimensTerminated");
+		m_iTotalActions = PlayerPrefsX.GetInt("m_iTotalActions");
+		m_iTotalNormalReactions = PlayerPrefsX.GetInt("m_iTotalNormalReactions");
+		m_iTotalAgressiveReactions = PlayerPrefsX.GetInt("m_iTotalAgressiveReactions");
+		m_iTotalPassiveReactions = PlayerPrefsX.GetInt("m_iTotalPassiveReactions");
+		m_iTotalAdvancedReactions = PlayerPrefsX.GetInt("m_iTotalAdvancedReactions");
+		m_iTotalRPEarned = PlayerPrefsX.GetInt("m_iTotalRPEarned");
+		m_fPoundsOfFoodFed = PlayerPrefsX.GetFloat("m_fPoundsOfFoodFed");
+		m_iBulletsShot = PlayerPrefsX.GetInt("m_iBulletsShot");
+		m_iAnimalsKilled = PlayerPrefsX.GetInt("m_iAnimalsKilled");
+		m_iSpecimensTerminated = PlayerPrefsX.GetInt("m_iSpecimensTerminated");
 
-		m_iNormalReactions = (int)PlayerPrefsX.GetInt("m_iNormalReactions");
-		m_iAgressiveReactions = (int)PlayerPrefsX.GetInt("m_iAgressiveReactions");
-		m_iPassiveReactions = (int)PlayerPrefsX.GetInt("m_iPassiveReactions");
-		m_iAdvancedReactions = (int)PlayerPrefsX.GetInt("m_iAdvancedReactions");
-		m_iAppropriateItems = (int)PlayerPrefsX.GetInt("m_iAppropriateItems");
-		m_iPreferredItems = (int)PlayerPrefsX.GetInt("m_iPreferredItems");
-		m_iFullResearchSpecimens = (int)PlayerPrefsX.GetInt("m_iFullResearchSpecimens");
-		m_iCutLimbs = (int)PlayerPrefsX.GetInt("m_iCutLimbs");
+		m_iNormalReactions = PlayerPrefsX.GetInt("m_iNormalReactions");
+		m_iAgressiveReactions = PlayerPrefsX.GetInt("m_iAgressiveReactions");
+		m_iPassiveReactions = PlayerPrefsX.GetInt("m_iPassiveReactions");
+		m_iAdvancedReactions = PlayerPrefsX.GetInt("m_iAdvancedReactions");
+		m_iAppropriateItems = PlayerPrefsX.GetInt("m_iAppropriateItems");
+		m_iPreferredItems = PlayerPrefsX.GetInt("m_iPreferredItems");
+		m_iFullResearchSpecimens = PlayerPrefsX.GetInt("m_iFullResearchSpecimens");
+		m_iCutLimbs = PlayerPrefsX.GetInt("m_iCutLimbs");
 
 		m_HeadDamageInfo.LoadSaveObject(PlayerPrefsX.GetInts("m_HeadDamageInfo"));
 		m_JawDamageInfo.LoadSaveObject(PlayerPrefsX.GetInts("m_JawDamageInfo"));
@@ -451,54 +451,54 @@ public class ZGPlayerInfo : ScriptableObject
 		m_LeftLegDamageInfo.LoadSaveObject(PlayerPrefsX.GetInts("m_LeftLegDamageInfo"));
 		m_RightLegDamageInfo.LoadSaveObject(PlayerPrefsX.GetInts("m_RightLegDamageInfo"));
 
-		m_iResearchType = (int)PlayerPrefsX.GetInt("m_iResearchType");
+		m_iResearchType = PlayerPrefsX.GetInt("m_iResearchType");
 		m_szResearchName = PlayerPrefsX.GetString("m_szResearchName");
-		m_fResearchPercentage = (float)PlayerPrefsX.GetFloat("m_fResearchPercentage");
+		m_fResearchPercentage = PlayerPrefsX.GetFloat("m_fResearchPercentage");
 		m_szResearchedItem = PlayerPrefsX.GetString("m_szResearchedItem");
-		m_iResearchedTechnique = (int)PlayerPrefsX.GetInt("m_iResearchedTechnique");
-		m_iResearchCost = (int)PlayerPrefsX.GetInt("m_iResearchCost");
-		m_bHeardResearchCompletedVoice = (bool)PlayerPrefsX.GetBoolean("m_bHeardResearchCompletedVoice");
-		m_bShowingResults = (bool)PlayerPrefsX.GetBoolean("m_bShowingResults");
-		m_iReactionsShown = (int)PlayerPrefsX.GetInt("m_iReactionsShown");
-		m_bSeenMaxRPMessage = (bool)PlayerPrefsX.GetBoolean("m_bSeenMaxRPMessage");
-		m_bSeenCheckObjectivesMessage = (bool)PlayerPrefsX.GetBoolean("m_bSeenCheckObjectivesMessage");
-		m_bSeenItemInfoMessage = (bool)PlayerPrefsX.GetBoolean("m_bSeenItemInfoMessage");
-		m_bHeardHalfStarvationVoice = (bool)PlayerPrefsX.GetBoolean("m_bHeardHalfStarvationVoice");
-		m_bHeardFullStarvationVoice = (bool)PlayerPrefsX.GetBoolean("m_bHeardFullStarvationVoice");
-		m_bHeardHalfOverFeedingVoice = (bool)PlayerPrefsX.GetBoolean("m_bHeardHalfOverFeedingVoice");
-		m_bHeardFullOverFeedingVoice = (bool)PlayerPrefsX.GetBoolean("m_bHeardFullOverFeedingVoice");
-		m_bHeardHalfHumanityVoice = (bool)PlayerPrefsX.GetBoolean("m_bHeardHalfHumanityVoice");
-		m_bHeardFullHumanityVoice = (bool)PlayerPrefsX.GetBoolean("m_bHeardFullHumanityVoice");
-		m_bHeardHalfAgressiveVoice = (bool)PlayerPrefsX.GetBoolean("m_bHeardHalfAgressiveVoice");
-		m_bHeardFullAgressiveVoice = (bool)PlayerPrefsX.GetBoolean("m_bHeardFullAgressiveVoice");
-		m_bHeardHalfPassiveVoice = (bool)PlayerPrefsX.GetBoolean("m_bHeardHalfPassiveVoice");
-		m_bHeardFullPassiveVoice = (bool)PlayerPrefsX.GetBoolean("m_bHeardFullPassiveVoice");
+		m_iResearchedTechnique = PlayerPrefsX.GetInt("m_iResearchedTechnique");
+		m_iResearchCost = PlayerPrefsX.GetInt("m_iResearchCost");
+		m_bHeardResearchCompletedVoice = PlayerPrefsX.GetBoolean("m_bHeardResearchCompletedVoice");
+		m_bShowingResults = PlayerPrefsX.GetBoolean("m_bShowingResults");
+		m_iReactionsShown = PlayerPrefsX.GetInt("m_iReactionsShown");
+		m_bSeenMaxRPMessage = PlayerPrefsX.GetBoolean("m_bSeenMaxRPMessage");
+		m_bSeenCheckObjectivesMessage = PlayerPrefsX.GetBoolean("m_bSeenCheckObjectivesMessage");
+		m_bSeenItemInfoMessage = PlayerPrefsX.GetBoolean("m_bSeenItemInfoMessage");
+		m_bHeardHalfStarvationVoice = PlayerPrefsX.GetBoolean("m_bHeardHalfStarvationVoice");
+		m_bHeardFullStarvationVoice = PlayerPrefsX.GetBoolean("m_bHeardFullStarvationVoice");
+		m_bHeardHalfOverFeedingVoice = PlayerPrefsX.GetBoolean("m_bHeardHalfOverFeedingVoice");
+		m_bHeardFullOverFeedingVoice = PlayerPrefsX.GetBoolean("m_bHeardFullOverFeedingVoice");
+		m_bHeardHalfHumanityVoice = PlayerPrefsX.GetBoolean("m_bHeardHalfHumanityVoice");
+		m_bHeardFullHumanityVoice = PlayerPrefsX.GetBoolean("m_bHeardFullHumanityVoice");
+		m_bHeardHalfAgressiveVoice = PlayerPrefsX.GetBoolean("m_bHeardHalfAgressiveVoice");
+		m_bHeardFullAgressiveVoice = PlayerPrefsX.GetBoolean("m_bHeardFullAgressiveVoice");
+		m_bHeardHalfPassiveVoice = PlayerPrefsX.GetBoolean("m_bHeardHalfPassiveVoice");
+		m_bHeardFullPassiveVoice = PlayerPrefsX.GetBoolean("m_bHeardFullPassiveVoice");
 
-		m_Items = (Array)PlayerPrefsX.GetStrings("m_Items");
-		m_ItemsLevel = (Array)PlayerPrefsX.GetInts("m_ItemsLevel");
-		m_ItemsAmmo = (Array)PlayerPrefsX.GetInts("m_ItemsAmmo");
-		m_ItemsUsed = (Array)PlayerPrefsX.GetInts("m_ItemsUsed");
+		m_Items = PlayerPrefsX.GetStrings("m_Items");
+		m_ItemsLevel = PlayerPrefsX.GetInts("m_ItemsLevel");
+		m_ItemsAmmo = PlayerPrefsX.GetInts("m_ItemsAmmo");
+		m_ItemsUsed = PlayerPrefsX.GetInts("m_ItemsUsed");
 		// The lookup tables are rebuilt from the freshly loaded lists, so they must be filled
 		// after those lists are assigned. Hashtable.Add throws on a duplicate key, so a saved list
 		// that repeats a name fails the load.
 		FillItemsHash();
 
-		m_Techniques = (Array)PlayerPrefsX.GetInts("m_Techniques");
+		m_Techniques = PlayerPrefsX.GetInts("m_Techniques");
 
-		m_SeenReactions = (Array)PlayerPrefsX.GetStrings("m_SeenReactions");
+		m_SeenReactions = PlayerPrefsX.GetStrings("m_SeenReactions");
 		FillSeenReactionsHash();
-		m_UsedReactions = (Array)PlayerPrefsX.GetStrings("m_UsedReactions");
+		m_UsedReactions = PlayerPrefsX.GetStrings("m_UsedReactions");
 
-		m_SeenKillTypes = (Array)PlayerPrefsX.GetStrings("m_SeenKillTypes");
+		m_SeenKillTypes = PlayerPrefsX.GetStrings("m_SeenKillTypes");
 		FillSeenKillTypesHash();
 
-		m_completedAchievements = (Array)PlayerPrefsX.GetBooleans("m_completedAchievements");
+		m_completedAchievements = PlayerPrefsX.GetBooleans("m_completedAchievements");
 	}
 
 	public virtual void CopyArray(Array sourceArray, Array targetArray)
 	{
 		// Appends to targetArray and does not clear it first, so anything already there is kept.
-		for (int count = (int)0; count < sourceArray.length; count++)
+		for (int count = 0; count < sourceArray.length; count++)
 		{
 			targetArray.Add(sourceArray[count]);
 		}
@@ -506,7 +506,7 @@ public class ZGPlayerInfo : ScriptableObject
 
 	public virtual void InitArray(Array theArray, bool bIsACountArray, bool bIsAMinusOneArray)
 	{
-		for (int count = (int)0; count < theArray.length; count++)
+		for (int count = 0; count < theArray.length; count++)
 		{
 			// A minus-one array gets -1, a count array 0 and any other array false.
 			theArray[count] = !bIsAMinusOneArray ? (!bIsACountArray ? (object)false : 0) : -1;
@@ -517,12 +517,12 @@ public class ZGPlayerInfo : ScriptableObject
 	{
 		m_ItemsHash.Clear();
 
-		for (int count = (int)0; count < m_Items.length; count++)
+		for (int count = 0; count < m_Items.length; count++)
 		{
 			string szItem = (string)m_Items[count];
 			// m_ItemsLevel must be at least as long as m_Items, because the lists run in parallel
 			// by index. The level is unboxed from the untyped array.
-			int iLevel = (int)RuntimeServices.UnboxInt32(m_ItemsLevel[count]);
+			int iLevel = RuntimeServices.UnboxInt32(m_ItemsLevel[count]);
 			// Add throws if an item name appears twice in m_Items.
 			m_ItemsHash.Add(szItem, iLevel);
 		}
@@ -532,7 +532,7 @@ public class ZGPlayerInfo : ScriptableObject
 	{
 		m_SeenReactionsHash.Clear();
 
-		for (int count = (int)0; count < m_SeenReactions.length; count++)
+		for (int count = 0; count < m_SeenReactions.length; count++)
 		{
 			string szReaction = (string)m_SeenReactions[count];
 			m_SeenReactionsHash.Add(szReaction, true);
@@ -543,7 +543,7 @@ public class ZGPlayerInfo : ScriptableObject
 	{
 		m_SeenKillTypesHash.Clear();
 
-		for (int count = (int)0; count < m_SeenKillTypes.length; count++)
+		for (int count = 0; count < m_SeenKillTypes.length; count++)
 		{
 			string szKillType = (string)m_SeenKillTypes[count];
 			m_SeenKillTypesHash.Add(szKillType, true);
@@ -554,10 +554,10 @@ public class ZGPlayerInfo : ScriptableObject
 	{
 		hashtable.Clear();
 
-		for (int count = (int)0; count < values.length; count++)
+		for (int count = 0; count < values.length; count++)
 		{
 			// Every element becomes a key mapped to true. Add throws on a repeated value.
-			hashtable.Add(values[count], (bool)true);
+			hashtable.Add(values[count], true);
 		}
 	}
 
@@ -567,7 +567,7 @@ public class ZGPlayerInfo : ScriptableObject
 		// the lists.
 		m_ItemsHash[szItem] = iLevel;
 
-		for (int count = (int)0; count < m_Items.length; count++)
+		for (int count = 0; count < m_Items.length; count++)
 		{
 			string szCurrentItem = (string)m_Items[count];
 
@@ -589,13 +589,13 @@ public class ZGPlayerInfo : ScriptableObject
 	public virtual int GetItemLevel(string szName)
 	{
 		// An item that was never unlocked reports level -1.
-		return (int)RuntimeServices.UnboxInt32(!m_ItemsHash.ContainsKey(szName) ? (object)(-1) : m_ItemsHash[szName]);
+		return RuntimeServices.UnboxInt32(!m_ItemsHash.ContainsKey(szName) ? -1 : m_ItemsHash[szName]);
 	}
 
 	public virtual void SetItemAmmo(string szItem, int iAmmo)
 	{
 		// When the item is not unlocked, the ammo value is silently dropped.
-		for (int count = (int)0; count < m_Items.length; count++)
+		for (int count = 0; count < m_Items.length; count++)
 		{
 			string szCurrentItem = (string)m_Items[count];
 
@@ -609,7 +609,7 @@ public class ZGPlayerInfo : ScriptableObject
 
 	public virtual void UseItem(string szItem)
 	{
-		for (int count = (int)0; count < m_Items.length; count++)
+		for (int count = 0; count < m_Items.length; count++)
 		{
 			string szCurrentItem = (string)m_Items[count];
 
@@ -623,7 +623,7 @@ public class ZGPlayerInfo : ScriptableObject
 
 	public virtual bool IsItemUsed(string szItem)
 	{
-		for (int count = (int)0; count < m_Items.length; count++)
+		for (int count = 0; count < m_Items.length; count++)
 		{
 			string szCurrentItem = (string)m_Items[count];
 
@@ -631,11 +631,11 @@ public class ZGPlayerInfo : ScriptableObject
 			{
 				// An item counts as used only when its flag is exactly 1, as UseItem sets it. An
 				// item that is not in the list reports false.
-				return (bool)RuntimeServices.EqualityOperator(m_ItemsUsed[count], 1);
+				return RuntimeServices.EqualityOperator(m_ItemsUsed[count], 1);
 			}
 		}
 
-		return (bool)false;
+		return false;
 	}
 
 	public virtual void UnlockTechnique(int iTechnique, int iLevel)
@@ -659,7 +659,7 @@ public class ZGPlayerInfo : ScriptableObject
 
 	public virtual bool HasSeenReaction(string szReaction)
 	{
-		return (bool)m_SeenReactionsHash.ContainsKey(szReaction);
+		return m_SeenReactionsHash.ContainsKey(szReaction);
 	}
 
 	/// <summary>
@@ -670,11 +670,11 @@ public class ZGPlayerInfo : ScriptableObject
 	{
 		// Range with ints excludes the upper bound, so the index falls in 0 to NbZombies - 1.
 		m_iZombie = UnityEngine.Random.Range(0, ZGGame.NbZombies);
-		m_iSpecimenResearchLevel = (int)0;
-		m_iCutLimbs = (int)0;
+		m_iSpecimenResearchLevel = 0;
+		m_iCutLimbs = 0;
 		m_fMood = 50;
-		m_fHumanity = (int)0;
-		m_fHunger = (int)50;
+		m_fHumanity = 0;
+		m_fHunger = 50;
 
 		m_HeadDamageInfo.Reset();
 		m_JawDamageInfo.Reset();
@@ -690,25 +690,25 @@ public class ZGPlayerInfo : ScriptableObject
 		bool bFound = false;
 		// m_UsedReactions is a flat list of pairs, name then use count as a string, so it is
 		// walked two slots at a time. An odd length would make the count+1 read go past the end.
-		for (int count = (int)0; count < m_UsedReactions.length; count += 2)
+		for (int count = 0; count < m_UsedReactions.length; count += 2)
 		{
-			string szReaction2 = (string)m_UsedReactions[((int)(count))];
-			string szUses = (string)m_UsedReactions[((int)((count + 1)))];
+			string szUsedReaction = (string)m_UsedReactions[count];
+			string szUses = (string)m_UsedReactions[count + 1];
 			// parseInt turns the stored string back into an integer, because the counts are kept
 			// as strings so the whole list can be saved with SetStrings.
-			int iUses = UnityScript.Lang.UnityBuiltins.parseInt(szUses);
+			int iUses = UnityBuiltins.parseInt(szUses);
 
-			if (szReaction2 == szReaction)
+			if (szUsedReaction == szReaction)
 			{
 				// Each call adds 5 uses to the matching reaction's existing entry and takes 1 from
 				// every other entry, floored at 0. Example: "A"=3 and "B"=1, using "A" gives "A"=8
 				// and "B"=0.
-				m_UsedReactions[((int)((count + 1)))] = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, (object)((iUses + 5)));
+				m_UsedReactions[count + 1] = string.Empty + (iUses + 5);
 				bFound = true;
 			}
 			else
 			{
-				m_UsedReactions[((int)((count + 1)))] = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, (object)UnityEngine.Mathf.Max((iUses - 1), 0));
+				m_UsedReactions[count + 1] = string.Empty + Mathf.Max(iUses - 1, 0);
 			}
 		}
 
@@ -724,25 +724,25 @@ public class ZGPlayerInfo : ScriptableObject
 	{
 		// Returns the count from the first pair whose name matches, or 0 when the reaction has
 		// never been used.
-		for (int count = (int)0; count < m_UsedReactions.length; count += 2)
+		for (int count = 0; count < m_UsedReactions.length; count += 2)
 		{
-			string szReaction2 = (string)(m_UsedReactions[((int)(count))]);
+			string szUsedReaction = (string)m_UsedReactions[count];
 
-			if (szReaction2 == szReaction)
+			if (szUsedReaction == szReaction)
 			{
-				string szUses = (string)m_UsedReactions[((int)((count + 1)))];
-				return (int)UnityScript.Lang.UnityBuiltins.parseInt(szUses);
+				string szUses = (string)m_UsedReactions[count + 1];
+				return UnityBuiltins.parseInt(szUses);
 			}
 		}
 
-		return (int)0;
+		return 0;
 	}
 
 	public virtual int GetNbCompletedAchievements()
 	{
-		int nNb = (int)0;
+		int nNb = 0;
 
-		for (int count = (int)0; count < m_completedAchievements.length; count++)
+		for (int count = 0; count < m_completedAchievements.length; count++)
 		{
 			if (RuntimeServices.ToBool(m_completedAchievements[count]))
 			{
@@ -750,14 +750,14 @@ public class ZGPlayerInfo : ScriptableObject
 			}
 		}
 
-		return (int)nNb;
+		return nNb;
 	}
 
 	public virtual int GetNbCompletedAchievementsTotal()
 	{
 		// This is the size of the loaded or initial array, not ZGAchievement.Max, so an older save
 		// with fewer entries reports a smaller total.
-		return (int)m_completedAchievements.length;
+		return m_completedAchievements.length;
 	}
 
 	public virtual void SeeKillType(string szKillType)
