@@ -32,7 +32,7 @@ public class DTFlashAnimation : ScriptableObject
             track = (m_Tracks[i] as DTFlashAnimationTrack);
             for (j = 0; j < track.m_KeyFrames.length; j++)
             {
-                frame = (RuntimeServices.Coerce(track.m_KeyFrames[j], typeof(DTFlashAnimationKeyFrame)) as DTFlashAnimationKeyFrame);
+                frame = (track.m_KeyFrames[j] as DTFlashAnimationKeyFrame);
                 Destroy(frame);
             }
             Destroy(track);
@@ -45,7 +45,7 @@ public class DTFlashAnimation : ScriptableObject
         for (i = 1; i < trackDatas.length; i++)
         {
             track = (DTFlashAnimationTrack)ScriptableObject.CreateInstance(typeof(DTFlashAnimationTrack));
-            string trackData = (RuntimeServices.Coerce(trackDatas[i], typeof(string)) as string);
+            string trackData = (trackDatas[i] as string);
             // "|"[0] picks the char overload of Split.
             string[] frameDatas = trackData.Split("|"[0]);
             for (j = 0; j < frameDatas.Length; j++)

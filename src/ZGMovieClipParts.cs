@@ -114,10 +114,9 @@ public class ZGMovieClipDecalsLeftArm : ZGMovieClipZombiePart
 			SetActiveRecursively(arrow2, (ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iArrows >= 3));
 			// Pistol holes count pistol bullets and rifle shots together, so a single rifle hit
 			// also shows pistol1. For example, 1 bullet plus 2 rifle shots gives 3, which shows
-			// pistol1 and pistol2, and the forearm's pistol3. The sum is checked, so an
-			// overflowing total throws OverflowException instead of wrapping negative.
-			SetActiveRecursively(pistol1, (checked(ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iBullets + ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iRifleShots) >= 1));
-			SetActiveRecursively(pistol2, (checked(ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iBullets + ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iRifleShots) >= 3));
+			// pistol1 and pistol2, and the forearm's pistol3.
+			SetActiveRecursively(pistol1, (ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iBullets + ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iRifleShots >= 1));
+			SetActiveRecursively(pistol2, (ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iBullets + ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iRifleShots >= 3));
 			SetActiveRecursively(machinegun, (ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iMGBursts >= 1));
 			SetActiveRecursively(nail1, (ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iNails >= 1));
 			SetActiveRecursively(nail2, (ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iNails >= 3));
@@ -154,9 +153,8 @@ public class ZGMovieClipDecalsLeftForearm : ZGMovieClipZombiePart
 		if (this.gameObject.active)
 		{
 			SetActiveRecursively(arrow3, (ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iArrows >= 2));
-			// Same combined bullets-plus-rifle count as the upper arm, with the same overflow
-			// check.
-			SetActiveRecursively(pistol3, (checked(ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iBullets + ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iRifleShots) >= 2));
+			// Same combined bullets-plus-rifle count as the upper arm.
+			SetActiveRecursively(pistol3, (ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iBullets + ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iRifleShots >= 2));
 			SetActiveRecursively(nail3, (ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iNails >= 2));
 			SetActiveRecursively(slash3, (ZGPlayerInfo.GetInstance().m_LeftArmDamageInfo.m_iSlashes >= 2));
 		}
@@ -268,8 +266,8 @@ public class ZGMovieClipDecalsRightArm : ZGMovieClipZombiePart
 		{
 			SetActiveRecursively(arrow1, (ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iArrows >= 1));
 			SetActiveRecursively(arrow2, (ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iArrows >= 3));
-			SetActiveRecursively(pistol1, (checked(ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iBullets + ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iRifleShots) >= 1));
-			SetActiveRecursively(pistol2, (checked(ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iBullets + ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iRifleShots) >= 3));
+			SetActiveRecursively(pistol1, (ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iBullets + ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iRifleShots >= 1));
+			SetActiveRecursively(pistol2, (ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iBullets + ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iRifleShots >= 3));
 			SetActiveRecursively(machinegun, (ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iMGBursts >= 1));
 			SetActiveRecursively(nail1, (ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iNails >= 1));
 			SetActiveRecursively(nail2, (ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iNails >= 3));
@@ -303,7 +301,7 @@ public class ZGMovieClipDecalsRightForearm : ZGMovieClipZombiePart
 		if (this.gameObject.active)
 		{
 			SetActiveRecursively(arrow3, (ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iArrows >= 2));
-			SetActiveRecursively(pistol3, (checked(ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iBullets + ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iRifleShots) >= 2));
+			SetActiveRecursively(pistol3, (ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iBullets + ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iRifleShots >= 2));
 			SetActiveRecursively(nail3, (ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iNails >= 2));
 			SetActiveRecursively(slash3, (ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iSlashes >= 2));
 		}

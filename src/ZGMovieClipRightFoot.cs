@@ -9,7 +9,7 @@ public class ZGMovieClipRightFoot : ZGMovieClipZombieType
 		// Any health at or below zero hides the foot; the base sprite update runs only while it
 		// stays visible.
 		gameObject.active = ZGPlayerInfo.GetInstance().m_RightLegDamageInfo.m_iHealth > 0;
-		if ((bool)gameObject.active)
+		if (gameObject.active)
 			base.ApplyZombiePart();
 	}
 

@@ -8,7 +8,7 @@ public class ZGMovieClipRightForearm : ZGMovieClipZombieType
 	{
 		// The forearm follows right-arm health, so it hides together with the right hand.
 		gameObject.active = ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iHealth > 0;
-		if ((bool)gameObject.active)
+		if (gameObject.active)
 			base.ApplyZombiePart();
 	}
 

@@ -8,7 +8,7 @@ public class ZGMovieClipRightHand : ZGMovieClipZombieType
 	{
 		// Shares the right-arm health check with the forearm; zero or less hides the hand.
 		gameObject.active = ZGPlayerInfo.GetInstance().m_RightArmDamageInfo.m_iHealth > 0;
-		if ((bool)gameObject.active)
+		if (gameObject.active)
 			base.ApplyZombiePart();
 	}
 

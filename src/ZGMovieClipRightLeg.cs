@@ -8,7 +8,7 @@ public class ZGMovieClipRightLeg : ZGMovieClipZombieType
 	{
 		// Leg and foot both read right-leg health, so they disappear together.
 		gameObject.active = ZGPlayerInfo.GetInstance().m_RightLegDamageInfo.m_iHealth > 0;
-		if ((bool)gameObject.active)
+		if (gameObject.active)
 			base.ApplyZombiePart();
 	}
 

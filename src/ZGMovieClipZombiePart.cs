@@ -16,21 +16,21 @@ public class ZGMovieClipZombiePart : DTMonoBehaviour
 	public virtual void Start()
 	{
 		// OnEnable runs before Start and already sets m_Game, so the first apply can happen there.
-		if ((bool)m_Game && (bool)m_Game.m_Zombie)
+		if (m_Game && m_Game.m_Zombie)
 			ApplyZombiePart();
 	}
 
 	public virtual void OnEnable()
 	{
 		m_Game = ZGGame.GetInstance();
-		if ((bool)m_Game && (bool)m_Game.m_Zombie)
+		if (m_Game && m_Game.m_Zombie)
 			ApplyZombiePart();
 	}
 
 	public virtual void Update()
 	{
 		// Reapplied every frame so sprites follow limb damage as it changes.
-		if ((bool)m_Game && (bool)m_Game.m_Zombie)
+		if (m_Game && m_Game.m_Zombie)
 			ApplyZombiePart();
 	}
 
