@@ -246,40 +246,40 @@ public class ZGAchievement
 		m_KongStats = new Array(Max);
 		// The hint is built by joining text and a number, for example "Do a total of " + 50 + "
 		// actions." gives "Do a total of 50 actions.".
-		InitAchievement(Actions1, "Actions1", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Do a total of ", Actions1Count), " actions."), 50, false, false);
-		InitAchievement(Actions2, "Actions2", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Do a total of ", Actions2Count), " actions."), 100, false, false);
-		InitAchievement(Actions3, "Actions3", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Do a total of ", Actions3Count), " actions."), 250, false, false);
+		InitAchievement(Actions1, "Actions1", "Do a total of " + Actions1Count + " actions.", 50, false, false);
+		InitAchievement(Actions2, "Actions2", "Do a total of " + Actions2Count + " actions.", 100, false, false);
+		InitAchievement(Actions3, "Actions3", "Do a total of " + Actions3Count + " actions.", 250, false, false);
 		// The name string here is spelled "Aggressive", while the field name is spelled
 		// "Agressive". Only the string reaches the medal and stats arrays.
-		InitAchievement(AgressiveReactions1, "AggressiveReactions1", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Discover ", AgressiveReactions1Count), " aggressive reactions."), 50, false, false);
-		InitAchievement(AgressiveReactions2, "AggressiveReactions2", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Discover ", AgressiveReactions2Count), " aggressive reactions."), 100, false, false);
-		InitAchievement(AgressiveReactions3, "AggressiveReactions3", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Discover ", AgressiveReactions3Count), " aggressive reactions."), 250, false, false);
-		InitAchievement(NeutralReactions1, "NeutralReactions1", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Discover ", NeutralReactions1Count), " neutral reactions."), 50, false, false);
-		InitAchievement(NeutralReactions2, "NeutralReactions2", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Discover ", NeutralReactions2Count), " neutral reactions."), 100, false, false);
-		InitAchievement(NeutralReactions3, "NeutralReactions3", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Discover ", NeutralReactions3Count), " neutral reactions."), 250, false, false);
-		InitAchievement(PassiveReactions1, "PassiveReactions1", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Discover ", PassiveReactions1Count), " passive reactions."), 50, false, false);
-		InitAchievement(PassiveReactions2, "PassiveReactions2", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Discover ", PassiveReactions2Count), " passive reactions."), 100, false, false);
-		InitAchievement(PassiveReactions3, "PassiveReactions3", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Discover ", PassiveReactions3Count), " passive reactions."), 250, false, false);
-		InitAchievement(AdvancedReactions1, "AdvancedReactions1", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Discover ", AdvancedReactions1Count), " advanced reactions."), 50, false, false);
-		InitAchievement(AdvancedReactions2, "AdvancedReactions2", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Discover ", AdvancedReactions2Count), " advanced reactions."), 100, false, false);
-		InitAchievement(AdvancedReactions3, "AdvancedReactions3", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Discover ", AdvancedReactions3Count), " advanced reactions."), 250, false, false);
+		InitAchievement(AgressiveReactions1, "AggressiveReactions1", "Discover " + AgressiveReactions1Count + " aggressive reactions.", 50, false, false);
+		InitAchievement(AgressiveReactions2, "AggressiveReactions2", "Discover " + AgressiveReactions2Count + " aggressive reactions.", 100, false, false);
+		InitAchievement(AgressiveReactions3, "AggressiveReactions3", "Discover " + AgressiveReactions3Count + " aggressive reactions.", 250, false, false);
+		InitAchievement(NeutralReactions1, "NeutralReactions1", "Discover " + NeutralReactions1Count + " neutral reactions.", 50, false, false);
+		InitAchievement(NeutralReactions2, "NeutralReactions2", "Discover " + NeutralReactions2Count + " neutral reactions.", 100, false, false);
+		InitAchievement(NeutralReactions3, "NeutralReactions3", "Discover " + NeutralReactions3Count + " neutral reactions.", 250, false, false);
+		InitAchievement(PassiveReactions1, "PassiveReactions1", "Discover " + PassiveReactions1Count + " passive reactions.", 50, false, false);
+		InitAchievement(PassiveReactions2, "PassiveReactions2", "Discover " + PassiveReactions2Count + " passive reactions.", 100, false, false);
+		InitAchievement(PassiveReactions3, "PassiveReactions3", "Discover " + PassiveReactions3Count + " passive reactions.", 250, false, false);
+		InitAchievement(AdvancedReactions1, "AdvancedReactions1", "Discover " + AdvancedReactions1Count + " advanced reactions.", 50, false, false);
+		InitAchievement(AdvancedReactions2, "AdvancedReactions2", "Discover " + AdvancedReactions2Count + " advanced reactions.", 100, false, false);
+		InitAchievement(AdvancedReactions3, "AdvancedReactions3", "Discover " + AdvancedReactions3Count + " advanced reactions.", 250, false, false);
 		// Tier 1 has a target of 1, so its hint uses the singular "item"; the other tiers use
 		// plurals.
-		InitAchievement(AppropriateItems1, "AppropriateItems1", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Use ", AppropriateItems1Count), " appropriate item."), 50, false, false);
-		InitAchievement(AppropriateItems2, "AppropriateItems2", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Use ", AppropriateItems2Count), " appropriate items."), 100, false, false);
-		InitAchievement(AppropriateItems3, "AppropriateItems3", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Use ", AppropriateItems3Count), " appropriate items."), 250, false, false);
-		InitAchievement(PreferredItems1, "PreferredItems1", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Use ", PreferredItems1Count), " preferred item."), 50, false, false);
-		InitAchievement(PreferredItems2, "PreferredItems2", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Use ", PreferredItems2Count), " preferred items."), 100, false, false);
-		InitAchievement(PreferredItems3, "PreferredItems3", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Use ", PreferredItems3Count), " preferred items."), 250, false, false);
-		InitAchievement(FullResearchItems1, "FullResearchItems1", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fully research ", FullResearchItems1Count), " item."), 50, false, false);
-		InitAchievement(FullResearchItems2, "FullResearchItems2", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fully research ", FullResearchItems2Count), " items."), 100, false, false);
-		InitAchievement(FullResearchItems3, "FullResearchItems3", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fully research ", FullResearchItems3Count), " items."), 250, false, false);
-		InitAchievement(FullResearchSpecimens1, "FullResearchSpecimens1", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fully research ", FullResearchSpecimens1Count), " specimen."), 50, false, false);
-		InitAchievement(FullResearchSpecimens2, "FullResearchSpecimens2", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fully research ", FullResearchSpecimens2Count), " specimens."), 100, false, false);
-		InitAchievement(FullResearchSpecimens3, "FullResearchSpecimens3", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fully research ", FullResearchSpecimens3Count), " specimens."), 250, false, false);
-		InitAchievement(KillZombies1, "KillZombies1", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Terminate ", KillZombies1Count), " specimen."), 50, false, false);
-		InitAchievement(KillZombies2, "KillZombies2", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Terminate ", KillZombies2Count), " specimens."), 100, false, false);
-		InitAchievement(KillZombies3, "KillZombies3", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Terminate ", KillZombies3Count), " specimens."), 250, false, false);
+		InitAchievement(AppropriateItems1, "AppropriateItems1", "Use " + AppropriateItems1Count + " appropriate item.", 50, false, false);
+		InitAchievement(AppropriateItems2, "AppropriateItems2", "Use " + AppropriateItems2Count + " appropriate items.", 100, false, false);
+		InitAchievement(AppropriateItems3, "AppropriateItems3", "Use " + AppropriateItems3Count + " appropriate items.", 250, false, false);
+		InitAchievement(PreferredItems1, "PreferredItems1", "Use " + PreferredItems1Count + " preferred item.", 50, false, false);
+		InitAchievement(PreferredItems2, "PreferredItems2", "Use " + PreferredItems2Count + " preferred items.", 100, false, false);
+		InitAchievement(PreferredItems3, "PreferredItems3", "Use " + PreferredItems3Count + " preferred items.", 250, false, false);
+		InitAchievement(FullResearchItems1, "FullResearchItems1", "Fully research " + FullResearchItems1Count + " item.", 50, false, false);
+		InitAchievement(FullResearchItems2, "FullResearchItems2", "Fully research " + FullResearchItems2Count + " items.", 100, false, false);
+		InitAchievement(FullResearchItems3, "FullResearchItems3", "Fully research " + FullResearchItems3Count + " items.", 250, false, false);
+		InitAchievement(FullResearchSpecimens1, "FullResearchSpecimens1", "Fully research " + FullResearchSpecimens1Count + " specimen.", 50, false, false);
+		InitAchievement(FullResearchSpecimens2, "FullResearchSpecimens2", "Fully research " + FullResearchSpecimens2Count + " specimens.", 100, false, false);
+		InitAchievement(FullResearchSpecimens3, "FullResearchSpecimens3", "Fully research " + FullResearchSpecimens3Count + " specimens.", 250, false, false);
+		InitAchievement(KillZombies1, "KillZombies1", "Terminate " + KillZombies1Count + " specimen.", 50, false, false);
+		InitAchievement(KillZombies2, "KillZombies2", "Terminate " + KillZombies2Count + " specimens.", 100, false, false);
+		InitAchievement(KillZombies3, "KillZombies3", "Terminate " + KillZombies3Count + " specimens.", 250, false, false);
 		// These achievements have no count. Their reward of 500 is above the top tier of the
 		// counted ones.
 		InitAchievement(TryAllWeapons, "TryAllWeapons", "Try all the weapons.", 500, false, false);
@@ -291,18 +291,18 @@ public class ZGAchievement
 		InitAchievement(CompleteGame, "CompleteGame", "Reach 100% on your total completion statistic.", 1000, false, false);
 		// Feed hints give the target in pounds, for example 5 gives "Feed 5 pounds of food to your
 		// specimen.".
-		InitAchievement(FeedPounds1, "FeedPounds1", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Feed ", FeedPounds1Count), " pounds of food to your specimen."), 50, false, false);
-		InitAchievement(FeedPounds2, "FeedPounds2", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Feed ", FeedPounds2Count), " pounds of food to your specimen."), 100, false, false);
-		InitAchievement(FeedPounds3, "FeedPounds3", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Feed ", FeedPounds3Count), " pounds of food to your specimen."), 250, false, false);
-		InitAchievement(KillAnimals1, "KillAnimals1", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Kill ", KillAnimals1Count), " animal with your research."), 50, false, false);
-		InitAchievement(KillAnimals2, "KillAnimals2", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Kill ", KillAnimals2Count), " animals with your research."), 100, false, false);
-		InitAchievement(KillAnimals3, "KillAnimals3", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Kill ", KillAnimals3Count), " animals with your research."), 250, false, false);
+		InitAchievement(FeedPounds1, "FeedPounds1", "Feed " + FeedPounds1Count + " pounds of food to your specimen.", 50, false, false);
+		InitAchievement(FeedPounds2, "FeedPounds2", "Feed " + FeedPounds2Count + " pounds of food to your specimen.", 100, false, false);
+		InitAchievement(FeedPounds3, "FeedPounds3", "Feed " + FeedPounds3Count + " pounds of food to your specimen.", 250, false, false);
+		InitAchievement(KillAnimals1, "KillAnimals1", "Kill " + KillAnimals1Count + " animal with your research.", 50, false, false);
+		InitAchievement(KillAnimals2, "KillAnimals2", "Kill " + KillAnimals2Count + " animals with your research.", 100, false, false);
+		InitAchievement(KillAnimals3, "KillAnimals3", "Kill " + KillAnimals3Count + " animals with your research.", 250, false, false);
 		// Tier 1 of the limb family uses the singular "limb", matching its target of 1.
-		InitAchievement(CutLimbs1, "CutLimbs1", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Cut ", CutLimbs1Count), " limb from your specimen."), 50, false, false);
-		InitAchievement(CutLimbs2, "CutLimbs2", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Cut ", CutLimbs2Count), " limbs from your specimen."), 100, false, false);
-		InitAchievement(CutLimbs3, "CutLimbs3", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Cut ", CutLimbs3Count), " limbs from your specimen."), 250, false, false);
+		InitAchievement(CutLimbs1, "CutLimbs1", "Cut " + CutLimbs1Count + " limb from your specimen.", 50, false, false);
+		InitAchievement(CutLimbs2, "CutLimbs2", "Cut " + CutLimbs2Count + " limbs from your specimen.", 100, false, false);
+		InitAchievement(CutLimbs3, "CutLimbs3", "Cut " + CutLimbs3Count + " limbs from your specimen.", 250, false, false);
 		// Fire a total of 200 bullets, using TriggerHappyCount.
-		InitAchievement(TriggerHappy, "TriggerHappy", RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fire a total of ", TriggerHappyCount), " bullets."), 250, false, false);
+		InitAchievement(TriggerHappy, "TriggerHappy", "Fire a total of " + TriggerHappyCount + " bullets.", 250, false, false);
 		// Every call passes false for both flags, so all medal and stats slots end up as empty
 		// strings.
 		InitAchievement(AllKillTypes, "AllKillTypes", "Find all the ways to kill or incapacitate the specimen.", 500, false, false);

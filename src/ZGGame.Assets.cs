@@ -11,45 +11,27 @@ public partial class ZGGame : DTMonoBehaviour
 {
 	public virtual bool AreAllKillTypesSeen()
 	{
-		int num = 0;
-		string text;
-		while (num < AllKillTypes.length)
+		// An empty list returns true.
+		for (int i = 0; i < AllKillTypes.length; i++)
 		{
-			object obj = AllKillTypes[num];
-			// Entries that are not strings are coerced before lookup. An empty list returns true.
-			if (!(obj is string))
-			{
-				obj = RuntimeServices.Coerce(obj, typeof(string));
-			}
-			text = (string)obj;
-			if (!m_PlayerInfo.HasSeenKillType(text))
+			if (!m_PlayerInfo.HasSeenKillType((string)AllKillTypes[i]))
 			{
 				return false;
 			}
-			num++;
 		}
 		return true;
 	}
 
 	public virtual bool AreAllBreakJawTypesSeen()
 	{
-		int num = 0;
-		string text;
-		while (num < AllJawBreakTypes.length)
+		for (int i = 0; i < AllJawBreakTypes.length; i++)
 		{
-			object obj = AllJawBreakTypes[num];
-			if (!(obj is string))
-			{
-				obj = RuntimeServices.Coerce(obj, typeof(string));
-			}
-			text = (string)obj;
 			// Jaw-break types are checked against the same seen-kill record. An empty list returns
 			// true.
-			if (!m_PlayerInfo.HasSeenKillType(text))
+			if (!m_PlayerInfo.HasSeenKillType((string)AllJawBreakTypes[i]))
 			{
 				return false;
 			}
-			num++;
 		}
 		return true;
 	}
@@ -58,13 +40,13 @@ public partial class ZGGame : DTMonoBehaviour
 	{
 		// The denominator is every countable target plus ZGAchievement.Max - 1 achievements, and
 		// it must be nonzero. For example, 100 + 50 + 10 + 10 + (11 - 1) gives 180.
-		float num = m_iTotalActions + m_iTotalReactions + m_iTotalTapes + m_iTotalNotes + (ZGAchievement.Max - 1);
+		float total = m_iTotalActions + m_iTotalReactions + m_iTotalTapes + m_iTotalNotes + (ZGAchievement.Max - 1);
 		// Actions and seen reactions are capped at their totals so that overshooting one category
 		// cannot make up for another. Tapes, notes and achievements are not capped, so the final
 		// Min keeps the result at or below 1. For example, (100 + 20 + 5 + 5 + 3) / 180 is about
 		// 0.74.
-		float num2 = Mathf.Min(m_PlayerInfo.m_iTotalActions, m_iTotalActions) + Mathf.Min(m_PlayerInfo.m_SeenReactions.length, m_iTotalReactions) + m_PlayerInfo.m_iTotalTapes + m_PlayerInfo.m_iTotalNotes + m_PlayerInfo.GetNbCompletedAchievements();
-		return Mathf.Min(num2 / num, 1);
+		float done = Mathf.Min(m_PlayerInfo.m_iTotalActions, m_iTotalActions) + Mathf.Min(m_PlayerInfo.m_SeenReactions.length, m_iTotalReactions) + m_PlayerInfo.m_iTotalTapes + m_PlayerInfo.m_iTotalNotes + m_PlayerInfo.GetNbCompletedAchievements();
+		return Mathf.Min(done / total, 1);
 	}
 
 	public virtual void TryDisplayMaxRPMessage(int iCost)
@@ -74,8 +56,8 @@ public partial class ZGGame : DTMonoBehaviour
 			// The limit is MaxPoints scaled by the MaxRP technique and rounded. For example, 100 *
 			// 1.5 gives 150. The message only shows from story level 5 and only while no message
 			// box is open.
-			int num = Mathf.RoundToInt(MaxPoints * GetTechniqueModifier(Technique_MaxRP));
-			if (iCost > num)
+			int maxPoints = Mathf.RoundToInt(MaxPoints * GetTechniqueModifier(Technique_MaxRP));
+			if (iCost > maxPoints)
 			{
 				ShowLabMessageBox("Maximum RP Exceeded", "You should research your Maximum RP technique.", string.Empty);
 				m_PlayerInfo.m_bSeenMaxRPMessage = true;
@@ -145,79 +127,73 @@ public partial class ZGGame : DTMonoBehaviour
 	{
 		if (m_ItemIconsHash.ContainsKey(szName))
 		{
-			object obj = m_ItemIconsHash[szName];
-			if (!(obj is Transform))
-			{
-				obj = RuntimeServices.Coerce(obj, typeof(Transform));
-			}
-			Transform transform = (Transform)obj;
 			// The icon is placed 1 unit lower on z than the list item, and the panels are placed 1
 			// unit higher.
-			Transform transform2 = (Transform)UnityEngine.Object.Instantiate(transform, new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z - 1), Quaternion.identity);
-			transform2.parent = listItem.transform;
+			Transform icon = (Transform)UnityEngine.Object.Instantiate((Transform)m_ItemIconsHash[szName], new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z - 1), Quaternion.identity);
+			icon.parent = listItem.transform;
 		}
 	}
 
 	public virtual void SetupItemPanel(GameObject listItem, string szName, string szCost)
 	{
-		GameObject gameObject = ((Transform)UnityEngine.Object.Instantiate(m_AssetsDB.m_ItemPanelPrefab, new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z + 1), Quaternion.identity)).gameObject;
-		SpriteText spriteText = GetSpriteText(gameObject, "Name");
+		GameObject panel = ((Transform)UnityEngine.Object.Instantiate(m_AssetsDB.m_ItemPanelPrefab, new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z + 1), Quaternion.identity)).gameObject;
+		SpriteText spriteText = GetSpriteText(panel, "Name");
 		spriteText.Text = szName;
 		// A name that fits on one line is pushed down by one line with a leading newline.
 		if (spriteText.GetDisplayLineCount() == 1)
 		{
-			spriteText.Text = RuntimeServices.op_Addition("\n", szName);
+			spriteText.Text = "\n" + szName;
 		}
-		GetSpriteText(gameObject, "Cost").Text = szCost;
-		gameObject.transform.parent = listItem.transform;
+		GetSpriteText(panel, "Cost").Text = szCost;
+		panel.transform.parent = listItem.transform;
 	}
 
 	public virtual void SetupItemSimplePanel(GameObject listItem, string szName)
 	{
-		GameObject gameObject = ((Transform)UnityEngine.Object.Instantiate(m_AssetsDB.m_ItemSimplePanelPrefab, new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z + 1), Quaternion.identity)).gameObject;
-		SpriteText spriteText = GetSpriteText(gameObject, "Name");
+		GameObject panel = ((Transform)UnityEngine.Object.Instantiate(m_AssetsDB.m_ItemSimplePanelPrefab, new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z + 1), Quaternion.identity)).gameObject;
+		SpriteText spriteText = GetSpriteText(panel, "Name");
 		spriteText.Text = szName;
 		if (spriteText.GetDisplayLineCount() == 1)
 		{
-			spriteText.Text = RuntimeServices.op_Addition("\n", szName);
+			spriteText.Text = "\n" + szName;
 		}
-		gameObject.transform.parent = listItem.transform;
+		panel.transform.parent = listItem.transform;
 	}
 
 	public virtual void SetupTechniqueLevelPanel(GameObject listItem, string szName)
 	{
-		GameObject gameObject = ((Transform)UnityEngine.Object.Instantiate(m_AssetsDB.m_TechniqueLevelPanelPrefab, new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z + 1), Quaternion.identity)).gameObject;
-		SpriteText spriteText = GetSpriteText(gameObject, "Name");
+		GameObject panel = ((Transform)UnityEngine.Object.Instantiate(m_AssetsDB.m_TechniqueLevelPanelPrefab, new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z + 1), Quaternion.identity)).gameObject;
+		SpriteText spriteText = GetSpriteText(panel, "Name");
 		spriteText.Text = szName;
-		gameObject.transform.parent = listItem.transform;
+		panel.transform.parent = listItem.transform;
 	}
 
 	public virtual void SetupAmmoPanel(GameObject listItem, string szName)
 	{
-		GameObject gameObject = ((Transform)UnityEngine.Object.Instantiate(m_AssetsDB.m_AmmoPanelPrefab, new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z + 1), Quaternion.identity)).gameObject;
-		SpriteText spriteText = GetSpriteText(gameObject, "Name");
+		GameObject panel = ((Transform)UnityEngine.Object.Instantiate(m_AssetsDB.m_AmmoPanelPrefab, new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z + 1), Quaternion.identity)).gameObject;
+		SpriteText spriteText = GetSpriteText(panel, "Name");
 		spriteText.Text = szName;
-		gameObject.transform.parent = listItem.transform;
+		panel.transform.parent = listItem.transform;
 	}
 
 	public virtual void SetupRefillPanel(GameObject listItem, string szName)
 	{
-		GameObject gameObject = ((Transform)UnityEngine.Object.Instantiate(m_AssetsDB.m_RefillPanelPrefab, new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z + 1), Quaternion.identity)).gameObject;
-		SpriteText spriteText = GetSpriteText(gameObject, "Name");
+		GameObject panel = ((Transform)UnityEngine.Object.Instantiate(m_AssetsDB.m_RefillPanelPrefab, new Vector3(listItem.transform.position.x, listItem.transform.position.y, listItem.transform.position.z + 1), Quaternion.identity)).gameObject;
+		SpriteText spriteText = GetSpriteText(panel, "Name");
 		spriteText.Text = szName;
-		gameObject.transform.parent = listItem.transform;
+		panel.transform.parent = listItem.transform;
 	}
 
 	public virtual UIListItemContainer GetListItemContainer(IUIObject @object)
 	{
-		Transform transform = @object.transform;
-		UIListItemContainer uIListItemContainer = (UIListItemContainer)transform.GetComponent(typeof(UIListItemContainer));
+		Transform parent = @object.transform;
+		UIListItemContainer container = (UIListItemContainer)parent.GetComponent(typeof(UIListItemContainer));
 		// Walks up the parents until a UIListItemContainer is found. Returns null if none exists
 		// up to the root.
-		for (; uIListItemContainer == null && transform != null; transform = transform.parent, uIListItemContainer = transform != null ? (UIListItemContainer)transform.GetComponent(typeof(UIListItemContainer)) : null)
+		for (; container == null && parent != null; parent = parent.parent, container = parent != null ? (UIListItemContainer)parent.GetComponent(typeof(UIListItemContainer)) : null)
 		{
 		}
-		return uIListItemContainer;
+		return container;
 	}
 
 	public virtual void UnloadItemAssets()
@@ -251,28 +227,21 @@ public partial class ZGGame : DTMonoBehaviour
 	{
 		// This only starts the download. EndLoadItemAssets must be called once it finishes. For
 		// example, the name "X" requests m_szBundlePath + "ItemAssetsX.unity3d".
-		m_ItemAssetsWWW = new WWW(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(m_szBundlePath, "ItemAssets"), szName), ".unity3d"));
+		m_ItemAssetsWWW = new WWW(m_szBundlePath + "ItemAssets" + szName + ".unity3d");
 	}
 
 	public virtual void EndLoadItemAssets()
 	{
-		GameObject gameObject = (GameObject)m_ItemAssetsWWW.assetBundle.mainAsset;
-		m_ItemAssetsContainer = ((GameObject)UnityEngine.Object.Instantiate(gameObject)).transform;
-		Transform transform = m_ItemAssetsContainer.Find("Parts");
-		Transform transform2;
-		for (IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(transform); enumerator.MoveNext(); UnityRuntimeServices.Update(enumerator, transform2))
+		GameObject bundlePrefab = (GameObject)m_ItemAssetsWWW.assetBundle.mainAsset;
+		m_ItemAssetsContainer = ((GameObject)UnityEngine.Object.Instantiate(bundlePrefab)).transform;
+		Transform parts = m_ItemAssetsContainer.Find("Parts");
+		foreach (Transform part in parts)
 		{
-			object obj = enumerator.Current;
-			if (!(obj is Transform))
-			{
-				obj = RuntimeServices.Coerce(obj, typeof(Transform));
-			}
-			transform2 = (Transform)obj;
 			// Every child of "Parts" is recorded so that UnloadItemAssets can remove the same set
 			// from m_Zombie.
-			m_ItemAssets.Add(transform2);
+			m_ItemAssets.Add(part);
 		}
-		m_Zombie.AddParts(transform);
+		m_Zombie.AddParts(parts);
 	}
 
 	public virtual void LoadAnimContainer(string szName)
@@ -290,7 +259,7 @@ public partial class ZGGame : DTMonoBehaviour
 				m_AnimContainerWWW.assetBundle.Unload(true);
 				m_AnimContainerWWW = null;
 			}
-			m_AnimContainerWWW = new WWW(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(m_szBundlePath, "Anims"), szName), ".unity3d"));
+			m_AnimContainerWWW = new WWW(m_szBundlePath + "Anims" + szName + ".unity3d");
 		}
 	}
 
@@ -302,7 +271,7 @@ public partial class ZGGame : DTMonoBehaviour
 
 	public virtual void LoadSoundContainer(string szName)
 	{
-		m_SoundContainerWWW = new WWW(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(m_szBundlePath, "Sounds"), szName), ".unity3d"));
+		m_SoundContainerWWW = new WWW(m_szBundlePath + "Sounds" + szName + ".unity3d");
 	}
 
 	public virtual void EndLoadSoundContainer()
@@ -311,8 +280,8 @@ public partial class ZGGame : DTMonoBehaviour
 		// nothing, so the failed WWW stays referenced.
 		if (m_SoundContainerWWW.error == null)
 		{
-			GameObject gameObject = (GameObject)m_SoundContainerWWW.assetBundle.mainAsset;
-			m_SoundContainer = ((GameObject)UnityEngine.Object.Instantiate(gameObject)).transform;
+			GameObject bundlePrefab = (GameObject)m_SoundContainerWWW.assetBundle.mainAsset;
+			m_SoundContainer = ((GameObject)UnityEngine.Object.Instantiate(bundlePrefab)).transform;
 		}
 	}
 
@@ -424,18 +393,18 @@ public partial class ZGGame : DTMonoBehaviour
 		// becomes one entry: the first is parsed as a float and the rest are kept as strings. For
 		// example, "[Walk][1.5][a][b][End]" gives 1.5f, "a", "b". If the name is absent, or no
 		// "[End]" follows it, the loop does not run and null is returned.
-		int num = m_szAnimContainerData.IndexOf(RuntimeServices.op_Addition(RuntimeServices.op_Addition("[", szAnim), "]"));
-		int num2 = m_szAnimContainerData.IndexOf("[End]", num + 1);
-		int num3 = 1;
-		while (num != -1 && num < num2)
+		int start = m_szAnimContainerData.IndexOf("[" + szAnim + "]");
+		int end = m_szAnimContainerData.IndexOf("[End]", start + 1);
+		int token = 1;
+		while (start != -1 && start < end)
 		{
-			num3++;
-			num = m_szAnimContainerData.IndexOf("[", num + 1);
-			int num4 = m_szAnimContainerData.IndexOf("]", num + 1);
-			if (num < num2)
+			token++;
+			start = m_szAnimContainerData.IndexOf("[", start + 1);
+			int close = m_szAnimContainerData.IndexOf("]", start + 1);
+			if (start < end)
 			{
-				string value = m_szAnimContainerData.Substring(num + 1, num4 - num - 1);
-				if (num3 == 2)
+				string value = m_szAnimContainerData.Substring(start + 1, close - start - 1);
+				if (token == 2)
 				{
 					m_AnimData.Add(UnityBuiltins.parseFloat(value));
 				}

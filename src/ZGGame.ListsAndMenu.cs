@@ -234,7 +234,7 @@ public partial class ZGGame : DTMonoBehaviour
         if ((this.m_iSection == ZGGame.Section_Research))
         {
             int i;
-            if (((bool)this.m_MenuItemResearchItemsLabel))
+            if (this.m_MenuItemResearchItemsLabel)
             {
                 int itemsLeft = 0;
                 i = 0;
@@ -249,7 +249,7 @@ public partial class ZGGame : DTMonoBehaviour
                 this.m_MenuItemResearchItemsLabel.Text = ("Items (" 
                             + (itemsLeft + ")"));
             }
-            if (((bool)this.m_MenuItemResearchTechniquesLabel))
+            if (this.m_MenuItemResearchTechniquesLabel)
             {
                 int techniquesLeft = 0;
                 i = 0;
@@ -265,7 +265,7 @@ public partial class ZGGame : DTMonoBehaviour
                 this.m_MenuItemResearchTechniquesLabel.Text = ("Techniques (" 
                             + (techniquesLeft + ")"));
             }
-            if (((bool)this.m_MenuItemResearchSpecimenLabel))
+            if (this.m_MenuItemResearchSpecimenLabel)
             {
                 // The specimen research is finished at level 2. From then on the cost is forced to
                 // 0 and the label shows "(Completed)" without reading SpecimenResearchInfos.
@@ -276,7 +276,7 @@ public partial class ZGGame : DTMonoBehaviour
                              ? "(Completed)" 
                              : (UnityEngine.Mathf.RoundToInt((costResearch * this.GetTechniqueModifier(ZGGame.Technique_ResearchCost))) + " RP")));
             }
-            if (((bool)this.m_MenuItemResearchTapesLabel))
+            if (this.m_MenuItemResearchTapesLabel)
             {
                 // "All Found" takes precedence over the per-level goal check.
                 if ((this.m_PlayerInfo.m_iTotalTapes == this.m_iTotalTapes))
@@ -304,7 +304,7 @@ public partial class ZGGame : DTMonoBehaviour
                     }
                 }
             }
-            if (((bool)this.m_MenuItemResearchNotesLabel))
+            if (this.m_MenuItemResearchNotesLabel)
             {
                 if ((this.m_PlayerInfo.m_iTotalNotes == this.m_iTotalNotes))
                 {

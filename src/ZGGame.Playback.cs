@@ -157,7 +157,7 @@ public partial class ZGGame : DTMonoBehaviour
 		m_MusicSoundSource.Stop();
 		m_MusicSoundSource.clip = null;
 		m_iMusicMood = Mood_Unset;
-		if ((bool)m_LoadedMusic)
+		if (m_LoadedMusic)
 		{
 			UnityEngine.Object.Destroy(m_LoadedMusic.gameObject);
 			m_LoadedMusic = null;
@@ -181,8 +181,7 @@ public partial class ZGGame : DTMonoBehaviour
 	}
 
 	/// <summary>
-	/// An empty name means no research is running. Otherwise the research cost is refunded; checked
-	/// arithmetic throws on overflow.
+	/// An empty name means no research is running. Otherwise the research cost is refunded.
 	/// </summary>
 	public virtual void CancelResearch()
 	{
@@ -190,7 +189,7 @@ public partial class ZGGame : DTMonoBehaviour
 		{
 			AudioClip voice = LoadVoiceFromPrefab(m_AssetsDB.m_CancelResearchVoice);
 			PlayVoice(voice);
-			m_PlayerInfo.m_iPoints = checked(m_PlayerInfo.m_iPoints + m_PlayerInfo.m_iResearchCost);
+			m_PlayerInfo.m_iPoints = m_PlayerInfo.m_iPoints + m_PlayerInfo.m_iResearchCost;
 			UpdatePointsDisplay();
 			m_PlayerInfo.m_iResearchType = ResearchType_None;
 			m_PlayerInfo.m_szResearchName = string.Empty;
@@ -211,7 +210,7 @@ public partial class ZGGame : DTMonoBehaviour
 		int num = RuntimeServices.UnboxInt32(m_PlayerInfo.m_Techniques[iTechnique]);
 		if (num > 0)
 		{
-			return RuntimeServices.UnboxSingle((TechniqueInfos[checked(checked(iTechnique * 5) + 2)] as UnityScript.Lang.Array)[num]);
+			return RuntimeServices.UnboxSingle((TechniqueInfos[iTechnique * 5 + 2] as UnityScript.Lang.Array)[num]);
 		}
 		return 1f;
 	}
@@ -226,7 +225,7 @@ public partial class ZGGame : DTMonoBehaviour
 		AudioClip[] array = LoadVoiceArrayFromPrefab(m_AssetsDB.m_AllNotEnoughPointsVoices);
 		PlayVoice(array[m_iNotEnoughPointsVoice]);
 		// Cycles through the voices in order. With 3 voices the sequence is 0, 1, 2, 0.
-		m_iNotEnoughPointsVoice = checked(m_iNotEnoughPointsVoice + 1) % array.Length;
+		m_iNotEnoughPointsVoice = (m_iNotEnoughPointsVoice + 1) % array.Length;
 	}
 
 	public virtual void DoFlash()
@@ -473,14 +472,14 @@ public partial class ZGGame : DTMonoBehaviour
 	{
 		if (m_iZombieSelectionSlideDir > 0)
 		{
-			m_PlayerInfo.m_iZombie = checked(checked(m_PlayerInfo.m_iZombie + 1) % NbZombies);
+			m_PlayerInfo.m_iZombie = (m_PlayerInfo.m_iZombie + 1) % NbZombies;
 		}
 		else
 		{
-			m_PlayerInfo.m_iZombie = checked(m_PlayerInfo.m_iZombie - 1);
+			m_PlayerInfo.m_iZombie = m_PlayerInfo.m_iZombie - 1;
 			if (m_PlayerInfo.m_iZombie < 0)
 			{
-				m_PlayerInfo.m_iZombie = checked(NbZombies - 1);
+				m_PlayerInfo.m_iZombie = NbZombies - 1;
 			}
 		}
 		m_LoadingLabel.SetActiveRecursively(true);
@@ -602,7 +601,7 @@ public partial class ZGGame : DTMonoBehaviour
 		int itemLevel = m_PlayerInfo.GetItemLevel(item.m_szName);
 		// Level 1 uses the first cost and any other level the second, divided by 5 and truncated.
 		// A cost of 123 gives 24.
-		return (itemLevel != 1) ? checked((int)(item.m_iResearchCost2 / 5f)) : checked((int)(item.m_iResearchCost1 / 5f));
+		return (itemLevel != 1) ? (int)(item.m_iResearchCost2 / 5f) : (int)(item.m_iResearchCost1 / 5f);
 	}
 
 	public virtual void UpdateRecorderAnimation()
@@ -615,7 +614,7 @@ public partial class ZGGame : DTMonoBehaviour
 		// The summed spectrum is scaled and capped at 1 to drive the meter. A sum of 5.12 gives
 		// 0.01, times 75 gives 0.75; the light alpha is half of that.
 		m_VoicesSoundSource.GetSpectrumData(AudioBytes, 0, FFTWindow.Rectangular);
-		for (int num2 = 0; num2 < 2048; num2 = checked(num2 + 1))
+		for (int num2 = 0; num2 < 2048; num2++)
 		{
 			num += AudioBytes[num2];
 		}
@@ -678,7 +677,7 @@ public partial class ZGGame : DTMonoBehaviour
 
 	public virtual bool AreAllItemsUnlocked()
 	{
-		for (int i = 0; i < m_AllItems.length; i = checked(i + 1))
+		for (int i = 0; i < m_AllItems.length; i++)
 		{
 			ZGItem item = m_AllItems[i] as ZGItem;
 			if (m_PlayerInfo.GetItemLevel(item.m_szName) <= 0)
@@ -691,7 +690,7 @@ public partial class ZGGame : DTMonoBehaviour
 
 	public virtual bool AreAllTechniquesUnlocked()
 	{
-		for (int i = 0; i < Technique_Max; i = checked(i + 1))
+		for (int i = 0; i < Technique_Max; i++)
 		{
 			if (RuntimeServices.UnboxInt32(m_PlayerInfo.m_Techniques[i]) < MaxTechniqueLevel)
 			{

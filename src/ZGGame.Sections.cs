@@ -206,13 +206,13 @@ public partial class ZGGame : DTMonoBehaviour
 						openGoal=Convert.ToInt32(NoteGoals[m_PlayerInfo.m_iStoryLevel]);
 						objectiveText=string.Empty;
 						if(actionGoal>0)
-							objectiveText=objectiveText + ("Use items on the specimen\n" + RuntimeServices.op_Addition(RuntimeServices.op_Addition(m_PlayerInfo.m_iActions, "/"), actionGoal)) + "\n\n";
+							objectiveText=objectiveText + ("Use items on the specimen\n" + m_PlayerInfo.m_iActions + "/" + actionGoal) + "\n\n";
 						if(reactionGoal>0)
-							objectiveText=objectiveText + ("Discover enough reactions\n" + RuntimeServices.op_Addition(RuntimeServices.op_Addition(m_PlayerInfo.m_SeenReactions.length, "/"), reactionGoal)) + "\n\n";
+							objectiveText=objectiveText + ("Discover enough reactions\n" + m_PlayerInfo.m_SeenReactions.length + "/" + reactionGoal) + "\n\n";
 						if(discreteGoal>0)
-							objectiveText=objectiveText + ("Find research tapes from\nthe Alpha Team\n" + RuntimeServices.op_Addition(RuntimeServices.op_Addition(m_PlayerInfo.m_iTapes, "/"), discreteGoal)) + "\n\n";
+							objectiveText=objectiveText + ("Find research tapes from\nthe Alpha Team\n" + m_PlayerInfo.m_iTapes + "/" + discreteGoal) + "\n\n";
 						if(openGoal>0)
-							objectiveText=objectiveText + ("Find notes from the Alpha Team\n" + RuntimeServices.op_Addition(RuntimeServices.op_Addition(m_PlayerInfo.m_iNotes, "/"), openGoal)) + "\n\n";
+							objectiveText=objectiveText + ("Find notes from the Alpha Team\n" + m_PlayerInfo.m_iNotes + "/" + openGoal) + "\n\n";
 					} else
 						objectiveText="No more objective\nResearch terminated\n\nConclusion\nI was not able to find anything conclusive that could help resolve this crisis.  Due to lack of equipement and assistance, the results I found were all psychological and insufficient to significantly alter the specimen's behaviour.";
 					m_NotepadObjectivesObjectives.Text=objectiveText;
@@ -220,9 +220,9 @@ public partial class ZGGame : DTMonoBehaviour
 				m_NotepadSpecimen.SetActiveRecursively(m_iSection==Section_DataSpecimen);
 				if(m_iSection==Section_DataSpecimen) {
 					string txt;
-					m_NotepadSpecimenMood.Text=RuntimeServices.op_Addition(Maths.Round(m_PlayerInfo.m_fMood, 0.01f), "%");
-					m_NotepadSpecimenHumanity.Text=RuntimeServices.op_Addition(Maths.Round(m_PlayerInfo.m_fHumanity, 0.01f), "%");
-					m_NotepadSpecimenHunger.Text=RuntimeServices.op_Addition(Maths.Round(m_PlayerInfo.m_fHunger, 0.01f), "%");
+					m_NotepadSpecimenMood.Text=Maths.Round(m_PlayerInfo.m_fMood, 0.01f) + "%";
+					m_NotepadSpecimenHumanity.Text=Maths.Round(m_PlayerInfo.m_fHumanity, 0.01f) + "%";
+					m_NotepadSpecimenHunger.Text=Maths.Round(m_PlayerInfo.m_fHunger, 0.01f) + "%";
 					// The research level reveals the background in steps. At 0 or below the page
 					// shows the no-data prefix and both lists as unknown. At 1 it adds entry 0 and
 					// the item names from entry 2. At 2 and above it also adds entry 1 and the
@@ -235,7 +235,7 @@ public partial class ZGGame : DTMonoBehaviour
 					itemName=null;
 					item=null;
 					if(m_PlayerInfo.m_iSpecimenResearchLevel>=1) {
-						txt=RuntimeServices.op_Addition(txt, RuntimeServices.op_Addition(FixStringForGender((string)bgDetails[0]), "\n\nAppropriate Items: "));
+						txt=txt + FixStringForGender((string)bgDetails[0]) + "\n\nAppropriate Items: ";
 						UnityScript.Lang.Array appropriateItems;
 						appropriateItems=(UnityScript.Lang.Array)bgDetails[2];
 						// Names missing from m_AllItemsHash are logged and left out. Newlines in
@@ -246,16 +246,16 @@ public partial class ZGGame : DTMonoBehaviour
 							if(item)
 								{
 									if(i>0)
-										txt=RuntimeServices.op_Addition(txt, ", ");
-									txt=RuntimeServices.op_Addition(txt, item.m_szActualName.Replace("\n", " "));
+										txt=txt + ", ";
+									txt=txt + item.m_szActualName.Replace("\n", " ");
 								}
 							else
-								Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Error: item ", itemName), " doesn't exist."));
+								Debug.Log("Error: item " + itemName + " doesn't exist.");
 						}
 					} else
-						txt=RuntimeServices.op_Addition(txt, "Appropriate items: Unknown");
+						txt=txt + "Appropriate items: Unknown";
 					if(m_PlayerInfo.m_iSpecimenResearchLevel>=2) {
-						txt=RuntimeServices.op_Addition(RuntimeServices.op_Addition(txt, "\n\n"), RuntimeServices.op_Addition(FixStringForGender((string)bgDetails[1]), "\n\nPreferred Items: "));
+						txt=txt + "\n\n" + FixStringForGender((string)bgDetails[1]) + "\n\nPreferred Items: ";
 						UnityScript.Lang.Array preferredItems;
 						preferredItems=(UnityScript.Lang.Array)bgDetails[3];
 						for(i=0; i<preferredItems.length; i++) {
@@ -264,14 +264,14 @@ public partial class ZGGame : DTMonoBehaviour
 							if(item)
 								{
 									if(i>0)
-										txt=RuntimeServices.op_Addition(txt, ", ");
-									txt=RuntimeServices.op_Addition(txt, item.m_szActualName.Replace("\n", " "));
+										txt=txt + ", ";
+									txt=txt + item.m_szActualName.Replace("\n", " ");
 								}
 							else
-								Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Error: item ", itemName), " doesn't exist."));
+								Debug.Log("Error: item " + itemName + " doesn't exist.");
 						}
 					} else
-						txt=RuntimeServices.op_Addition(txt, "\n\nPreferred items: Unknown");
+						txt=txt + "\n\nPreferred items: Unknown";
 					m_NotepadSpecimenDetails.Text=txt;
 				}
 				m_NotepadAchievements.SetActiveRecursively(m_iSection==Section_DataAchievements);
@@ -279,21 +279,21 @@ public partial class ZGGame : DTMonoBehaviour
 					UpdateAchievements();
 				m_NotepadStats.SetActiveRecursively(m_iSection==Section_DataStats);
 				if(m_iSection==Section_DataStats) { // update stats page
-					m_NotepadStatsActions.Text=RuntimeServices.op_Addition(string.Empty, m_PlayerInfo.m_iTotalActions);
-					m_NotepadStatsNormalReactions.Text=RuntimeServices.op_Addition(string.Empty, m_PlayerInfo.m_iTotalNormalReactions);
-					m_NotepadStatsAgressiveReactions.Text=RuntimeServices.op_Addition(string.Empty, m_PlayerInfo.m_iTotalAgressiveReactions);
-					m_NotepadStatsPassiveReactions.Text=RuntimeServices.op_Addition(string.Empty, m_PlayerInfo.m_iTotalPassiveReactions);
-					m_NotepadStatsAdvancedReactions.Text=RuntimeServices.op_Addition(string.Empty, m_PlayerInfo.m_iTotalAdvancedReactions);
-					m_NotepadStatsRPEarned.Text=RuntimeServices.op_Addition(string.Empty, m_PlayerInfo.m_iTotalRPEarned);
-					m_NotepadStatsPoundsOfFoodFed.Text=RuntimeServices.op_Addition(string.Empty, Maths.Round(m_PlayerInfo.m_fPoundsOfFoodFed, 0.1f));
-					m_NotepadStatsBulletsShot.Text=RuntimeServices.op_Addition(string.Empty, m_PlayerInfo.m_iBulletsShot);
-					m_NotepadStatsAnimalsKilled.Text=RuntimeServices.op_Addition(string.Empty, m_PlayerInfo.m_iAnimalsKilled);
-					m_NotepadStatsSpecimensTerminated.Text=RuntimeServices.op_Addition(string.Empty, m_PlayerInfo.m_iSpecimensTerminated);
+					m_NotepadStatsActions.Text=string.Empty + m_PlayerInfo.m_iTotalActions;
+					m_NotepadStatsNormalReactions.Text=string.Empty + m_PlayerInfo.m_iTotalNormalReactions;
+					m_NotepadStatsAgressiveReactions.Text=string.Empty + m_PlayerInfo.m_iTotalAgressiveReactions;
+					m_NotepadStatsPassiveReactions.Text=string.Empty + m_PlayerInfo.m_iTotalPassiveReactions;
+					m_NotepadStatsAdvancedReactions.Text=string.Empty + m_PlayerInfo.m_iTotalAdvancedReactions;
+					m_NotepadStatsRPEarned.Text=string.Empty + m_PlayerInfo.m_iTotalRPEarned;
+					m_NotepadStatsPoundsOfFoodFed.Text=string.Empty + Maths.Round(m_PlayerInfo.m_fPoundsOfFoodFed, 0.1f);
+					m_NotepadStatsBulletsShot.Text=string.Empty + m_PlayerInfo.m_iBulletsShot;
+					m_NotepadStatsAnimalsKilled.Text=string.Empty + m_PlayerInfo.m_iAnimalsKilled;
+					m_NotepadStatsSpecimensTerminated.Text=string.Empty + m_PlayerInfo.m_iSpecimensTerminated;
 					float completion;
 					completion=GetCompletion();
 					// Integer division drops the tenths. A completion of 0.4567 gives
 					// FloorToInt(456.7) = 456, and 456 / 10 = 45, shown as "45%".
-					m_NotepadStatsCompletion.Text=RuntimeServices.op_Addition(Mathf.FloorToInt(completion * 1000) / 10, "%");
+					m_NotepadStatsCompletion.Text=Mathf.FloorToInt(completion * 1000) / 10 + "%";
 				}
 				m_NotepadCredits.SetActiveRecursively(m_iSection==Section_DataCredits);
 				m_NotepadItemDetails.SetActiveRecursively(m_iSection==Section_ItemDetails);
@@ -378,7 +378,7 @@ public partial class ZGGame : DTMonoBehaviour
 			m_Points.gameObject.SetActiveRecursively(m_iMode==Mode_Play && m_PlayerInfo.m_iZombie!=-1 && m_iSection != Section_Reaction && m_iSection != Section_GoToMenu);
 			m_DirectSpecimenStats.gameObject.SetActiveRecursively(m_iSection==Section_ItemDetails);
 			if(m_iSection==Section_ItemDetails)
-				m_DirectSpecimenStats.Text=RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Specimen Data\nMood: ", Maths.Round(m_PlayerInfo.m_fMood, 0.01f)), "%\nHumanity: "), Maths.Round(m_PlayerInfo.m_fHumanity, 0.01f)), "%\nHunger: "), Maths.Round(m_PlayerInfo.m_fHunger, 0.01f)), "%");
+				m_DirectSpecimenStats.Text="Specimen Data\nMood: " + Maths.Round(m_PlayerInfo.m_fMood, 0.01f) + "%\nHumanity: " + Maths.Round(m_PlayerInfo.m_fHumanity, 0.01f) + "%\nHunger: " + Maths.Round(m_PlayerInfo.m_fHunger, 0.01f) + "%";
 			m_ShowingResults.gameObject.SetActiveRecursively(m_iMode==Mode_Play && m_PlayerInfo.m_bShowingResults && m_iSection != Section_Reaction);
 			// Entering a reaction clears any pending update messages.
 			if(m_iSection==Section_Reaction)

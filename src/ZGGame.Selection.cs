@@ -519,7 +519,7 @@ public partial class ZGGame : DTMonoBehaviour
         // Input is blocked before the flash and section change, so no other menu action can land
         // during the half-second wait before the reaction runs.
         m_UIManager.blockInput = true;
-        DoFlash((float)(0), (float)(-5));
+        DoFlash(0, -5);
         SetSection(Section_Reaction);
         yield return new WaitForSeconds(0.5f);
         ReactToItem(item, iTarget, iNextSection, validReaction);

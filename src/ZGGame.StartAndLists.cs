@@ -176,8 +176,7 @@ public partial class ZGGame : DTMonoBehaviour
 					activeTouches++;
 				}
 			}
-			// checked arithmetic makes any overflow of these counters throw instead of wrapping.
-			touchIndex = checked(touchIndex + 1);
+			touchIndex++;
 		}
 		// A forced collection runs only on frames with no live touch (Ended and Canceled don't
 		// count) and only on every 150th frame. At 30 fps that is at most once every 5 s.
@@ -353,12 +352,7 @@ public partial class ZGGame : DTMonoBehaviour
 		int length = m_PlayerInfo.m_Items.length;
 		while (i < length)
 		{
-			object itemValue = m_PlayerInfo.m_Items[i];
-			if (!(itemValue is string))
-			{
-				itemValue = Boo.Lang.Runtime.RuntimeServices.Coerce(itemValue, typeof(string));
-			}
-			string szName = (string)itemValue;
+			string szName = (string)m_PlayerInfo.m_Items[i];
 			// Every name in m_Items must be a key of m_AllItemsHash. A missing name gives null,
 			// and the next line then throws.
 			ZGItem item = m_AllItemsHash[szName] as ZGItem;
@@ -370,30 +364,25 @@ public partial class ZGGame : DTMonoBehaviour
 				int seenReactions = 0;
 				int j = 0;
 				ZGReaction reaction;
-				for (int reactionCount = item.m_Reactions.length; j < reactionCount; j = checked(j + 1))
+				for (int reactionCount = item.m_Reactions.length; j < reactionCount; j++)
 				{
-					object reactionValue = item.m_Reactions[j];
-					if (!(reactionValue is ZGReaction))
-					{
-						reactionValue = Boo.Lang.Runtime.RuntimeServices.Coerce(reactionValue, typeof(ZGReaction));
-					}
-					reaction = (ZGReaction)reactionValue;
+					reaction = (ZGReaction)item.m_Reactions[j];
 					// The seen-reaction key is item name, underscore, reaction name. For example,
 					// "Axe" and "Bite" give "Axe_Bite".
-					reactionKey = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(item.m_szName, "_"), reaction.m_szName);
+					reactionKey = item.m_szName + "_" + reaction.m_szName;
 					if (m_PlayerInfo.HasSeenReaction(reactionKey))
 					{
-						seenReactions = checked(seenReactions + 1);
+						seenReactions++;
 					}
 				}
 				// The advanced reaction counts only when it exists and has a non-empty name, and
 				// the total in the label uses the same test.
 				if (item.m_AdvancedReaction != null && item.m_AdvancedReaction.m_szName != string.Empty)
 				{
-					reactionKey = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(item.m_szName, "_"), item.m_AdvancedReaction.m_szName);
+					reactionKey = item.m_szName + "_" + item.m_AdvancedReaction.m_szName;
 					if (m_PlayerInfo.HasSeenReaction(reactionKey))
 					{
-						seenReactions = checked(seenReactions + 1);
+						seenReactions++;
 					}
 				}
 				UIListItemContainer listItem = ((Transform)UnityEngine.Object.Instantiate(m_AssetsDB.m_ListItemPrefab, Vector3.zero, Quaternion.identity)).GetComponent(typeof(UIListItemContainer)) as UIListItemContainer;
@@ -401,21 +390,21 @@ public partial class ZGGame : DTMonoBehaviour
 				SetupItemIcon(listItem.gameObject, item.m_szIcon);
 				// The label shows seen/total. For example, 4 reactions plus an advanced one, with
 				// 2 seen, gives "2/5".
-				SetupItemPanel(listItem.gameObject, item.m_szActualName, Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition((object)seenReactions, "/"), (object)checked(item.m_Reactions.length + ((item.m_AdvancedReaction != null && item.m_AdvancedReaction.m_szName != string.Empty) ? 1 : 0))));
+				SetupItemPanel(listItem.gameObject, item.m_szActualName, seenReactions + "/" + (item.m_Reactions.length + ((item.m_AdvancedReaction != null && item.m_AdvancedReaction.m_szName != string.Empty) ? 1 : 0)));
 				// Only items with zero ammo get the refill panel, showing e.g. "Refill\n50 RP".
 				if (item.m_iAmmo == 0)
 				{
-					SetupRefillPanel(listItem.gameObject, Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Refill\n", (object)item.m_iRefillCost), " RP"));
+					SetupRefillPanel(listItem.gameObject, "Refill\n" + item.m_iRefillCost + " RP");
 				}
 				// An m_iMaxAmmo of -1 skips the ammo panel. Otherwise the current ammo is shown as
 				// e.g. "(3)".
 				if (item.m_iMaxAmmo != -1)
 				{
-					SetupAmmoPanel(listItem.gameObject, Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("(", (object)item.m_iAmmo), ")"));
+					SetupAmmoPanel(listItem.gameObject, "(" + item.m_iAmmo + ")");
 				}
 				scrollList.AddItem(listItem.gameObject);
 			}
-			i = checked(i + 1);
+			i++;
 		}
 	}
 

@@ -15,14 +15,6 @@ namespace Boo.Lang.Runtime
 {
     public static class RuntimeServices
     {
-        static string Str(object o) { return Convert.ToString(o, CultureInfo.InvariantCulture); }
-
-        public static string op_Addition(string lhs, string rhs) { return lhs + rhs; }
-
-        public static string op_Addition(string lhs, object rhs) { return lhs + Str(rhs); }
-
-        public static string op_Addition(object lhs, string rhs) { return Str(lhs) + rhs; }
-
         /// <summary>Unity's equality for Unity objects (destroyed equals null), numbers by value, else Equals.</summary>
         public static bool EqualityOperator(object lhs, object rhs)
         {
@@ -44,11 +36,5 @@ namespace Boo.Lang.Runtime
         public static int UnboxInt32(object value) { return Convert.ToInt32(value, CultureInfo.InvariantCulture); }
 
         public static float UnboxSingle(object value) { return Convert.ToSingle(value, CultureInfo.InvariantCulture); }
-
-        public static object Coerce(object value, Type toType)
-        {
-            if (value == null || toType.IsInstanceOfType(value)) return value;
-            return value is IConvertible ? Convert.ChangeType(value, toType, CultureInfo.InvariantCulture) : value;
-        }
     }
 }

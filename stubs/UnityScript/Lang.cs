@@ -41,12 +41,4 @@ namespace UnityScript.Lang
             return int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out int i) ? i : 0;
         }
     }
-
-    public static class UnityRuntimeServices
-    {
-        public static IEnumerator GetEnumerator(object obj) { return ((IEnumerable)obj).GetEnumerator(); }
-
-        /// <summary>Writes a loop variable back into the collection; a Transform's children need nothing.</summary>
-        public static void Update(IEnumerator e, object newValue) { }
-    }
 }
