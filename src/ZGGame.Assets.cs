@@ -1,10 +1,6 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityScript.Lang;
-using System.Collections;
-using System.Collections.Generic;
 using Array = UnityScript.Lang.Array;
 
 public partial class ZGGame : DTMonoBehaviour

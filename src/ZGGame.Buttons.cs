@@ -360,7 +360,7 @@ public partial class ZGGame : DTMonoBehaviour
 	/// </summary>
 	public virtual void OnItemDetailsResearch()
 	{
-		int cost = Mathf.RoundToInt((float)GetItemResearchCost(m_DetailedItem) * GetTechniqueModifier(Technique_ResearchCost));
+		int cost = Mathf.RoundToInt(GetItemResearchCost(m_DetailedItem) * GetTechniqueModifier(Technique_ResearchCost));
 		if (cost <= m_PlayerInfo.m_iPoints)
 		{
 			m_PlayerInfo.m_iPoints -= cost;
@@ -505,7 +505,7 @@ public partial class ZGGame : DTMonoBehaviour
 			CompleteAchievement(ZGAchievement.FullyDamageZombie);
 		if (!(bool)m_PlayerInfo.m_completedAchievements[ZGAchievement.AllBreakJawTypes] && AreAllBreakJawTypesSeen())
 			CompleteAchievement(ZGAchievement.AllBreakJawTypes);
-		if ((float)m_PlayerInfo.m_iBulletsShot >= ZGAchievement.TriggerHappyCount)
+		if (m_PlayerInfo.m_iBulletsShot >= ZGAchievement.TriggerHappyCount)
 			CompleteAchievement(ZGAchievement.TriggerHappy);
 	}
 
@@ -527,11 +527,11 @@ public partial class ZGGame : DTMonoBehaviour
 			CompleteAchievement(ZGAchievement.FullResearchItems2);
 		if (count >= ZGAchievement.FullResearchItems3Count)
 			CompleteAchievement(ZGAchievement.FullResearchItems3);
-		if ((float)m_PlayerInfo.m_iFullResearchSpecimens >= ZGAchievement.FullResearchSpecimens1Count)
+		if (m_PlayerInfo.m_iFullResearchSpecimens >= ZGAchievement.FullResearchSpecimens1Count)
 			CompleteAchievement(ZGAchievement.FullResearchSpecimens1);
-		if ((float)m_PlayerInfo.m_iFullResearchSpecimens >= ZGAchievement.FullResearchSpecimens2Count)
+		if (m_PlayerInfo.m_iFullResearchSpecimens >= ZGAchievement.FullResearchSpecimens2Count)
 			CompleteAchievement(ZGAchievement.FullResearchSpecimens2);
-		if ((float)m_PlayerInfo.m_iFullResearchSpecimens >= ZGAchievement.FullResearchSpecimens3Count)
+		if (m_PlayerInfo.m_iFullResearchSpecimens >= ZGAchievement.FullResearchSpecimens3Count)
 			CompleteAchievement(ZGAchievement.FullResearchSpecimens3);
 		if (!(bool)m_PlayerInfo.m_completedAchievements[ZGAchievement.ResearchAllTechniques] && AreAllTechniquesResearched())
 			CompleteAchievement(ZGAchievement.ResearchAllTechniques);
@@ -539,11 +539,11 @@ public partial class ZGGame : DTMonoBehaviour
 
 	public virtual void CheckTerminationAchievements()
 	{
-		if ((float)m_PlayerInfo.m_iSpecimensTerminated >= ZGAchievement.KillZombies1Count)
+		if (m_PlayerInfo.m_iSpecimensTerminated >= ZGAchievement.KillZombies1Count)
 			CompleteAchievement(ZGAchievement.KillZombies1);
-		if ((float)m_PlayerInfo.m_iSpecimensTerminated >= ZGAchievement.KillZombies2Count)
+		if (m_PlayerInfo.m_iSpecimensTerminated >= ZGAchievement.KillZombies2Count)
 			CompleteAchievement(ZGAchievement.KillZombies2);
-		if ((float)m_PlayerInfo.m_iSpecimensTerminated >= ZGAchievement.KillZombies3Count)
+		if (m_PlayerInfo.m_iSpecimensTerminated >= ZGAchievement.KillZombies3Count)
 			CompleteAchievement(ZGAchievement.KillZombies3);
 		if (!(bool)m_PlayerInfo.m_completedAchievements[ZGAchievement.AllKillTypes] && AreAllKillTypesSeen())
 			CompleteAchievement(ZGAchievement.AllKillTypes);

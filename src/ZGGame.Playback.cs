@@ -60,7 +60,7 @@ public partial class ZGGame : DTMonoBehaviour
 	{
 		if (m_iLoadingMode == LoadingMode_PostReactionIdle)
 		{
-			if ((object)m_AnimContainerWWW != null && m_AnimContainerWWW.isDone)
+			if (m_AnimContainerWWW != null && m_AnimContainerWWW.isDone)
 			{
 				m_iLoadingMode = LoadingMode_None;
 				EndLoadAnimContainer();
@@ -69,7 +69,7 @@ public partial class ZGGame : DTMonoBehaviour
 		}
 		else if (m_iLoadingMode == LoadingMode_Reaction)
 		{
-			if ((object)m_AnimContainerWWW != null && m_AnimContainerWWW.isDone && (object)m_ItemAssetsWWW != null && m_ItemAssetsWWW.isDone && (object)m_SoundContainerWWW != null && m_SoundContainerWWW.isDone)
+			if (m_AnimContainerWWW != null && m_AnimContainerWWW.isDone && m_ItemAssetsWWW != null && m_ItemAssetsWWW.isDone && m_SoundContainerWWW != null && m_SoundContainerWWW.isDone)
 			{
 				m_iLoadingMode = LoadingMode_None;
 				EndLoadAnimContainer();
@@ -80,7 +80,7 @@ public partial class ZGGame : DTMonoBehaviour
 		}
 		else if (m_iLoadingMode == LoadingMode_FirstZombie)
 		{
-			if ((object)m_ZombieWWW != null && m_ZombieWWW.isDone && (object)m_ZombieVoiceWWW != null && m_ZombieVoiceWWW.isDone && (object)m_AnimContainerWWW != null && m_AnimContainerWWW.isDone)
+			if (m_ZombieWWW != null && m_ZombieWWW.isDone && m_ZombieVoiceWWW != null && m_ZombieVoiceWWW.isDone && m_AnimContainerWWW != null && m_AnimContainerWWW.isDone)
 			{
 				m_LoadingLabel.SetActiveRecursively(false);
 				m_iLoadingMode = LoadingMode_None;
@@ -93,14 +93,14 @@ public partial class ZGGame : DTMonoBehaviour
 		{
 			// Selection and next-zombie loads do not wait for the animation container; only the
 			// first load does, and then it starts an idle.
-			if ((object)m_ZombieWWW != null && m_ZombieWWW.isDone && (object)m_ZombieVoiceWWW != null && m_ZombieVoiceWWW.isDone)
+			if (m_ZombieWWW != null && m_ZombieWWW.isDone && m_ZombieVoiceWWW != null && m_ZombieVoiceWWW.isDone)
 			{
 				m_LoadingLabel.SetActiveRecursively(false);
 				m_iLoadingMode = LoadingMode_None;
 				EndLoadSelectionZombie();
 			}
 		}
-		else if (m_iLoadingMode == LoadingMode_NextZombie && (object)m_ZombieWWW != null && m_ZombieWWW.isDone && (object)m_ZombieVoiceWWW != null && m_ZombieVoiceWWW.isDone)
+		else if (m_iLoadingMode == LoadingMode_NextZombie && m_ZombieWWW != null && m_ZombieWWW.isDone && m_ZombieVoiceWWW != null && m_ZombieVoiceWWW.isDone)
 		{
 			m_LoadingLabel.SetActiveRecursively(false);
 			m_iLoadingMode = LoadingMode_None;
@@ -143,11 +143,10 @@ public partial class ZGGame : DTMonoBehaviour
 			randomHat = m_MusicsPassive;
 		}
 		m_iMusicMood = iMood;
-		Transform transform = (randomHat.GetRandomValue() as Transform);
 		// The clip is taken from a live copy of the prefab, kept in m_LoadedMusic so StopMoodMusic
 		// can destroy it. UpdateMusic stops the old track first, so the earlier copy is destroyed
 		// before this reference is replaced.
-		m_LoadedMusic = (Transform)UnityEngine.Object.Instantiate(transform);
+		m_LoadedMusic = (Transform)UnityEngine.Object.Instantiate(randomHat.GetRandomValue() as Transform);
 		m_MusicSoundSource.clip = m_LoadedMusic.audio.clip;
 		m_MusicSoundSource.Play();
 	}
@@ -187,8 +186,7 @@ public partial class ZGGame : DTMonoBehaviour
 	{
 		if (!(m_PlayerInfo.m_szResearchName == string.Empty))
 		{
-			AudioClip voice = LoadVoiceFromPrefab(m_AssetsDB.m_CancelResearchVoice);
-			PlayVoice(voice);
+			PlayVoice(LoadVoiceFromPrefab(m_AssetsDB.m_CancelResearchVoice));
 			m_PlayerInfo.m_iPoints = m_PlayerInfo.m_iPoints + m_PlayerInfo.m_iResearchCost;
 			UpdatePointsDisplay();
 			m_PlayerInfo.m_iResearchType = ResearchType_None;
@@ -207,10 +205,10 @@ public partial class ZGGame : DTMonoBehaviour
 	/// </summary>
 	public virtual float GetTechniqueModifier(int iTechnique)
 	{
-		int num = RuntimeServices.UnboxInt32(m_PlayerInfo.m_Techniques[iTechnique]);
-		if (num > 0)
+		int iLevel = RuntimeServices.UnboxInt32(m_PlayerInfo.m_Techniques[iTechnique]);
+		if (iLevel > 0)
 		{
-			return RuntimeServices.UnboxSingle((TechniqueInfos[iTechnique * 5 + 2] as UnityScript.Lang.Array)[num]);
+			return RuntimeServices.UnboxSingle((TechniqueInfos[iTechnique * 5 + 2] as UnityScript.Lang.Array)[iLevel]);
 		}
 		return 1f;
 	}
@@ -305,7 +303,7 @@ public partial class ZGGame : DTMonoBehaviour
 	/// </summary>
 	public virtual IEnumerator OnStoryVoiceEnded()
 	{
-		yield return (object)new WaitForSeconds(m_StoryVoice.length);
+		yield return new WaitForSeconds(m_StoryVoice.length);
 		StopCoroutine("OnStoryVoiceEnded");
 		SetSubtitles(string.Empty);
 		m_StoryVoice = null;
@@ -320,7 +318,7 @@ public partial class ZGGame : DTMonoBehaviour
 			}
 			m_PlayerInfo.m_bShowingResults = true;
 			m_PlayerInfo.m_iReactionsShown = 0;
-			(m_ShowingResults as Component).gameObject.SetActiveRecursively(true);
+			m_ShowingResults.gameObject.SetActiveRecursively(true);
 			UpdateShownReactions();
 			SetSection(Section_Menu);
 		}
@@ -341,7 +339,7 @@ public partial class ZGGame : DTMonoBehaviour
 				m_AssetsDB.m_HardBreathingSoundSource.volume = 0f;
 				iTween.AudioTo(m_AssetsDB.m_HardBreathingSoundSource.gameObject, 1f, 1f, 3f);
 			}
-			(m_KillSequence as Component).gameObject.SetActiveRecursively(true);
+			m_KillSequence.gameObject.SetActiveRecursively(true);
 			m_KillSequence.PlayAnim("killsequence");
 			m_bKillSequenceFinished = true;
 		}
@@ -432,7 +430,7 @@ public partial class ZGGame : DTMonoBehaviour
 
 	public virtual IEnumerator OnVoiceEnd()
 	{
-		yield return (object)new WaitForSeconds(m_VoicesSoundSource.clip.length);
+		yield return new WaitForSeconds(m_VoicesSoundSource.clip.length);
 		OnVoiceEnded();
 	}
 
@@ -451,11 +449,11 @@ public partial class ZGGame : DTMonoBehaviour
 	public virtual void SlideZombieSelection(int iDir)
 	{
 		m_iZombieSelectionSlideDir = iDir;
-		m_ZombieSelectionScrollingParams[(object)"x"] = (object)(m_ZombieSelectionScrolling.transform.position.x + (float)m_iZombieSelectionSlideDir * (ZombieSelectionScrollWidth / 2f));
-		m_ZombieSelectionScrollingParams[(object)"time"] = (object)0.5f;
-		m_ZombieSelectionScrollingParams[(object)"easetype"] = (object)iTween.EaseType.easeInQuart;
-		m_ZombieSelectionScrollingParams[(object)"oncomplete"] = (object)"OnZombieSelectionHalfSlideDone";
-		m_ZombieSelectionScrollingParams[(object)"oncompletetarget"] = (object)base.gameObject;
+		m_ZombieSelectionScrollingParams["x"] = m_ZombieSelectionScrolling.transform.position.x + m_iZombieSelectionSlideDir * (ZombieSelectionScrollWidth / 2f);
+		m_ZombieSelectionScrollingParams["time"] = 0.5f;
+		m_ZombieSelectionScrollingParams["easetype"] = iTween.EaseType.easeInQuart;
+		m_ZombieSelectionScrollingParams["oncomplete"] = "OnZombieSelectionHalfSlideDone";
+		m_ZombieSelectionScrollingParams["oncompletetarget"] = gameObject;
 		iTween.MoveTo(m_ZombieSelectionScrolling, m_ZombieSelectionScrollingParams);
 		m_PreviousZombieButton.scriptWithMethodToInvoke = null;
 		m_NextZombieButton.scriptWithMethodToInvoke = null;
@@ -490,19 +488,19 @@ public partial class ZGGame : DTMonoBehaviour
 	public virtual void EndLoadNextZombie()
 	{
 		EndLoadZombie();
-		m_ZombieSelectionScrollingParams[(object)"x"] = (object)(m_ZombieSelectionScrolling.transform.position.x + (float)m_iZombieSelectionSlideDir * (ZombieSelectionScrollWidth / 2f));
-		m_ZombieSelectionScrollingParams[(object)"time"] = (object)0.5f;
-		m_ZombieSelectionScrollingParams[(object)"easetype"] = (object)iTween.EaseType.easeOutQuart;
-		m_ZombieSelectionScrollingParams[(object)"oncomplete"] = (object)"OnZombieSelectionSlideDone";
-		m_ZombieSelectionScrollingParams[(object)"oncompletetarget"] = (object)base.gameObject;
+		m_ZombieSelectionScrollingParams["x"] = m_ZombieSelectionScrolling.transform.position.x + m_iZombieSelectionSlideDir * (ZombieSelectionScrollWidth / 2f);
+		m_ZombieSelectionScrollingParams["time"] = 0.5f;
+		m_ZombieSelectionScrollingParams["easetype"] = iTween.EaseType.easeOutQuart;
+		m_ZombieSelectionScrollingParams["oncomplete"] = "OnZombieSelectionSlideDone";
+		m_ZombieSelectionScrollingParams["oncompletetarget"] = gameObject;
 		iTween.MoveTo(m_ZombieSelectionScrolling, m_ZombieSelectionScrollingParams);
 		// The per-frame sliding update recomputes the container x from m_fZombiePosX, so both are
 		// shifted by a full width together.
-		float fPosX = m_ZombieContainer.transform.position.x + ZombieSelectionScrollWidth * (float)m_iZombieSelectionSlideDir;
+		float fPosX = m_ZombieContainer.transform.position.x + ZombieSelectionScrollWidth * m_iZombieSelectionSlideDir;
 		Vector3 position = m_ZombieContainer.transform.position;
 		position.x = fPosX;
 		m_ZombieContainer.transform.position = position;
-		m_fZombiePosX += ZombieSelectionScrollWidth * (float)m_iZombieSelectionSlideDir;
+		m_fZombiePosX += ZombieSelectionScrollWidth * m_iZombieSelectionSlideDir;
 		PlayIdleAnimation();
 	}
 
@@ -520,62 +518,62 @@ public partial class ZGGame : DTMonoBehaviour
 	{
 		// C# % keeps the sign of the dividend, so a negative remainder is brought into range. With
 		// x = -30 and width 100, -30 becomes 70.
-		float num = m_ZombieSelectionScrolling.transform.position.x % SelectionRoomBGWidth;
-		if (num > SelectionRoomBGWidth)
+		float offset = m_ZombieSelectionScrolling.transform.position.x % SelectionRoomBGWidth;
+		if (offset > SelectionRoomBGWidth)
 		{
-			num -= SelectionRoomBGWidth;
+			offset -= SelectionRoomBGWidth;
 		}
-		else if (num < 0f)
+		else if (offset < 0f)
 		{
-			num += SelectionRoomBGWidth;
+			offset += SelectionRoomBGWidth;
 		}
-		Vector3 position = m_SelectionRoomBG.transform.position;
-		position.x = m_fSelectionRoomBGPosX - num;
-		m_SelectionRoomBG.transform.position = position;
+		Vector3 bgPosition = m_SelectionRoomBG.transform.position;
+		bgPosition.x = m_fSelectionRoomBGPosX - offset;
+		m_SelectionRoomBG.transform.position = bgPosition;
 
-		num = m_ZombieSelectionScrolling.transform.position.x % SelectionRoomFGWidth;
-		if (num > SelectionRoomFGWidth)
+		offset = m_ZombieSelectionScrolling.transform.position.x % SelectionRoomFGWidth;
+		if (offset > SelectionRoomFGWidth)
 		{
-			num -= SelectionRoomFGWidth;
+			offset -= SelectionRoomFGWidth;
 		}
-		else if (num < 0f)
+		else if (offset < 0f)
 		{
-			num += SelectionRoomFGWidth;
+			offset += SelectionRoomFGWidth;
 		}
-		Vector3 position2 = m_SelectionRoomFG.transform.position;
-		position2.x = m_fSelectionRoomFGPosX - num;
-		m_SelectionRoomFG.transform.position = position2;
+		Vector3 fgPosition = m_SelectionRoomFG.transform.position;
+		fgPosition.x = m_fSelectionRoomFGPosX - offset;
+		m_SelectionRoomFG.transform.position = fgPosition;
 
-		num = m_ZombieSelectionScrolling.transform.position.x % SelectionRoomZombies1Width;
-		if (num > SelectionRoomZombies1Width)
+		offset = m_ZombieSelectionScrolling.transform.position.x % SelectionRoomZombies1Width;
+		if (offset > SelectionRoomZombies1Width)
 		{
-			num -= SelectionRoomZombies1Width;
+			offset -= SelectionRoomZombies1Width;
 		}
-		else if (num < 0f)
+		else if (offset < 0f)
 		{
-			num += SelectionRoomZombies1Width;
+			offset += SelectionRoomZombies1Width;
 		}
-		Vector3 position3 = m_SelectionRoomZombies1.transform.position;
-		position3.x = m_fSelectionRoomZombies1PosX - num;
-		m_SelectionRoomZombies1.transform.position = position3;
+		Vector3 zombies1Position = m_SelectionRoomZombies1.transform.position;
+		zombies1Position.x = m_fSelectionRoomZombies1PosX - offset;
+		m_SelectionRoomZombies1.transform.position = zombies1Position;
 
-		num = m_ZombieSelectionScrolling.transform.position.x % SelectionRoomZombies2Width;
-		if (num > SelectionRoomZombies2Width)
+		offset = m_ZombieSelectionScrolling.transform.position.x % SelectionRoomZombies2Width;
+		if (offset > SelectionRoomZombies2Width)
 		{
-			num -= SelectionRoomZombies2Width;
+			offset -= SelectionRoomZombies2Width;
 		}
-		else if (num < 0f)
+		else if (offset < 0f)
 		{
-			num += SelectionRoomZombies2Width;
+			offset += SelectionRoomZombies2Width;
 		}
-		Vector3 position4 = m_SelectionRoomZombies2.transform.position;
-		position4.x = m_fSelectionRoomZombies2PosX - num;
-		m_SelectionRoomZombies2.transform.position = position4;
+		Vector3 zombies2Position = m_SelectionRoomZombies2.transform.position;
+		zombies2Position.x = m_fSelectionRoomZombies2PosX - offset;
+		m_SelectionRoomZombies2.transform.position = zombies2Position;
 
-		Vector3 position5 = m_ZombieContainer.transform.position;
+		Vector3 zombiePosition = m_ZombieContainer.transform.position;
 		// The creature is not wrapped; it moves opposite to the scroll position.
-		position5.x = m_fZombiePosX - m_ZombieSelectionScrolling.transform.position.x;
-		m_ZombieContainer.transform.position = position5;
+		zombiePosition.x = m_fZombiePosX - m_ZombieSelectionScrolling.transform.position.x;
+		m_ZombieContainer.transform.position = zombiePosition;
 	}
 
 	public virtual void SetZoom(float fX, float fY, float fZoom)
@@ -610,39 +608,39 @@ public partial class ZGGame : DTMonoBehaviour
 		{
 			return;
 		}
-		float num = 0f;
+		float level = 0f;
 		// The summed spectrum is scaled and capped at 1 to drive the meter. A sum of 5.12 gives
 		// 0.01, times 75 gives 0.75; the light alpha is half of that.
 		m_VoicesSoundSource.GetSpectrumData(AudioBytes, 0, FFTWindow.Rectangular);
-		for (int num2 = 0; num2 < 2048; num2++)
+		for (int i = 0; i < 2048; i++)
 		{
-			num += AudioBytes[num2];
+			level += AudioBytes[i];
 		}
-		num /= 512f;
-		num = Mathf.Min(Mathf.Abs(num) * 75f, 1f);
+		level /= 512f;
+		level = Mathf.Min(Mathf.Abs(level) * 75f, 1f);
 		Vector3 localScale = m_RecorderDataSpectrum.transform.localScale;
-		localScale.y = m_fRecorderDataSpectrumScale * num;
+		localScale.y = m_fRecorderDataSpectrumScale * level;
 		m_RecorderDataSpectrum.transform.localScale = localScale;
-		m_RecorderDataLight.renderer.material.color = new Color(1f, 1f, 1f, num * 0.5f);
+		m_RecorderDataLight.renderer.material.color = new Color(1f, 1f, 1f, level * 0.5f);
 		if (m_iRecorderMode != RecorderMode_Record)
 		{
 			return;
 		}
-		bool flag = IsRecorderRecordModeActive();
+		bool bRecordMode = IsRecorderRecordModeActive();
 		// The switch sound and light swap happen only when the state changes, not every frame.
-		if (flag != m_RecorderRecordLight.active)
+		if (bRecordMode != m_RecorderRecordLight.active)
 		{
 			PlaySFXSound(m_AssetsDB.m_RecorderSwitchSound);
-			m_RecorderRecordLight.active = flag;
-			m_RecorderPlayLight.active = !flag;
+			m_RecorderRecordLight.active = bRecordMode;
+			m_RecorderPlayLight.active = !bRecordMode;
 		}
-		bool flag2 = IsRecorderInDownMode();
+		bool bDownMode = IsRecorderInDownMode();
 		// Tweens start only on a change, so a running move is not restarted each frame.
-		if (flag2 == m_bRecorderInDownMode)
+		if (bDownMode == m_bRecorderInDownMode)
 		{
 			return;
 		}
-		m_bRecorderInDownMode = flag2;
+		m_bRecorderInDownMode = bDownMode;
 		if (m_bRecorderInDownMode)
 		{
 			iTween.MoveTo(m_Recorder, new Vector3(m_Recorder.transform.position.x, RecorderDownPosY, m_Recorder.transform.position.z), 0.5f);
@@ -655,18 +653,9 @@ public partial class ZGGame : DTMonoBehaviour
 
 	public virtual bool IsRecorderRecordModeActive()
 	{
-		int result;
 		// Returns false only at story level 10 while playback is strictly between 21.5 and 70
 		// seconds; otherwise it returns true.
-		if (m_PlayerInfo.m_iStoryLevel == 10 && !(m_VoicesSoundSource.time <= 21.5f) && !(m_VoicesSoundSource.time >= 70f))
-		{
-			result = 0;
-		}
-		else
-		{
-			result = 1;
-		}
-		return result != 0;
+		return !(m_PlayerInfo.m_iStoryLevel == 10 && !(m_VoicesSoundSource.time <= 21.5f) && !(m_VoicesSoundSource.time >= 70f));
 	}
 
 	public virtual bool IsRecorderInDownMode()
@@ -712,7 +701,7 @@ public partial class ZGGame : DTMonoBehaviour
 		{
 			return;
 		}
-		bool flag = false;
+		bool bAnnounced = false;
 		// High hunger means starvation (at 75 and 100); low hunger means overfeeding (at 25 and
 		// 0). For mood, low values mean aggressive and high values mean passive.
 		if (!m_PlayerInfo.m_bHeardHalfStarvationVoice && !(m_PlayerInfo.m_fHunger < 75f))
@@ -721,81 +710,72 @@ public partial class ZGGame : DTMonoBehaviour
 			PlayVoice(voice);
 			AddUpdateMessage("The specimen is half starved.", ColorBad, m_AssetsDB.m_UpdatePositive);
 			m_PlayerInfo.m_bHeardHalfStarvationVoice = true;
-			flag = true;
+			bAnnounced = true;
 		}
 		else if (!m_PlayerInfo.m_bHeardFullStarvationVoice && !(m_PlayerInfo.m_fHunger < 100f))
 		{
-			AudioClip voice2 = LoadVoiceFromPrefab(m_AssetsDB.m_FullStarvationVoice);
-			PlayVoice(voice2);
+			PlayVoice(LoadVoiceFromPrefab(m_AssetsDB.m_FullStarvationVoice));
 			AddUpdateMessage("The specimen is fully starved.", ColorVeryBad, m_AssetsDB.m_UpdatePositive);
 			m_PlayerInfo.m_bHeardFullStarvationVoice = true;
-			flag = true;
+			bAnnounced = true;
 		}
 		else if (!m_PlayerInfo.m_bHeardHalfOverFeedingVoice && !(m_PlayerInfo.m_fHunger > 25f))
 		{
-			AudioClip voice3 = LoadVoiceFromPrefab(m_AssetsDB.m_HalfOverFeedingVoice);
-			PlayVoice(voice3);
+			PlayVoice(LoadVoiceFromPrefab(m_AssetsDB.m_HalfOverFeedingVoice));
 			AddUpdateMessage("The specimen is half overfed.", ColorGood, m_AssetsDB.m_UpdatePositive);
 			m_PlayerInfo.m_bHeardHalfOverFeedingVoice = true;
-			flag = true;
+			bAnnounced = true;
 		}
 		else if (!m_PlayerInfo.m_bHeardFullOverFeedingVoice && !(m_PlayerInfo.m_fHunger > 0f))
 		{
-			AudioClip voice4 = LoadVoiceFromPrefab(m_AssetsDB.m_FullOverFeedingVoice);
-			PlayVoice(voice4);
+			PlayVoice(LoadVoiceFromPrefab(m_AssetsDB.m_FullOverFeedingVoice));
 			AddUpdateMessage("The specimen is fully overfed.", ColorVeryGood, m_AssetsDB.m_UpdatePositive);
 			m_PlayerInfo.m_bHeardFullOverFeedingVoice = true;
-			flag = true;
+			bAnnounced = true;
 		}
 		else if (!m_PlayerInfo.m_bHeardHalfHumanityVoice && !(m_PlayerInfo.m_fHumanity < 50f))
 		{
-			AudioClip voice5 = LoadVoiceFromPrefab(m_AssetsDB.m_HalfHumanityVoice);
-			PlayVoice(voice5);
+			PlayVoice(LoadVoiceFromPrefab(m_AssetsDB.m_HalfHumanityVoice));
 			AddUpdateMessage("The specimen has half \"humanity\".", ColorGood, m_AssetsDB.m_UpdatePositive);
 			m_PlayerInfo.m_bHeardHalfHumanityVoice = true;
-			flag = true;
+			bAnnounced = true;
 		}
 		else if (!m_PlayerInfo.m_bHeardFullHumanityVoice && !(m_PlayerInfo.m_fHumanity < 100f))
 		{
-			AudioClip voice6 = LoadVoiceFromPrefab(m_AssetsDB.m_FullHumanityVoice);
-			PlayVoice(voice6);
+			PlayVoice(LoadVoiceFromPrefab(m_AssetsDB.m_FullHumanityVoice));
 			AddUpdateMessage("The specimen has full \"humanity\".", ColorVeryGood, m_AssetsDB.m_UpdatePositive);
 			m_PlayerInfo.m_bHeardFullHumanityVoice = true;
-			flag = true;
+			bAnnounced = true;
 		}
 		else if (!m_PlayerInfo.m_bHeardHalfAgressiveVoice && !(m_PlayerInfo.m_fMood > 25f))
 		{
-			AudioClip voice7 = LoadVoiceFromPrefab(m_AssetsDB.m_HalfAgressiveVoice);
-			PlayVoice(voice7);
+			PlayVoice(LoadVoiceFromPrefab(m_AssetsDB.m_HalfAgressiveVoice));
 			AddUpdateMessage("The specimen is half aggressive.", ColorBad, m_AssetsDB.m_UpdatePositive);
 			m_PlayerInfo.m_bHeardHalfAgressiveVoice = true;
-			flag = true;
+			bAnnounced = true;
 		}
 		else if (!m_PlayerInfo.m_bHeardFullAgressiveVoice && !(m_PlayerInfo.m_fMood > 0f))
 		{
-			AudioClip voice8 = LoadVoiceFromPrefab(m_AssetsDB.m_FullAgressiveVoice);
-			PlayVoice(voice8);
+			PlayVoice(LoadVoiceFromPrefab(m_AssetsDB.m_FullAgressiveVoice));
 			AddUpdateMessage("The specimen is fully aggressive.", ColorVeryBad, m_AssetsDB.m_UpdatePositive);
 			m_PlayerInfo.m_bHeardFullAgressiveVoice = true;
-			flag = true;
+			bAnnounced = true;
 		}
 		else if (!m_PlayerInfo.m_bHeardHalfPassiveVoice && !(m_PlayerInfo.m_fMood < 75f))
 		{
-			AudioClip voice9 = LoadVoiceFromPrefab(m_AssetsDB.m_HalfPassiveVoice);
-			PlayVoice(voice9);
+			PlayVoice(LoadVoiceFromPrefab(m_AssetsDB.m_HalfPassiveVoice));
 			AddUpdateMessage("The specimen is half passive.", ColorGood, m_AssetsDB.m_UpdatePositive);
 			m_PlayerInfo.m_bHeardHalfPassiveVoice = true;
-			flag = true;
+			bAnnounced = true;
 		}
 		else if (!m_PlayerInfo.m_bHeardFullPassiveVoice && !(m_PlayerInfo.m_fMood < 100f))
 		{
-			AudioClip voice10 = LoadVoiceFromPrefab(m_AssetsDB.m_FullPassiveVoice);
-			PlayVoice(voice10);
+			PlayVoice(LoadVoiceFromPrefab(m_AssetsDB.m_FullPassiveVoice));
 			AddUpdateMessage("The specimen is fully passive.", ColorVeryGood, m_AssetsDB.m_UpdatePositive);
 			m_PlayerInfo.m_bHeardFullPassiveVoice = true;
-			flag = true;
+			bAnnounced = true;
 		}
-		if (flag)
+		if (bAnnounced)
 		{
 			SavePlayerInfo();
 		}

@@ -116,17 +116,17 @@ public partial class ZGGame : DTMonoBehaviour
             // Reaction modifiers are scaled by a tenth, then by technique and item bonus. Example:
             // mood modifier 50, technique 1.2, appropriate bonus applied gives 5 * 1.2 *
             // AppropriateItemBonus before the 0 to 100 clamp.
-            float fMoodDiff = (float)validReaction.m_fMoodModifier * 0.1f;
+            float fMoodDiff = validReaction.m_fMoodModifier * 0.1f;
             fMoodDiff *= GetTechniqueModifier(Technique_Mood) * fItemBonusModifier;
             // Values are rounded to hundredths so the variation messages below show at most two
             // decimals and tiny float drift does not produce a change message.
             m_PlayerInfo.m_fMood = Maths.Round(Maths.Clamp(m_PlayerInfo.m_fMood + fMoodDiff, 0, 100), 0.01f);            
             iLastHumanity = m_PlayerInfo.m_fHumanity;
-            float fHumanityDiff = (float)validReaction.m_fHumanityModifier * 0.1f;
+            float fHumanityDiff = validReaction.m_fHumanityModifier * 0.1f;
             fHumanityDiff *= GetTechniqueModifier(Technique_Humanity) * fItemBonusModifier;
             m_PlayerInfo.m_fHumanity = Maths.Round(Maths.Clamp(m_PlayerInfo.m_fHumanity + fHumanityDiff, 0, 100), 0.01f);            
             iLastHunger = m_PlayerInfo.m_fHunger;
-            float fHungerDiff = (float)validReaction.m_fHungerModifier * 0.1f;
+            float fHungerDiff = validReaction.m_fHungerModifier * 0.1f;
             fHungerDiff *= GetTechniqueModifier(Technique_Hunger) * fItemBonusModifier;
             m_PlayerInfo.m_fHunger = Maths.Round(Maths.Clamp(m_PlayerInfo.m_fHunger + fHungerDiff, 0, 100), 0.01f);
         }   //Valid Reaction
@@ -150,7 +150,7 @@ public partial class ZGGame : DTMonoBehaviour
         // Reward is item reward times discovery, advanced and overuse factors times the technique
         // modifier. Example: reward 10, first advanced reaction (x5), overused (x0.25), technique
         // 1.0 gives 12.5, rounded to an even 12 by RoundToInt.
-        int iPointDiff = UnityEngine.Mathf.RoundToInt((float)iReward * fRewardModifier * fMsgModifier * GetTechniqueModifier(Technique_RewardModifier));
+        int iPointDiff = UnityEngine.Mathf.RoundToInt(iReward * fRewardModifier * fMsgModifier * GetTechniqueModifier(Technique_RewardModifier));
         // Caps the gain so points never pass iMaxPoints; if points already exceed the cap the
         // range is empty and the clamp yields 0, so points are never taken away here. Example: cap
         // 1000, points 980, raw gain 60 gives a gain of 20.
@@ -172,7 +172,7 @@ public partial class ZGGame : DTMonoBehaviour
             AddUpdateMessage("Overuse Penalty", ColorVeryBad, m_AssetsDB.m_UpdateNegative);
         // Measured from the stored total rather than iPointDiff so the message shows what was
         // actually added after the cap.
-        float iPointsDiff = (float)(m_PlayerInfo.m_iPoints - iLastPoints);            
+        float iPointsDiff = m_PlayerInfo.m_iPoints - iLastPoints;            
         if (iPointsDiff != 0)
         {
             AddUpdateMessage("Research Points: " + iPointsDiff, ColorNeutral, m_AssetsDB.m_UpdateMessageSound);

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 public partial class ZGGame : DTMonoBehaviour
 {
@@ -126,10 +125,10 @@ public partial class ZGGame : DTMonoBehaviour
 			m_CancelResearchButton.scriptWithMethodToInvoke=m_iSection==Section_ResearchInProgress ? this : null;
 			m_ReviewResearchButton.scriptWithMethodToInvoke= m_iSection==Section_ResearchInProgress ? this : null;
 			if(m_iSection==Section_ResearchInProgress || oldSection==Section_ResearchInProgress)
-				iTween.MoveTo(m_ResearchPanel, new Vector3(0, (m_iSection==Section_ResearchInProgress ? ResearchPanelPosY : (float)(HiddenResearchPanelPosY)), m_ResearchPanel.transform.position.z), 0.5f);
+				iTween.MoveTo(m_ResearchPanel, new Vector3(0, (m_iSection==Section_ResearchInProgress ? ResearchPanelPosY : HiddenResearchPanelPosY), m_ResearchPanel.transform.position.z), 0.5f);
 			m_SelectNewZombie.scriptWithMethodToInvoke=m_iSection==Section_ReadyToSelectZombie ? this : null;
 			if(m_iSection==Section_ReadyToSelectZombie || oldSection==Section_ReadyToSelectZombie)
-				iTween.MoveTo(m_SelectNewZombie.gameObject, new Vector3(0, (m_iSection==Section_ReadyToSelectZombie ? GoToStorageRoomPosY : (float)(GoToStorageRoomHiddenPosY)), 0), 0.5f);
+				iTween.MoveTo(m_SelectNewZombie.gameObject, new Vector3(0, (m_iSection==Section_ReadyToSelectZombie ? GoToStorageRoomPosY : GoToStorageRoomHiddenPosY), 0), 0.5f);
 			bool backButtonWeaponsSection;
 			// First-level sections go back to the menu. Research items and techniques go back to
 			// research, and logs, tapes and notes go back to data.
@@ -354,13 +353,11 @@ public partial class ZGGame : DTMonoBehaviour
 				}
 				// Outside the recorder, the spectrum is flattened to zero height and the data
 				// light is made fully transparent.
-				int dataNewHeight;
-				Vector3 localScale;
-				dataNewHeight=0;
-				localScale=m_RecorderDataSpectrum.transform.localScale;
+				Vector3 localScale=m_RecorderDataSpectrum.transform.localScale;
 				// Vector3 is a struct, so the scale is copied, changed and assigned back as a
 				// whole.
-				m_RecorderDataSpectrum.transform.localScale=localScale=new Vector3(localScale.x, localScale.y=(float)dataNewHeight, localScale.z);
+				localScale.y=0;
+				m_RecorderDataSpectrum.transform.localScale=localScale;
 				 m_RecorderDataLight.renderer.material.color= new Color(1f, 1f, 1f, 0);
 			}
 			// A target is shown only in targeting, and only if the current weapon supports it. All

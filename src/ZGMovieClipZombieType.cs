@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class ZGMovieClipZombieType : ZGMovieClipZombiePart
@@ -15,7 +14,7 @@ public class ZGMovieClipZombieType : ZGMovieClipZombiePart
 		base.Awake();
 		// Only a sprite with a "States" animation has a second, blown-off frame; otherwise frame 0
 		// is kept.
-		m_iFrameCount = ((!RuntimeServices.EqualityOperator(m_Sprite.GetAnim("States"), (object)null)) ? 2 : 1);
+		m_iFrameCount = m_Sprite.GetAnim("States") != null ? 2 : 1;
 	}
 
 	public override void ApplyZombiePart()

@@ -775,7 +775,7 @@ public class ZGPlayerInfo : ScriptableObject
 	public virtual bool HasSeenKillType(string szKillType)
 	{
 		// Any stored value counts as seen. Only true is ever written here.
-		return !RuntimeServices.EqualityOperator(m_SeenKillTypesHash[szKillType], null);
+		return m_SeenKillTypesHash[szKillType] != null;
 	}
 
 	public virtual void Main()

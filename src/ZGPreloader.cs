@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class ZGPreloader : MonoBehaviour
@@ -50,7 +49,7 @@ public class ZGPreloader : MonoBehaviour
 	public virtual bool IsAssetsDBLoaded()
 	{
 		// Stays false until Start has created the operation.
-		bool isDone = !RuntimeServices.EqualityOperator(m_LoadAssetsDBOperation, null);
+		bool isDone = m_LoadAssetsDBOperation != null;
 		if (isDone)
 		{
 			isDone = m_LoadAssetsDBOperation.isDone;
