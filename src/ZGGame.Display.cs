@@ -218,9 +218,9 @@ public partial class ZGGame : DTMonoBehaviour
 		// separately.
 		for(int i = 0; i < m_UpdateMessages.length; ++i)
 		{
-			Transform temp = m_UpdateMessages[i] as Transform;			
-			TryDestroyMaterialRecursively(temp);
-			Object.Destroy(temp.gameObject);
+			Transform message = m_UpdateMessages[i] as Transform;			
+			TryDestroyMaterialRecursively(message);
+			Object.Destroy(message.gameObject);
 		}
 		
 		m_UpdateMessages.Clear();

@@ -57,19 +57,19 @@ public partial class ZGGame : DTMonoBehaviour
     public virtual void LoadResearchItemsList()
     {
         int i = 0;
-        for (; (i < this.m_AllItems.length); i = (i + 1))
+        for (; (i < this.m_AllItems.length); i++)
         {
-            ZGItem invoke_item = ((ZGItem)(this.m_AllItems[i]));
-            if ((this.m_PlayerInfo.GetItemLevel(invoke_item.m_szName) == 0))
+            ZGItem item = ((ZGItem)(this.m_AllItems[i]));
+            if ((this.m_PlayerInfo.GetItemLevel(item.m_szName) == 0))
             {
-                UIListItemContainer invoke_prefab = ((UIListItemContainer)(((Transform)(UnityEngine.GameObject.Instantiate(this.m_AssetsDB.m_ListItemNoDelegatePrefab, Vector3.zero, Quaternion.identity))).GetComponent(typeof(UIListItemContainer))));
-                invoke_prefab.Data = invoke_item;
-                this.SetupItemIcon(invoke_prefab.gameObject, invoke_item.m_szIcon);
+                UIListItemContainer listItem = ((UIListItemContainer)(((Transform)(UnityEngine.GameObject.Instantiate(this.m_AssetsDB.m_ListItemNoDelegatePrefab, Vector3.zero, Quaternion.identity))).GetComponent(typeof(UIListItemContainer))));
+                listItem.Data = item;
+                this.SetupItemIcon(listItem.gameObject, item.m_szIcon);
                 // The cost is rounded to whole points; for example, an unlock cost of 75 with a
                 // modifier of 0.9 shows 68 RP.
-                int costResearch = UnityEngine.Mathf.RoundToInt((invoke_item.m_iUnlockCost * this.GetTechniqueModifier(ZGGame.Technique_ResearchCost)));
-                this.SetupItemPanel(invoke_prefab.gameObject, invoke_item.m_szActualName, (costResearch + " RP"));
-                this.m_ListResearchItems.AddItem(invoke_prefab.gameObject);
+                int costResearch = UnityEngine.Mathf.RoundToInt((item.m_iUnlockCost * this.GetTechniqueModifier(ZGGame.Technique_ResearchCost)));
+                this.SetupItemPanel(listItem.gameObject, item.m_szActualName, (costResearch + " RP"));
+                this.m_ListResearchItems.AddItem(listItem.gameObject);
             }
         }
         this.m_ListResearchItems.ScrollListTo(this.m_fResearchItemsScroll);
@@ -88,7 +88,7 @@ public partial class ZGGame : DTMonoBehaviour
     public virtual void LoadResearchTechniquesList()
     {
         int i = 0;
-        for (; (i < ZGGame.Technique_Max); i = (i + 1))
+        for (; (i < ZGGame.Technique_Max); i++)
         {
             int techniqueLevel = System.Convert.ToInt32(this.m_PlayerInfo.m_Techniques[i]);
             if (((techniqueLevel >= 0) 
@@ -106,9 +106,9 @@ public partial class ZGGame : DTMonoBehaviour
     /// </summary>
     public virtual void AddResearchTechniqueItem(int iTechnique)
     {
-        UIListItemContainer invoke_prefab = ((UIListItemContainer)(((Transform)(UnityEngine.GameObject.Instantiate(this.m_AssetsDB.m_ListItemNoDelegatePrefab, Vector3.zero, Quaternion.identity))).GetComponent(typeof(UIListItemContainer))));
-        invoke_prefab.Data = iTechnique;
-        this.SetupItemIcon(invoke_prefab.gameObject, Convert.ToString(ZGGame.TechniqueInfos[((iTechnique * 5) 
+        UIListItemContainer listItem = ((UIListItemContainer)(((Transform)(UnityEngine.GameObject.Instantiate(this.m_AssetsDB.m_ListItemNoDelegatePrefab, Vector3.zero, Quaternion.identity))).GetComponent(typeof(UIListItemContainer))));
+        listItem.Data = iTechnique;
+        this.SetupItemIcon(listItem.gameObject, Convert.ToString(ZGGame.TechniqueInfos[((iTechnique * 5) 
                             + 3)]));
         int iLevel = System.Convert.ToInt32(this.m_PlayerInfo.m_Techniques[iTechnique]);
         // The cost array is indexed by the current level, so the price shown is for the next
@@ -117,10 +117,10 @@ public partial class ZGGame : DTMonoBehaviour
         int iCost = System.Convert.ToInt32(((UnityScript.Lang.Array)(ZGGame.TechniqueInfos[((iTechnique * 5) 
                             + 1)]))[iLevel]);
         int costResearch = UnityEngine.Mathf.RoundToInt((iCost * this.GetTechniqueModifier(ZGGame.Technique_ResearchCost)));
-        this.SetupItemPanel(invoke_prefab.gameObject, Convert.ToString(ZGGame.TechniqueInfos[(iTechnique * 5)]), (costResearch + " RP"));
+        this.SetupItemPanel(listItem.gameObject, Convert.ToString(ZGGame.TechniqueInfos[(iTechnique * 5)]), (costResearch + " RP"));
         // Shows the current level, not the level being bought.
-        this.SetupTechniqueLevelPanel(invoke_prefab.gameObject, ("Level " + iLevel));
-        this.m_ListResearchTechniques.AddItem(invoke_prefab.gameObject);
+        this.SetupTechniqueLevelPanel(listItem.gameObject, ("Level " + iLevel));
+        this.m_ListResearchTechniques.AddItem(listItem.gameObject);
     }
     
     public virtual void UnloadDataLogsList()
@@ -136,7 +136,7 @@ public partial class ZGGame : DTMonoBehaviour
     public virtual void LoadDataLogsList()
     {
         int i = 0;
-        for (; (i < this.m_PlayerInfo.m_iStoryLevel); i = (i + 1))
+        for (; (i < this.m_PlayerInfo.m_iStoryLevel); i++)
         {
             // Logs 22 and 24 are never listed, even once the story level passes them.
             if (((i == 22) 
@@ -144,12 +144,12 @@ public partial class ZGGame : DTMonoBehaviour
             {
                 continue;
             }
-            UIListItemContainer invoke_prefab = ((UIListItemContainer)(((Transform)(UnityEngine.GameObject.Instantiate(this.m_AssetsDB.m_ListItemNoDelegatePrefab, Vector3.zero, Quaternion.identity))).GetComponent(typeof(UIListItemContainer))));
+            UIListItemContainer listItem = ((UIListItemContainer)(((Transform)(UnityEngine.GameObject.Instantiate(this.m_AssetsDB.m_ListItemNoDelegatePrefab, Vector3.zero, Quaternion.identity))).GetComponent(typeof(UIListItemContainer))));
             // The log index is kept as item data so a selection can find the matching log entry.
-            invoke_prefab.Data = i;
-            this.SetupItemIcon(invoke_prefab.gameObject, "Tape");
-            this.SetupItemSimplePanel(invoke_prefab.gameObject, Convert.ToString(ZGGame.ResearchLogInfos[(i * 2)]));
-            this.m_ListDataLogs.AddItem(invoke_prefab.gameObject);
+            listItem.Data = i;
+            this.SetupItemIcon(listItem.gameObject, "Tape");
+            this.SetupItemSimplePanel(listItem.gameObject, Convert.ToString(ZGGame.ResearchLogInfos[(i * 2)]));
+            this.m_ListDataLogs.AddItem(listItem.gameObject);
         }
         this.m_ListDataLogs.ScrollListTo(this.m_fDataLogsScroll);
     }
@@ -167,14 +167,14 @@ public partial class ZGGame : DTMonoBehaviour
     public virtual void LoadDataTapesList()
     {
         int i = 0;
-        for (; (i < this.m_PlayerInfo.m_iTotalTapes); i = (i + 1))
+        for (; (i < this.m_PlayerInfo.m_iTotalTapes); i++)
         {
             int iIdx = System.Convert.ToInt32(ZGGame.AlphaTapeUnlockOrder[i]);
-            UIListItemContainer invoke_prefab = ((UIListItemContainer)(((Transform)(UnityEngine.GameObject.Instantiate(this.m_AssetsDB.m_ListItemNoDelegatePrefab, Vector3.zero, Quaternion.identity))).GetComponent(typeof(UIListItemContainer))));
-            invoke_prefab.Data = iIdx;
-            this.SetupItemIcon(invoke_prefab.gameObject, "Tape");
-            this.SetupItemSimplePanel(invoke_prefab.gameObject, Convert.ToString(ZGGame.AlphaTapesInfos[(iIdx * 3)]));
-            this.m_ListDataTapes.AddItem(invoke_prefab.gameObject);
+            UIListItemContainer listItem = ((UIListItemContainer)(((Transform)(UnityEngine.GameObject.Instantiate(this.m_AssetsDB.m_ListItemNoDelegatePrefab, Vector3.zero, Quaternion.identity))).GetComponent(typeof(UIListItemContainer))));
+            listItem.Data = iIdx;
+            this.SetupItemIcon(listItem.gameObject, "Tape");
+            this.SetupItemSimplePanel(listItem.gameObject, Convert.ToString(ZGGame.AlphaTapesInfos[(iIdx * 3)]));
+            this.m_ListDataTapes.AddItem(listItem.gameObject);
         }
         this.m_ListDataTapes.ScrollListTo(this.m_fDataTapesScroll);
     }
@@ -192,10 +192,10 @@ public partial class ZGGame : DTMonoBehaviour
     public virtual void LoadDataNotesList()
     {
         int i = 0;
-        for (; (i < this.m_PlayerInfo.m_iTotalNotes); i = (i + 1))
+        for (; (i < this.m_PlayerInfo.m_iTotalNotes); i++)
         {
-            UIListItemContainer invoke_prefab = ((UIListItemContainer)(((Transform)(UnityEngine.GameObject.Instantiate(this.m_AssetsDB.m_ListItemNoDelegatePrefab, Vector3.zero, Quaternion.identity))).GetComponent(typeof(UIListItemContainer))));
-            invoke_prefab.Data = i;
+            UIListItemContainer listItem = ((UIListItemContainer)(((Transform)(UnityEngine.GameObject.Instantiate(this.m_AssetsDB.m_ListItemNoDelegatePrefab, Vector3.zero, Quaternion.identity))).GetComponent(typeof(UIListItemContainer))));
+            listItem.Data = i;
             // An unknown note type leaves the icon null and passes it on as is.
             string szIcon = null;
             int iType = System.Convert.ToInt32(ZGGame.AlphaNotesInfos[((i * 5) 
@@ -218,9 +218,9 @@ public partial class ZGGame : DTMonoBehaviour
                     }
                 }
             }
-            this.SetupItemIcon(invoke_prefab.gameObject, szIcon);
-            this.SetupItemSimplePanel(invoke_prefab.gameObject, Convert.ToString(ZGGame.AlphaNotesInfos[(i * 5)]));
-            this.m_ListDataNotes.AddItem(invoke_prefab.gameObject);
+            this.SetupItemIcon(listItem.gameObject, szIcon);
+            this.SetupItemSimplePanel(listItem.gameObject, Convert.ToString(ZGGame.AlphaNotesInfos[(i * 5)]));
+            this.m_ListDataNotes.AddItem(listItem.gameObject);
         }
         this.m_ListDataNotes.ScrollListTo(this.m_fDataNotesScroll);
     }
@@ -238,12 +238,12 @@ public partial class ZGGame : DTMonoBehaviour
             {
                 int itemsLeft = 0;
                 i = 0;
-                for (; (i < this.m_AllItems.length); i = (i + 1))
+                for (; (i < this.m_AllItems.length); i++)
                 {
-                    ZGItem invoke_item = ((ZGItem)(this.m_AllItems[i]));
-                    if ((this.m_PlayerInfo.GetItemLevel(invoke_item.m_szName) == 0))
+                    ZGItem item = ((ZGItem)(this.m_AllItems[i]));
+                    if ((this.m_PlayerInfo.GetItemLevel(item.m_szName) == 0))
                     {
-                        itemsLeft = (itemsLeft + 1);
+                        itemsLeft++;
                     }
                 }
                 this.m_MenuItemResearchItemsLabel.Text = ("Items (" 
@@ -253,13 +253,13 @@ public partial class ZGGame : DTMonoBehaviour
             {
                 int techniquesLeft = 0;
                 i = 0;
-                for (; (i < ZGGame.Technique_Max); i = (i + 1))
+                for (; (i < ZGGame.Technique_Max); i++)
                 {
                     int iLevel = System.Convert.ToInt32(this.m_PlayerInfo.m_Techniques[i]);
                     if (((iLevel >= 0) 
                                 && (iLevel < ZGGame.MaxTechniqueLevel)))
                     {
-                        techniquesLeft = (techniquesLeft + 1);
+                        techniquesLeft++;
                     }
                 }
                 this.m_MenuItemResearchTechniquesLabel.Text = ("Techniques (" 
@@ -293,7 +293,7 @@ public partial class ZGGame : DTMonoBehaviour
                     }
                     else
                     {
-                        int invoke_iUnlockOrder = System.Convert.ToInt32(AlphaTapeUnlockOrder[this.m_PlayerInfo.m_iTapes]);
+                        int iUnlockOrder = System.Convert.ToInt32(AlphaTapeUnlockOrder[this.m_PlayerInfo.m_iTapes]);
                         // The price grows with the number of tapes already found: 50 + 10 per
                         // tape, then scaled. With 4 tapes and a modifier of 1 this is 90 RP. The
                         // value read just before this is not used in the price.
@@ -400,9 +400,9 @@ public partial class ZGGame : DTMonoBehaviour
             // Starts the recorder the same distance from the menu position as it will end from the
             // scene position, so it slides in step with the room.
             float recorderPosY = (ZGGame.SceneMenuPosY + (ZGGame.RecorderPosY - this.m_fScenePosY));
-            Vector3 invoke_vector = this.m_Recorder.transform.position;
-            invoke_vector.y = recorderPosY;
-            this.m_Recorder.transform.position = invoke_vector;
+            Vector3 recorderPosition = this.m_Recorder.transform.position;
+            recorderPosition.y = recorderPosY;
+            this.m_Recorder.transform.position = recorderPosition;
             this.m_TweenParams.Clear();
             this.m_TweenParams["time"] = (isNewGame ? 10 : 3);
             this.m_TweenParams["delay"] = (isNewGame ? 5 : 0);

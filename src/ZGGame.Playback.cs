@@ -220,10 +220,10 @@ public partial class ZGGame : DTMonoBehaviour
 
 	public virtual void PlayNotEnoughPointsVoice()
 	{
-		AudioClip[] array = LoadVoiceArrayFromPrefab(m_AssetsDB.m_AllNotEnoughPointsVoices);
-		PlayVoice(array[m_iNotEnoughPointsVoice]);
+		AudioClip[] voices = LoadVoiceArrayFromPrefab(m_AssetsDB.m_AllNotEnoughPointsVoices);
+		PlayVoice(voices[m_iNotEnoughPointsVoice]);
 		// Cycles through the voices in order. With 3 voices the sequence is 0, 1, 2, 0.
-		m_iNotEnoughPointsVoice = (m_iNotEnoughPointsVoice + 1) % array.Length;
+		m_iNotEnoughPointsVoice = (m_iNotEnoughPointsVoice + 1) % voices.Length;
 	}
 
 	public virtual void DoFlash()
