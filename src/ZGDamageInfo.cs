@@ -68,7 +68,7 @@ public class ZGDamageInfo {
 		pArray.Add(((m_bHasPie) ? (1) : (0)));
 		pArray.Add(((m_bDrilled) ? (1) : (0)));
 		
-		return (Array)(pArray);
+		return pArray;
 	}
 	
 	/// <summary>

@@ -71,7 +71,7 @@ public partial class ZGGame : DTMonoBehaviour
 	public virtual void TryUseWeapon(int iTarget)
 	{
 		m_iActiveWeaponTarget = iTarget;
-		StartCoroutine(TryReactToItem((ZGItem)m_ActiveWeapon, iTarget, Section_Weapons));
+		StartCoroutine(TryReactToItem(m_ActiveWeapon, iTarget, Section_Weapons));
 	}
 
 	public virtual void PlayItemSound(AudioClip sound)

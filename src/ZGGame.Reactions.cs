@@ -172,11 +172,11 @@ public partial class ZGGame : DTMonoBehaviour
             AddUpdateMessage("Overuse Penalty", ColorVeryBad, m_AssetsDB.m_UpdateNegative);
         // Measured from the stored total rather than iPointDiff so the message shows what was
         // actually added after the cap.
-        float iPointsDiff = m_PlayerInfo.m_iPoints - iLastPoints;            
-        if (iPointsDiff != 0)
+        float fPointsDiff = m_PlayerInfo.m_iPoints - iLastPoints;            
+        if (fPointsDiff != 0)
         {
-            AddUpdateMessage("Research Points: " + iPointsDiff, ColorNeutral, m_AssetsDB.m_UpdateMessageSound);
-            m_PlayerInfo.m_iTotalRPEarned += (int)iPointsDiff;
+            AddUpdateMessage("Research Points: " + fPointsDiff, ColorNeutral, m_AssetsDB.m_UpdateMessageSound);
+            m_PlayerInfo.m_iTotalRPEarned += (int)fPointsDiff;
         }
         if (m_PlayerInfo.m_iPoints >= iMaxPoints)
             AddUpdateMessage("Max RP Reached", ColorVeryBad, m_AssetsDB.m_UpdateNegative);

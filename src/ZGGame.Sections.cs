@@ -129,24 +129,24 @@ public partial class ZGGame : DTMonoBehaviour
 			m_SelectNewZombie.scriptWithMethodToInvoke=m_iSection==Section_ReadyToSelectZombie ? this : null;
 			if(m_iSection==Section_ReadyToSelectZombie || oldSection==Section_ReadyToSelectZombie)
 				iTween.MoveTo(m_SelectNewZombie.gameObject, new Vector3(0, (m_iSection==Section_ReadyToSelectZombie ? GoToStorageRoomPosY : GoToStorageRoomHiddenPosY), 0), 0.5f);
-			bool backButtonWeaponsSection;
+			bool backToMenuSection;
 			// First-level sections go back to the menu. Research items and techniques go back to
 			// research, and logs, tapes and notes go back to data.
-			backButtonWeaponsSection=m_iSection==Section_Weapons || (m_iSection==Section_Food || (m_iSection==Section_Objects || (m_iSection==Section_Research || (m_iSection==Section_Data || m_iSection == Section_ResearchInProgress))));
-			m_BackToMenuButton.scriptWithMethodToInvoke=backButtonWeaponsSection ? this : null;
-			iTween.MoveTo(m_BackToMenuButton.gameObject, new Vector3(0, (backButtonWeaponsSection ? ListPosY : HiddenListPosY) + BackButtonPosYOffset, m_BackToMenuButton.transform.position.z), 0.5f);
-			bool backButtonTargetingSection;
-			backButtonTargetingSection=m_iSection==Section_WeaponTargeting;
-			m_BackToWeaponsButton.scriptWithMethodToInvoke=backButtonTargetingSection ? this : null;
-			iTween.MoveTo(m_BackToWeaponsButton.gameObject, new Vector3(0, (backButtonTargetingSection ? ListPosY : HiddenListPosY) + BackButtonPosYOffset, m_BackToWeaponsButton.transform.position.z), 0.5f);
-			bool backButtonResearchItemsSection;
-			backButtonResearchItemsSection=m_iSection==Section_ResearchItems || m_iSection==Section_ResearchTechniques;
-			m_BackToResearchButton.scriptWithMethodToInvoke=backButtonResearchItemsSection ? this : null;
-			iTween.MoveTo(m_BackToResearchButton.gameObject, new Vector3(0, (backButtonResearchItemsSection ? ListPosY : HiddenListPosY) + BackButtonPosYOffset, m_BackToResearchButton.transform.position.z), 0.5f);
-			bool backButtonDataLogsSection;
-			backButtonDataLogsSection=m_iSection==Section_DataLogs || (m_iSection==Section_DataTapes || m_iSection == Section_DataNotes);
-			m_BackToDataButton.scriptWithMethodToInvoke=backButtonDataLogsSection ? this : null;
-			iTween.MoveTo(m_BackToDataButton.gameObject, new Vector3(0, (backButtonDataLogsSection ? ListPosY : HiddenListPosY) + BackButtonPosYOffset, m_BackToDataButton.transform.position.z), 0.5f);
+			backToMenuSection=m_iSection==Section_Weapons || (m_iSection==Section_Food || (m_iSection==Section_Objects || (m_iSection==Section_Research || (m_iSection==Section_Data || m_iSection == Section_ResearchInProgress))));
+			m_BackToMenuButton.scriptWithMethodToInvoke=backToMenuSection ? this : null;
+			iTween.MoveTo(m_BackToMenuButton.gameObject, new Vector3(0, (backToMenuSection ? ListPosY : HiddenListPosY) + BackButtonPosYOffset, m_BackToMenuButton.transform.position.z), 0.5f);
+			bool backToWeaponsSection;
+			backToWeaponsSection=m_iSection==Section_WeaponTargeting;
+			m_BackToWeaponsButton.scriptWithMethodToInvoke=backToWeaponsSection ? this : null;
+			iTween.MoveTo(m_BackToWeaponsButton.gameObject, new Vector3(0, (backToWeaponsSection ? ListPosY : HiddenListPosY) + BackButtonPosYOffset, m_BackToWeaponsButton.transform.position.z), 0.5f);
+			bool backToResearchSection;
+			backToResearchSection=m_iSection==Section_ResearchItems || m_iSection==Section_ResearchTechniques;
+			m_BackToResearchButton.scriptWithMethodToInvoke=backToResearchSection ? this : null;
+			iTween.MoveTo(m_BackToResearchButton.gameObject, new Vector3(0, (backToResearchSection ? ListPosY : HiddenListPosY) + BackButtonPosYOffset, m_BackToResearchButton.transform.position.z), 0.5f);
+			bool backToDataSection;
+			backToDataSection=m_iSection==Section_DataLogs || (m_iSection==Section_DataTapes || m_iSection == Section_DataNotes);
+			m_BackToDataButton.scriptWithMethodToInvoke=backToDataSection ? this : null;
+			iTween.MoveTo(m_BackToDataButton.gameObject, new Vector3(0, (backToDataSection ? ListPosY : HiddenListPosY) + BackButtonPosYOffset, m_BackToDataButton.transform.position.z), 0.5f);
 			bool menuBarSection;
 			// The menu bars move only on a real change. Calling again with the same section would
 			// otherwise flip the bars for no reason.
@@ -192,8 +192,8 @@ public partial class ZGGame : DTMonoBehaviour
 					string objectiveText;
 					int actionGoal;
 					int reactionGoal;
-					int discreteGoal;
-					int openGoal;
+					int tapeGoal;
+					int noteGoal;
 					// Objectives exist only for story levels 1 to NbStoryLevels - 1. Level 0, or
 					// any level at or past NbStoryLevels, shows the closing text. A goal of 0
 					// leaves its line out, and each line shows progress as current/goal, e.g.
@@ -201,17 +201,17 @@ public partial class ZGGame : DTMonoBehaviour
 					if(m_PlayerInfo.m_iStoryLevel>0 && m_PlayerInfo.m_iStoryLevel<NbStoryLevels) {
 						actionGoal=Convert.ToInt32(ActionGoals[m_PlayerInfo.m_iStoryLevel]);
 						reactionGoal=GetReactionGoal(m_PlayerInfo.m_iStoryLevel);
-						discreteGoal=Convert.ToInt32(TapeGoals[m_PlayerInfo.m_iStoryLevel]);
-						openGoal=Convert.ToInt32(NoteGoals[m_PlayerInfo.m_iStoryLevel]);
+						tapeGoal=Convert.ToInt32(TapeGoals[m_PlayerInfo.m_iStoryLevel]);
+						noteGoal=Convert.ToInt32(NoteGoals[m_PlayerInfo.m_iStoryLevel]);
 						objectiveText=string.Empty;
 						if(actionGoal>0)
 							objectiveText=objectiveText + ("Use items on the specimen\n" + m_PlayerInfo.m_iActions + "/" + actionGoal) + "\n\n";
 						if(reactionGoal>0)
 							objectiveText=objectiveText + ("Discover enough reactions\n" + m_PlayerInfo.m_SeenReactions.length + "/" + reactionGoal) + "\n\n";
-						if(discreteGoal>0)
-							objectiveText=objectiveText + ("Find research tapes from\nthe Alpha Team\n" + m_PlayerInfo.m_iTapes + "/" + discreteGoal) + "\n\n";
-						if(openGoal>0)
-							objectiveText=objectiveText + ("Find notes from the Alpha Team\n" + m_PlayerInfo.m_iNotes + "/" + openGoal) + "\n\n";
+						if(tapeGoal>0)
+							objectiveText=objectiveText + ("Find research tapes from\nthe Alpha Team\n" + m_PlayerInfo.m_iTapes + "/" + tapeGoal) + "\n\n";
+						if(noteGoal>0)
+							objectiveText=objectiveText + ("Find notes from the Alpha Team\n" + m_PlayerInfo.m_iNotes + "/" + noteGoal) + "\n\n";
 					} else
 						objectiveText="No more objective\nResearch terminated\n\nConclusion\nI was not able to find anything conclusive that could help resolve this crisis.  Due to lack of equipement and assistance, the results I found were all psychological and insufficient to significantly alter the specimen's behaviour.";
 					m_NotepadObjectivesObjectives.Text=objectiveText;
